@@ -1,0 +1,15 @@
+/*
+ * Declares an empty generic subtree that only inherits SimpleTreeNode's members.
+ */
+using UnityEngine;
+
+namespace System.Collections.Generic
+{
+    public class SimpleSubtree<T> : SimpleTreeNode<T>
+    {
+        public SimpleSubtree()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,6 @@
+/*
+ * Empty Unity component; it holds no list or behaviour.
+ */
+using UnityEngine;
+public class _SimpleTreeNodeList : MonoBehaviour {
+}
