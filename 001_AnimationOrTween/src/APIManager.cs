@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using JsonFx.Json;
 using System;
 
 public class APIManager : MonoBehaviour
@@ -152,7 +151,13 @@ public class APIManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-
+        if (results.Value.Key != null)
+        {
+            string msg = string.Empty;
+            EnumParmTree(results, ref msg);
+            results = new SimpleTree<DictionaryEntry>();
+            FetchingDataClass.instance.FunctionToFetchData(msg);
+        }
     }
 
     /// <summary>

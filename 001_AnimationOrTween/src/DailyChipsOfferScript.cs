@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using System.Globalization;
 
-using JsonFx.Json;
 
 using Facebook.Unity;
 

@@ -15,7 +15,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Facebook.MiniJSON;
 using Facebook.Unity;
-using Stores;
 
 public class DashboardScript : MonoBehaviour
 {
@@ -30,7 +29,8 @@ public class DashboardScript : MonoBehaviour
     public enum ChipSotreEnum
     {
         none,
-        storeon
+        storeon,
+        storeoff = none
     }
     /// <summary>
     /// Set to clicked when the buy-chips button asks APIManager for offer details; Awake resets it
@@ -578,7 +578,7 @@ public class DashboardScript : MonoBehaviour
         PopUpManagerScript.instance.Loading_Panel.SetActive(false);
 
         AsyncOperation asyncLoad = null;
-        asyncLoad = SceneManager.LoadSceneAsync("SpinGamesDashboard");
+        asyncLoad = SceneManager.LoadSceneAsync("SpinGames_Scene");
 
         while (!asyncLoad.isDone)
         {

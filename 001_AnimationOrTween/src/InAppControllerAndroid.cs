@@ -5,7 +5,6 @@
  */
 using UnityEngine;
 using Facebook.Unity;
-using SocialNetworks;
 
 public class InAppControllerAndroid : MonoBehaviour 
 {

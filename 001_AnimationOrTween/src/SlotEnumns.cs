@@ -21,6 +21,7 @@ public enum Themes
     Vegas,
     Witch,
     Zombie,
+    CasinoJourney = Casino,
 }
 
 public enum Rooms

@@ -1,0 +1,38 @@
+/*
+ * One cart line as deserialized from the cart products JSON: product_id, and the name, quantity
+ * and price its cart row shows, all held as strings.
+ */
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class DynamicCartGridData {
+
+    public DynamicCartGridData()
+    {
+    }
+
+    public string product_id
+    {
+        get;
+        set;
+    }
+
+    public string name
+    {
+        get;
+        set;
+    }
+
+    public string qty
+    {
+        get;
+        set;
+    }
+
+    public string price
+    {
+        get;
+        set;
+    }
+}

@@ -1,0 +1,58 @@
+/*
+ * Builds the merch store's cart list. A refresh destroys the current rows, deserializes
+ * FetchingDataClass.instance.CartProductArrayString into cart lines and adds one row per line under
+ * the list, its text giving name, quantity and price; it shows the cart total from
+ * MerchStoreHeaderUIHandler.TotalProductPrice in points, and the empty-cart panel when no line is
+ * left. RemovableItemList holds the cart item ids marked for removal, which APIManager sends.
+ */
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using Pathfinding.Serialization.JsonFx;
+
+public class DynamicScrollableCart : MonoBehaviour
+{
+    public static DynamicScrollableCart instance;
+
+    // REFERENCES
+    /// <summary>
+    /// The cart row prefab; its first Text shows the line.
+    /// </summary>
+    public GameObject item;
+    public GridLayoutGroup grid;
+    public Text TotalPriceText;
+
+    public List<string> RemovableItemList = new List<string>();
+
+    private List<GameObject> items = new List<GameObject>();
+
+    private void Awake()
+    {
+        instance = this;
+    }
+
+    public void RefreshCartList()
+    {
+        items.ForEach(go => Destroy(go));
+        items.Clear();
+
+        DynamicCartGridData[] _cartData = JsonReader.Deserialize<DynamicCartGridData[]>(FetchingDataClass.instance.CartProductArrayString);
+        for (int i = 0; i < _cartData.Length; i++)
+        {
+            GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity) as GameObject;
+            newItem.transform.SetParent(grid.transform);
+            newItem.transform.localScale = Vector3.one;
+            newItem.transform.localPosition = Vector3.zero;
+            newItem.GetComponentInChildren<Text>().text = _cartData[i].name + "  x" + _cartData[i].qty + "  " + _cartData[i].price;
+            items.Add(newItem);
+        }
+
+        // The subtotal comes with four decimals, "1500.0000" shows as "1,500 Points".
+        string tempTotalPrice = string.Empty + MerchStoreHeaderUIHandler.instace.TotalProductPrice;
+        tempTotalPrice = tempTotalPrice.Substring(0, tempTotalPrice.Length - 5);
+        TotalPriceText.text = Convert.ToInt32(tempTotalPrice).ToString("n0") + " Points";
+
+        MerchStoreHeaderUIHandler.instace.CartEmptyPanel.SetActive(_cartData.Length == 0);
+    }
+}

@@ -1,0 +1,175 @@
+/*
+ * The start: plays the Unity player's part. It hands the scene rosters to the engine, loads the
+ * loading scene and runs frames, then reads one command a line from stdin (end of input = quit):
+ *   call Script.Method [args]  a button's onClick, an animation or physics event, a native message
+ *   type Name text             sets the text of the input field on the object named Name
+ *   wait seconds               runs the game for that long on its clock
+ *   show [Name]                active objects and their texts; with a Name, that object's subtree
+ *   prefs                      the stored PlayerPrefs
+ *   scene                      the active scene's name
+ *   quit
+ * A few frames run after each command.
+ */
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+namespace Example
+{
+    public static class Program
+    {
+        public static void Main()
+        {
+            Engine.SceneRoster = Roster.Build;
+            SceneManager.LoadScene("01_Loading_Scene");
+            Engine.Run(1f);
+            string line;
+            while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+            {
+                string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0) continue;
+                if (words[0] == "quit") break;
+                try
+                {
+                    string answer = Command(words, line.Trim());
+                    if (answer != null) Console.WriteLine(answer);
+                    for (int i = 0; i < 5; i++) Engine.Frame();
+                }
+                catch (Exception e)
+                {
+                    if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+                    Console.WriteLine(e.GetType().Name + ": " + e.Message);
+                }
+            }
+        }
+
+        static string Command(string[] words, string line)
+        {
+            string rest = words.Length > 1 ? line.Substring(words[0].Length).Trim() : null;
+            switch (words[0])
+            {
+                case "call": return words.Length > 1 ? Call(words[1], words.Skip(2).ToArray()) : "usage: call Script.Method [args]";
+                case "type":
+                    string[] parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                    InputField field = parts.Length > 1 ? Find(parts[1])?.GetComponent<InputField>() : null;
+                    if (field == null) return "no input field named " + (parts.Length > 1 ? parts[1] : "(none)");
+                    field.text = parts.Length > 2 ? parts[2] : string.Empty;
+                    return null;
+                case "wait":
+                    float seconds;
+                    if (rest == null || !float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) return "usage: wait seconds";
+                    Engine.Run(seconds);
+                    return null;
+                case "show": return Show(rest);
+                case "prefs": return Prefs();
+                case "scene": return SceneManager.GetActiveScene().name;
+                default: return "unknown command " + words[0] + " (call, type, wait, show, prefs, scene, quit)";
+            }
+        }
+
+        // Finds the first live active component of the named script and calls the method on it, as
+        // a button, an animation event, a trigger or a native message would.
+        static string Call(string target, string[] args)
+        {
+            int dot = target.LastIndexOf('.');
+            if (dot < 1) return "usage: call Script.Method [args]";
+            string typeName = target.Substring(0, dot), name = target.Substring(dot + 1);
+            Type type = typeof(APIManager).Assembly.GetTypes().FirstOrDefault(t => t.Name == typeName && typeof(Component).IsAssignableFrom(t));
+            if (type == null) return "no script named " + typeName;
+            Component component = Engine.Objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent(type))
+                .FirstOrDefault(c => c != null && (!(c is Behaviour) || ((Behaviour)c).enabled));
+            if (component == null) return "no active " + typeName + " in the scene";
+            MethodInfo method = null;
+            for (Type t = type; t != null && method == null; t = t.BaseType)
+                method = t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == name && Fits(m.GetParameters(), args.Length));
+            if (method == null) return typeName + " has no method " + name + " taking " + args.Length + " argument(s)";
+            ParameterInfo[] parameters = method.GetParameters();
+            object[] values = new object[parameters.Length];
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                string text = i == parameters.Length - 1 ? string.Join(" ", args.Skip(i)) : args[i];
+                values[i] = Convert(text, parameters[i].ParameterType);
+            }
+            object result = method.Invoke(method.IsStatic ? null : component, values);
+            if (result is IEnumerator && component is MonoBehaviour) ((MonoBehaviour)component).StartCoroutine((IEnumerator)result);
+            else if (method.ReturnType != typeof(void) && !(result is IEnumerator)) return "= " + result;
+            return null;
+        }
+
+        // The last string parameter takes the rest of the line.
+        static bool Fits(ParameterInfo[] parameters, int count)
+        {
+            return parameters.Length == count || (parameters.Length > 0 && count > parameters.Length && parameters[parameters.Length - 1].ParameterType == typeof(string));
+        }
+
+        static object Convert(string text, Type type)
+        {
+            if (type == typeof(string)) return text;
+            if (type.IsEnum) return Enum.Parse(type, text, true);
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject go = Find(text);
+                object value = go == null ? null : type == typeof(GameObject) ? (object)go : go.GetComponent(type);
+                if (value == null) throw new ArgumentException("no object named " + text + " holding a " + type.Name);
+                return value;
+            }
+            return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+
+        // The live object of that name, an active one first.
+        static GameObject Find(string name)
+        {
+            return Engine.Objects.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1).FirstOrDefault();
+        }
+
+        static string Show(string name)
+        {
+            if (name == null)
+            {
+                foreach (GameObject o in Engine.Objects)
+                {
+                    string text = TextOf(o);
+                    if (o.activeInHierarchy && (o.transform.parent == null || text != null)) Console.WriteLine(PathOf(o) + (text != null ? ": " + text : string.Empty));
+                }
+                return null;
+            }
+            GameObject go = Find(name);
+            if (go == null) return "no object named " + name;
+            Tree(go, string.Empty);
+            return null;
+        }
+
+        static void Tree(GameObject go, string indent)
+        {
+            string text = TextOf(go);
+            Console.WriteLine(indent + go.name + (go.activeSelf ? string.Empty : " (off)") + (text != null ? ": " + text : string.Empty));
+            for (int i = 0; i < go.transform.childCount; i++) Tree(go.transform.GetChild(i).gameObject, indent + "  ");
+        }
+
+        static string PathOf(GameObject go)
+        {
+            return go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
+        }
+
+        static string TextOf(GameObject go)
+        {
+            Text text = go.GetComponent<Text>();
+            if (text != null) return text.text;
+            InputField field = go.GetComponent<InputField>();
+            if (field != null) return field.text;
+            TextMesh mesh = go.GetComponent<TextMesh>();
+            return mesh != null ? mesh.text : null;
+        }
+
+        static string Prefs()
+        {
+            return "TODO";
+        }
+    }
+}

@@ -1,0 +1,21 @@
+/*
+ * Stand-in for UniWebView's UniWebViewEdgeInsets: the web view's margins from the screen edges.
+ */
+public class UniWebViewEdgeInsets
+{
+    public int top;
+
+    public int left;
+
+    public int bottom;
+
+    public int right;
+
+    public UniWebViewEdgeInsets(int top, int left, int bottom, int right)
+    {
+        this.top = top;
+        this.left = left;
+        this.bottom = bottom;
+        this.right = right;
+    }
+}
