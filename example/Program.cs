@@ -169,7 +169,7 @@ namespace Example
 
         static string Prefs()
         {
-            return "TODO";
+            return string.Join(Environment.NewLine, PlayerPrefs.All.Select(p => p.Key + " = " + System.Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
         }
     }
 }

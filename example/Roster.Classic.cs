@@ -23,7 +23,7 @@ namespace Example
             GameObject themes = Obj("ThemePanel", menu);
             themes.AddComponent<Animation>();
             main.themePanel = themes.transform;
-            foreach (Themes theme in System.Enum.GetValues(typeof(Themes))) Btn(theme + "Theme", themes);
+            foreach (string theme in new[] { "Casino", "Farm", "Egypt", "Retro", "Vegas", "Witch", "Zombie" }) Btn(theme + "Theme", themes);
             menu.AddComponent<InAppController>();
             menu.AddComponent<InAppControllerAndroid>();
             SoundFx(menu);

@@ -1,7 +1,7 @@
 /*
  * DashBoard_Scene, the lobby: its manager with the normal and play panels (the game buttons), the
- * free chips button, the sound switch and the lobby's small helpers. The balances, header, popups
- * and managers come from 01_Loading_Scene.
+ * free chips button, the sound switch, the way to the classic slot menu (LoginScene.Guest) and the
+ * lobby's small helpers. The balances, header, popups and managers come from 01_Loading_Scene.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -21,7 +21,7 @@ namespace Example
             manager.GetFreeChipsButton = Btn("GetFreeChipsButton", manager.DashboardNormalPanel).gameObject;
             manager.GetFreeChipsButton.GetComponent<Button>().interactable = false;
             lobby.AddComponent<LobbyPageManager>();
-            lobby.AddComponent<CheckCustomerbalanceCheck>();
+            lobby.AddComponent<LoginScene>();
             lobby.AddComponent<AdvertiseManagerScript>();
             Btn("SoundButton", manager.DashboardNormalPanel).gameObject.AddComponent<AudioSwitch>();
         }

@@ -44,7 +44,6 @@ namespace Example
             machine.AddComponent<LineAnimationScript>().highlightBoxPrefab = Engine.Prefab("HighlightBox");
             machine.AddComponent<MS_Credit>();
             machine.AddComponent<MultiSlotGameDetailsApiCallScript>();
-            machine.AddComponent<SlotGameSceneManager>();
             machine.AddComponent<TutorialScriptGamePlay>();
             machine.AddComponent<AssetDownloader>().url = "https://www.casino-app.example/assetbundles/android/multilineslot";
 
@@ -110,7 +109,7 @@ namespace Example
             rtpLow.item1 = rtpLow.item2 = rtpLow.item3 = rtpLow.item4 = rtpLow.item5 = Pays(5, 2, 1);
 
             // The win popups (tagged PopUp, which SlotManager waits for); the multiplier ones pop
-            // in and go by themselves.
+            // in and go by themselves, the others when their blast animation ends.
             effects.coinImagePrefab = Engine.Prefab("CoinImage");
             effects.bigWinPrefeb = WinPopUp("BigWin");
             effects.superbigWinPrefeb = WinPopUp("SuperBigWin");
@@ -148,6 +147,13 @@ namespace Example
             menus.LeftExpandBtn = Btn("LeftExpandBtn", ui);
             menus.RightExpandBtn = Btn("RightExpandBtn", ui);
             SettingsUI(ui);
+
+            // The pay table shows as the game opens; closing it shows the tutorial.
+            PayTablePopupScript payTable = Add<PayTablePopupScript>("PayTablePopup");
+            payTable.payTableInfo = new[] { Obj("PayTablePage1", payTable.gameObject), Obj("PayTablePage2", payTable.gameObject, false), Obj("PayTablePage3", payTable.gameObject, false) };
+            payTable.NextUiButtonGo = MouseButton("NextButton", payTable.gameObject, payTable, "NextButtonClicked");
+            payTable.PreviousUiButtonGo = MouseButton("PreviousButton", payTable.gameObject, payTable, "PreviousButtonClicked");
+            MouseButton("CloseButton", payTable.gameObject, payTable, "CloseButtonClicked");
         }
 
         // The symbol textures of one set.
@@ -182,16 +188,19 @@ namespace Example
             return rewards;
         }
 
+        // A win popup: its blast animation's last event hides it.
         static GameObject WinPopUp(string name)
         {
             GameObject popUp = Engine.Prefab(name);
             popUp.tag = "PopUp";
+            popUp.AddComponent<BlastAnimationStop>();
             return popUp;
         }
 
         static GameObject MultiplierPopUp(string name)
         {
-            GameObject popUp = WinPopUp(name);
+            GameObject popUp = Engine.Prefab(name);
+            popUp.tag = "PopUp";
             popUp.AddComponent<NXWinMultiPlyerScript>().multiPlyerGo = Obj("MultiplierText", popUp, false);
             return popUp;
         }

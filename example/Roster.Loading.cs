@@ -22,8 +22,8 @@ namespace Example
             // The header: balances, the loyalty meter, the chips that fly to the balance.
             GameObject header = Obj("HeaderCanvas");
             header.AddComponent<Canvas>();
-            header.AddComponent<AudioSource>();
             HeaderCanvasScript headerScript = header.AddComponent<HeaderCanvasScript>();
+            headerScript.GameAudioSource = header.AddComponent<AudioSource>();
             Image chipsIcon = Img("ChipsIcon", header);
             chipsIcon.gameObject.tag = "ChipsDestination";
             Text chipsText = Label("TotalChipsText", header, "0");
@@ -87,7 +87,7 @@ namespace Example
             Add<LastGrabedFB_ShareBonusScript>("LastGrabedFB_ShareBonus");
             Add<DailyChipsOfferScript>("DailyChipsOffer");
 
-            // The splash and its panels (the loading panel shows while the version is checked).
+            // The splash with its loading, no-internet, update, locked-account and maintenance panels.
             SplashPopUpControllerScript splash = Add<SplashPopUpControllerScript>("SplashCanvas");
             splash.gameObject.AddComponent<Canvas>();
             Add<LoadingScreen>("LoadingScreen");
@@ -118,7 +118,7 @@ namespace Example
             popUps._NameSweepStakesInput = Field("_NameSweepStakesInput", sweepStakes);
             popUps._LastNameSweepStakesInput = Field("_LastNameSweepStakesInput", sweepStakes);
             popUps._EmailSweepStakesInput = Field("_EmailSweepStakesInput", sweepStakes);
-            SwipStakesRulesPanelSc rules = Add<SwipStakesRulesPanelSc>("SweepStakesRulesPanel", sweepStakes, false);
+            SwipStakesRulesPanelSc rules = Add<SwipStakesRulesPanelSc>("SweepStakesRulesPanel", sweepStakes);
             rules.SweepStakesContentPanel = Add<ScrollRect>("SweepStakesContentPanel", rules.gameObject).gameObject;
             rules.SweepStakesContent1 = Obj("SweepStakesContent1", rules.SweepStakesContentPanel);
             rules.SweepStakesContent2 = Obj("SweepStakesContent2", rules.SweepStakesContentPanel, false);
@@ -146,7 +146,7 @@ namespace Example
             for (int i = 0; i < 10; i++)
             {
                 prizes[i] = Label((10 - i) * 1000 + "Text", wheel.Wheel.gameObject, ((10 - i) * 1000).ToString());
-                prizes[i].gameObject.AddComponent<BoxCollider2D>();
+                prizes[i].gameObject.AddComponent<Collider2D>();
             }
             popUps.BonusVAl1 = prizes[0]; popUps.BonusVAl2 = prizes[1]; popUps.BonusVAl3 = prizes[2]; popUps.BonusVAl4 = prizes[3]; popUps.BonusVAl5 = prizes[4];
             popUps.BonusVAl6 = prizes[5]; popUps.BonusVAl7 = prizes[6]; popUps.BonusVAl8 = prizes[7]; popUps.BonusVAl9 = prizes[8]; popUps.BonusVAl10 = prizes[9];

@@ -38,7 +38,5 @@ namespace UnityEngine
                 }
             }
         }
-
-        public bool isActiveAndEnabled { get { return on && Engine.Live(owner); } }
     }
 }

@@ -114,6 +114,7 @@ namespace UnityEngine
             OpenedURLs.Clear(); QuitRequested = false;
             AndroidJavaObject.Calls.Clear();
             AudioListener.pause = false;
+            Input.down.Clear();
         }
 
         // ---- life cycle ----
@@ -313,7 +314,7 @@ namespace UnityEngine
         {
             for (Type t = type; t != null && t != stop; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(Members))
-                    if (!f.IsInitOnly && !f.IsLiteral && (f.Attributes & FieldAttributes.NotSerialized) == 0 && (f.IsPublic || f.IsDefined(typeof(SerializeField))))
+                    if (!f.IsInitOnly && !f.IsLiteral && !f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || f.IsDefined(typeof(SerializeField))))
                         yield return f;
         }
 
@@ -359,7 +360,7 @@ namespace UnityEngine
                 asset.name = name;
                 return asset;
             }
-            if (t.IsClass && (t.Attributes & TypeAttributes.Serializable) != 0 && t.Assembly == typeof(Engine).Assembly && depth < 7 && t.GetConstructor(Type.EmptyTypes) != null)
+            if (t.IsClass && t.IsDefined(typeof(SerializableAttribute), false) && t.Assembly == typeof(Engine).Assembly && depth < 7 && t.GetConstructor(Type.EmptyTypes) != null)
             {
                 object plain = Activator.CreateInstance(t);
                 foreach (FieldInfo f in Serialized(t, typeof(object)))
@@ -382,7 +383,7 @@ namespace UnityEngine
                 if (pair.Key is Component from)
                     for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
                         foreach (FieldInfo f in t.GetFields(Members))
-                            if (!f.IsInitOnly && (f.Attributes & FieldAttributes.NotSerialized) == 0 && (EngineType(t) || f.IsPublic || f.IsDefined(typeof(SerializeField))))
+                            if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (EngineType(t) || f.IsPublic || f.IsDefined(typeof(SerializeField))))
                                 f.SetValue(pair.Value, CloneValue(f.GetValue(from), map, 0));
             copy.transform.position = position;
             copy.transform.rotation = rotation;
@@ -423,7 +424,7 @@ namespace UnityEngine
                 foreach (object item in list) copy.Add(CloneValue(item, map, depth));
                 return copy;
             }
-            if (v != null && v.GetType().IsClass && (v.GetType().Attributes & TypeAttributes.Serializable) != 0 && v.GetType().Assembly == typeof(Engine).Assembly && depth < 7)
+            if (v != null && v.GetType().IsClass && v.GetType().IsDefined(typeof(SerializableAttribute), false) && v.GetType().Assembly == typeof(Engine).Assembly && depth < 7)
             {
                 object copy = Activator.CreateInstance(v.GetType(), true);
                 foreach (FieldInfo f in Serialized(v.GetType(), typeof(object)))

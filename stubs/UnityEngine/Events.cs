@@ -1,6 +1,6 @@
 /*
- * Stand-in for the Unity engine's UnityEngine.Events: UnityAction and UnityEvent (the listeners a
- * button's onClick calls).
+ * Stand-in for the Unity engine's UnityEngine.Events: UnityAction and UnityEvent (listeners, wired
+ * as a scene would wire them, called by Invoke).
  */
 using System;
 using System.Collections.Generic;
@@ -15,7 +15,6 @@ namespace UnityEngine.Events
         readonly List<UnityAction> listeners = new List<UnityAction>();
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke() { foreach (UnityAction call in listeners.ToArray()) call(); }
     }
 }

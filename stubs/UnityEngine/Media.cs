@@ -40,7 +40,6 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public bool mute;
 
         public bool isPlaying { get; private set; }

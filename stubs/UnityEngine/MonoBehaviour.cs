@@ -22,11 +22,9 @@ namespace UnityEngine
             Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, repeat = repeatRate });
         }
 
-        public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == (object)this); }
-
         public void CancelInvoke(string methodName)
         {
-            Engine.invokes.RemoveAll(i => i.owner == (object)this && i.method == methodName);
+            Engine.invokes.RemoveAll(i => ReferenceEquals(i.owner, this) && i.method == methodName);
         }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine, null); }
@@ -48,10 +46,8 @@ namespace UnityEngine
         public void StopCoroutine(string methodName)
         {
             foreach (Coroutine c in Engine.coroutines.ToArray())
-                if (c.owner == (object)this && c.method == methodName) Engine.Stop(c);
+                if (ReferenceEquals(c.owner, this) && c.method == methodName) Engine.Stop(c);
         }
-
-        public void StopCoroutine(Coroutine routine) { if (routine != null) Engine.Stop(routine); }
     }
 
     public class YieldInstruction { }

@@ -49,11 +49,6 @@ namespace UnityEngine
             if (!(go is null)) go.transform.root.gameObject.kept = true;
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return Engine.Instantiate(original, position, rotation);
-        }
-
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             return (T)Engine.Instantiate(original, position, rotation);
@@ -62,7 +57,7 @@ namespace UnityEngine
         public static Object FindObjectOfType(Type type)
         {
             return Engine.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components)
-                .FirstOrDefault(c => type.IsInstanceOfType(c) && (!(c is Behaviour b) || b.enabled));
+                .FirstOrDefault(c => type.IsInstanceOfType(c));
         }
     }
 }

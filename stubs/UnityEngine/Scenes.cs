@@ -10,7 +10,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public int buildIndex { get { return Engine.sceneNames.IndexOf(name); } }
     }
 
     public static class SceneManager

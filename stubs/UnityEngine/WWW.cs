@@ -17,7 +17,7 @@ namespace UnityEngine
         public string url { get; private set; }
         public bool isDone { get; private set; }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public byte[] bytes { get; private set; } = new byte[0];
+        byte[] bytes = new byte[0];
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
         public string error { get; private set; }
         public override bool keepWaiting { get { return !isDone; } }

@@ -58,7 +58,7 @@ public class Api
                 a.Credits = Int(P("balance"));
                 a.Chips = Int(P("game_chip"));
                 a.TemporaryCredit = P("temporary_global_credit") == "" ? "0" : P("temporary_global_credit");
-                return R("result_code", "200", "amount", a.Credits, "game_chip", "" + a.Chips, "temporary_global_credit", a.TemporaryCredit,
+                return R("amount", a.Credits, "game_chip", "" + a.Chips, "temporary_global_credit", a.TemporaryCredit,
                     "is_block", a.Blocked ? 1 : 0, "loyalty_points_accumulation_value", "" + Accumulation());
             case "getcustomerbalance": return Balance(a);
             case "getCurrentAppVersion":
@@ -125,7 +125,7 @@ public class Api
                 return R("spingames_list", store.SpinGames.Select(g => R("spingames_official_id", g.Id, "title", g.Title, "image", host + "/media/spingames/" + g.Slug + ".png",
                     "game_url", host + "/spingames/" + g.Slug + "/index.html?customer_id=" + P("customer_id"), "status", "1", "content", g.Title)).ToList());
             case "getCurrentAssetBundle":
-                return R("android_bundle_version", "" + store.AssetBundleVersion, "android_bundle_url", host + "/assetbundles/android/v" + store.AssetBundleVersion);
+                return R("android_bundle_version", "" + store.AssetBundleVersion);
             case "getCategoryproducts": return Category();
             case "addtocart": return AddToCart(a ?? store.ByQuote(P("quote_id")));
             case "cartProdlist": return Cart(a ?? store.ByQuote(P("customer_quote_id")));
@@ -133,7 +133,7 @@ public class Api
                 Store.Account owner = store.ByQuote(P("quote_id"));
                 if (owner == null) return NoCustomer();
                 HashSet<string> ids = P("item_ids").Split(',').Select(s => s.Trim()).ToHashSet();
-                owner.Cart.RemoveAll(l => ids.Contains("" + l.ItemId));
+                owner.Cart.RemoveAll(l => ids.Contains("" + l.ItemId) || ids.Contains(l.Product.Id)); // item ids, or product ids
                 return Cart(owner);
             case "getStateList":
                 return R("StateList", store.States.Select((s, i) => R("region_id", "" + (i + 1), "region_name", s)).ToList());
@@ -141,7 +141,7 @@ public class Api
                 if (a == null) return NoCustomer();
                 string address = "" + store.NextAddress++;
                 store.Addresses[address] = a.CustomerId;
-                return R("result_code", "200", "addressid", address);
+                return R("addressid", address);
             case "placeOrder": return PlaceOrder(a);
             case "placeOrderEcommerce": return PlaceOrderUsd(a);
             case "getShippingRateForDisplay":
@@ -164,7 +164,7 @@ public class Api
         a.Chips = Int(P("game_chip"));
         a.Credits = Int(P("loyalty_points"));
         a.DeviceId = P("device_id");
-        return R("result_code", "200", "customerid", a.CustomerId, "firstname", a.FirstName, "lastname", a.LastName, "email", a.Email, "password", a.Password);
+        return R("result_code", "200", "firstname", a.FirstName, "lastname", a.LastName, "email", a.Email, "password", a.Password);
     }
 
     Dictionary<string, object> Login()
@@ -219,7 +219,7 @@ public class Api
     {
         if (a == null) return NoCustomer();
         Store.Package offer = store.Packages.FirstOrDefault(OnOffer);
-        return R("result_code", "200", "amount", a.Credits, "game_chip", "" + a.Chips, "temporary_global_credit", a.TemporaryCredit,
+        return R("amount", a.Credits, "game_chip", "" + a.Chips, "temporary_global_credit", a.TemporaryCredit,
             "rtp_details", a.Rtp != null ? a.Rtp : (object)"No Data Found",
             "daily_chippackage_offer_is_active", offer != null ? "1" : "0", "offer_package_id", offer?.Id,
             "daily_chip_package_offer_duration", "24", "last_offer_seen", a.LastOfferSeen, "current_time", Now());
@@ -243,24 +243,23 @@ public class Api
 
     Dictionary<string, object> ProductJson(Store.Product x)
     {
-        Dictionary<string, object> r = R("entity_id", x.Id, "type_id", x.Type, "sku", x.Sku, "name", x.Name, "description", x.Description,
-            "price", Money(x.Price), "final_price", Money(x.Price), "is_ecommerce", x.Usd ? "1" : "0", "is_in_stock", x.Stock > 0 ? "1" : "0",
-            "qty", "" + x.Stock, "image", Image(x), "small_image", Image(x), "thumbnail", Image(x), "attributes", new List<object>());
+        Dictionary<string, object> r = R("entity_id", x.Id, "type_id", x.Type, "name", x.Name, "description", x.Description,
+            "price", Money(x.Price), "image", Image(x), "is_in_stock", x.Stock > 0 ? "1" : "0", "is_ecommerce", x.Usd ? "1" : "0",
+            "attributes", new List<object>());
         if (x.Type == "configurable")
         {
             r["attributes"] = new List<object>
             {
-                R("attribute_id", Store.ColorAttributeId, "attribute_code", "color", "label", "Color", "values", Values(x.Colors, Store.ColorAttributeId)),
-                R("attribute_id", Store.SizeAttributeId, "attribute_code", "size", "label", "Size", "values", Values(x.Sizes, Store.SizeAttributeId)),
+                R("attribute_id", Store.ColorAttributeId, "attribute_code", "color", "values", Values(x.Colors)),
+                R("attribute_id", Store.SizeAttributeId, "attribute_code", "size", "values", Values(x.Sizes)),
             };
         }
         return r;
     }
 
-    static List<object> Values(Dictionary<string, string> options, string attribute)
+    static List<object> Values(Dictionary<string, string> options)
     {
-        return options.Select(o => (object)R("product_super_attribute_id", attribute, "value_index", o.Key, "label", o.Value,
-            "default_label", o.Value, "store_label", o.Value)).ToList();
+        return options.Select(o => (object)R("value_index", o.Key, "label", o.Value)).ToList();
     }
 
     string Image(Store.Product x) => host + "/media/catalog/product/" + x.Sku.ToLowerInvariant() + ".png";
@@ -281,11 +280,10 @@ public class Api
     Dictionary<string, object> Cart(Store.Account a)
     {
         if (a == null) return NoCustomer();
-        return R("add_to_cart_status", 1, "result_code", a.Cart.Count > 0 ? "200" : "202", "quote_id", "" + a.QuoteId,
+        return R("add_to_cart_status", 1, "result_code", a.Cart.Count > 0 ? "200" : "202",
             "base_subtotal", Money(a.Cart.Sum(l => l.Product.Price * l.Qty)), "products", a.Cart.Select(l => R(
-                "item_id", "" + l.ItemId, "product_id", l.Product.Id, "sku", l.Product.Sku, "name", l.Product.Name + OptionText(l),
-                "qty", "" + l.Qty, "price", Money(l.Product.Price), "row_total", Money(l.Product.Price * l.Qty),
-                "is_ecommerce", l.Product.Usd ? "1" : "0", "image", Image(l.Product))).ToList());
+                "item_id", "" + l.ItemId, "product_id", l.Product.Id, "name", l.Product.Name + OptionText(l),
+                "qty", "" + l.Qty, "price", Money(l.Product.Price))).ToList());
     }
 
     // "{"92":"4"}" -> " (Red)", from the option_ids the game sends.
@@ -314,7 +312,7 @@ public class Api
         Store.Order order = NewOrder(a, string.Join(", ", a.Cart.Select(l => l.Qty + " x " + l.Product.Name)), total, false);
         a.Cart.Clear();
         a.QuoteId = store.NextQuote++;
-        return R("result_code", "200", "order_increment_id", order.IncrementId, "quote_id", a.QuoteId, "loyalty_points", a.Credits);
+        return R("order_increment_id", order.IncrementId, "quote_id", a.QuoteId);
     }
 
     Dictionary<string, object> PlaceOrderUsd(Store.Account a)
@@ -334,7 +332,7 @@ public class Api
             // The game writes "super_attribute" as it likes; the order keeps the text as sent.
         }
         Store.Order order = NewOrder(a, P("products"), total, true);
-        return R("result_code", "200", "order_increment_id", order.IncrementId, "grand_total", total);
+        return R("order_increment_id", order.IncrementId);
     }
 
     Store.Order NewOrder(Store.Account a, string items, decimal total, bool usd)
@@ -351,7 +349,7 @@ public class Api
         if (known && DateTime.Now - last < TimeSpan.FromHours(24)) return R("status", 0, "message", "You can register only one time within 24hours.");
         store.Sweepstakes[email] = DateTime.Now;
         DateTime draw = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddSeconds(-1); // end of this month
-        return R("status", 1, "message", known ? "Successfully updated" : "Successfully Added", "name", P("name"), "end_date_time", draw.ToString("MM/dd/yyyy HH:mm:ss", Inv));
+        return R("status", 1, "message", known ? "Successfully updated" : "Successfully Added", "end_date_time", draw.ToString("MM/dd/yyyy HH:mm:ss", Inv));
     }
 
     // Loyalty tier 1..4 from the last chip purchase, as the game's own tiers split it.
