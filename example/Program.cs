@@ -29,22 +29,28 @@ namespace Example
             SceneManager.LoadScene("01_Loading_Scene");
             Engine.Run(1f);
             string line;
-            while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+            while (!Engine.QuitRequested && (line = Console.ReadLine()) != null && line.Trim() != "quit")
             {
-                string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                if (words.Length == 0) continue;
-                if (words[0] == "quit") break;
-                try
-                {
-                    string answer = Command(words, line.Trim());
-                    if (answer != null) Console.WriteLine(answer);
-                    for (int i = 0; i < 5; i++) Engine.Frame();
-                }
-                catch (Exception e)
-                {
-                    if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
-                    Console.WriteLine(e.GetType().Name + ": " + e.Message);
-                }
+                string answer = Execute(line);
+                if (answer != null) Console.WriteLine(answer);
+            }
+        }
+
+        // Runs one command line and a few frames after it; gives the line to print, if any.
+        public static string Execute(string line)
+        {
+            string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0) return null;
+            try
+            {
+                string answer = Command(words, line.Trim());
+                for (int i = 0; i < 5; i++) Engine.Frame();
+                return answer;
+            }
+            catch (Exception e)
+            {
+                if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+                return e.GetType().Name + ": " + e.Message;
             }
         }
 
