@@ -4,6 +4,7 @@
  *   call Script.Method [args]  a button's onClick, an animation or physics event, a native message
  *   type Name text             sets the text of the input field on the object named Name
  *   wait seconds               runs the game for that long on its clock
+ *   key Name                   presses the key (Escape: the device's back button)
  *   show [Name]                active objects and their texts; with a Name, that object's subtree
  *   prefs                      the stored PlayerPrefs
  *   scene                      the active scene's name
@@ -71,10 +72,15 @@ namespace Example
                     if (rest == null || !float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) return "usage: wait seconds";
                     Engine.Run(seconds);
                     return null;
+                case "key":
+                    KeyCode key;
+                    if (rest == null || !Enum.TryParse(rest, true, out key)) return "usage: key Name";
+                    Input.PressKey(key);
+                    return null;
                 case "show": return Show(rest);
                 case "prefs": return Prefs();
                 case "scene": return SceneManager.GetActiveScene().name;
-                default: return "unknown command " + words[0] + " (call, type, wait, show, prefs, scene, quit)";
+                default: return "unknown command " + words[0] + " (call, type, wait, key, show, prefs, scene, quit)";
             }
         }
 

@@ -97,7 +97,8 @@ namespace Example
             cards.BlackjackPopUpImg = Img("BlackjackPopUpImg", popUps, false);
             cards.ShuffleImg = Img("ShuffleImg", popUps, false);
 
-            // The side menus slide between their collapsed and expanded markers.
+            // The side menus slide between their collapsed markers off the table's edges and their
+            // expanded markers (left where the engine puts them, at the origin).
             GameObject menus = Obj("SideMenus", table);
             BlackJackBottomSliderScript slider = menus.AddComponent<BlackJackBottomSliderScript>();
             slider.LeftSideMenuPanel = Obj("LeftSideMenuPanel", menus);
@@ -108,6 +109,10 @@ namespace Example
             slider.LeftCollapsedImage = Art("LeftCollapsedImage");
             slider.RightExpandedImage = Art("RightExpandedImage");
             slider.RightCollapsedImage = Art("RightCollapsedImage");
+            slider.LeftCollapsedRef = Obj("LeftCollapsedRef", menus);
+            slider.LeftCollapsedRef.transform.position = new Vector3(-300f, 0f, 0f);
+            slider.RightCollapsedRef = Obj("RightCollapsedRef", menus);
+            slider.RightCollapsedRef.transform.position = new Vector3(300f, 0f, 0f);
         }
 
         // Eleven card places (an image holding its card value) named prefix1..prefix11.

@@ -157,10 +157,13 @@ namespace Example
             popUps.WinPopUpText = Label("WinPopUpText", popUps.WinPopUp);
             popUps.BonusCollectShareFB_Button = Btn("BonusCollectShareFB_Button", bonusGame);
             popUps.DailyRewardCollectPopUp = Obj("DailyRewardCollectPopUp", canvas, false);
+            popUps.DailyRewardCollectPopUp.AddComponent<ShowCreditChipsStatusScript>();
             bonusCheck.CounterShowLabel = Label("CounterShowLabel", popUps.DailyRewardCollectPopUp);
 
             popUps.ChipStorePanel = Obj("ChipStorePanel", canvas, false);
             popUps.ChipStorePanel.AddComponent<ShowCreditChipsStatusScript>();
+            popUps.ChipBundleAmounts = new[] { 50000, 100000, 250000, 600000, 1500000, 5000000 };
+            popUps.ChipBundlePrices = new[] { 0.99f, 1.99f, 4.99f, 9.99f, 19.99f, 49.99f };
             Add<ProcessingPurchaseSc>("ProcessingPurchase", canvas);
             Add<DailyRewardLogicScript>("DailyRewardLogic", canvas);
         }

@@ -28,19 +28,24 @@ namespace Example
             Label("Id", products.item);
 
             GameObject details = ui.ProductDetails = Obj("ProductDetails", store, false);
+            ui.ProductNameText = Label("ProductNameText", details);
+            ui.ProductPriceText = Label("ProductPriceText", details);
             ui.ColorDropDown = DropDown("ColorDropDown", details, string.Empty);
             ui.SizeDropDown = DropDown("SizeDropDown", details, string.Empty);
             ui.QTYDropDown = DropDown("QTYDropDown", details, "1");
             GameObject usdDetails = ui.ProductDetailsUSD = Obj("ProductDetailsUSD", store, false);
+            ui.USD_ProductNameText = Label("USD_ProductNameText", usdDetails);
+            ui.USD_ProductPriceText = Label("USD_ProductPriceText", usdDetails);
             ui.USD_QTYDropDown = DropDown("USD_QTYDropDown", usdDetails, "1");
 
-            // The cart: one row per line, the total, the empty-cart panel.
+            // The cart: one row per line (its text and remove toggle), the total, the empty-cart panel.
             ui.AddToCartProductPanel = Obj("AddToCartProductPanel", store, false);
             DynamicScrollableCart cart = store.AddComponent<DynamicScrollableCart>();
             cart.grid = Add<GridLayoutGroup>("CartGrid", ui.AddToCartProductPanel);
             cart.TotalPriceText = Label("TotalPriceText", ui.AddToCartProductPanel);
             cart.item = Engine.Prefab("CartItem");
             Label("CartItemText", cart.item);
+            Add<Toggle>("RemoveToggle", cart.item);
 
             GameObject address = ui.ShippingAddressPanel = Obj("ShippingAddressPanel", store, false);
             ui.FirstNameInputField = Field("FirstNameInputField", address);

@@ -1,5 +1,6 @@
 /*
- * J1 start-up and version check.
+ * J1 start-up and version check: the loading scene asks the server stand-in for the app version
+ * and, for a logged-in player, whether the account is blocked; the splash panels and their buttons.
  */
 using UnityEngine;
 using Xunit;
@@ -12,5 +13,46 @@ public class StartTests
         Play.Start();
         Play.Do("wait 2");
         Assert.Equal("DashBoard_Scene", Play.Scene);
+    }
+
+    [Fact]
+    public void OtherVersionWarnsAndItsButtonsOpenTheStoreAndAskAgain()
+    {
+        Play.Start();
+        ServerStandIn.Service.AppVersion = "2.5";
+        Play.Do("call DashboardScript.CallSplashScene", "wait 2");
+        Assert.True(Play.Find("SplashUpdateWarningPanel").activeSelf);
+        Assert.Equal("01_Loading_Scene", Play.Scene);
+
+        Play.Do("call SplashPopUpControllerScript.FunctionToOpenPlayStore");
+        Assert.StartsWith("https://play.google.com/", Engine.OpenedURLs[0]);
+        ServerStandIn.Service.AppVersion = "2.4";
+        Play.Do("call SplashPopUpControllerScript.FunctionToCallUpdateApiAgain", "wait 2");
+        Assert.Equal("DashBoard_Scene", Play.Scene);
+    }
+
+    [Fact]
+    public void BlockedPlayerIsStoppedAtTheSplash()
+    {
+        Play.Start();
+        Play.Do(AccountTests.DemoLogIn);
+        ServerStandIn.Service.BlockedEmails.Add("demo@example.com");
+        Play.Do("call DashboardScript.CallSplashScene", "wait 2");
+        Assert.True(Play.Find("SplashLockedAccountPanel").activeSelf);
+        Assert.Equal("01_Loading_Scene", Play.Scene);
+
+        Play.Do("call SplashPopUpControllerScript.FunctionToCloseLockPanel");
+        Assert.False(Play.Find("SplashLockedAccountPanel").activeSelf);
+    }
+
+    [Fact]
+    public void UnreachableServerShowsNoInternetAndRetryAsksAgain()
+    {
+        Play.Start(serverUp: false);
+        Assert.True(Play.Find("SplashNoInternetPanel").activeSelf);
+
+        Play.Do("call SplashPopUpControllerScript.FunctionToCallUpdateApiAgain", "wait 2");
+        Assert.True(Play.Find("SplashNoInternetPanel").activeSelf);
+        Assert.Equal("01_Loading_Scene", Play.Scene);
     }
 }

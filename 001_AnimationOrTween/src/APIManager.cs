@@ -1274,7 +1274,8 @@ public class APIManager : MonoBehaviour
 
        
 
-        results = soap.RequestSync(dd,10);
+        // Nothing reads this reply: kept out of results, it is not taken for the reply to the pending call.
+        soap.RequestSync(dd,10);
     }
 
     public void FunctionToSetUserLastOfferSeen()

@@ -1352,6 +1352,8 @@ public class CardManagement : MonoBehaviour
         }
         else if (UserCardValueSumation == 21)
         {
+            OponentCardImage = OponentCard1;
+            StartCoroutine(FunctionForChoosingFromCardList(OponentCardImage));
             StandButton.gameObject.GetComponent<Button>().interactable = false;
             HitButton.gameObject.GetComponent<Button>().interactable = false;
             FunctionToShowDealerCardsInInsuranceMode();

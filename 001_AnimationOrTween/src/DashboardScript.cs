@@ -247,9 +247,9 @@ public class DashboardScript : MonoBehaviour
             ShowTotalChips_Text.text = TotalChipCount.ToString("n0");
         }
 
-        // When a daily-reward date is already stored, it is replaced by the current local time in
-        // Convert.ToString's culture format; when none is stored, nothing is written.
-        if (PlayerPrefs.HasKey(PlayerPrefsNameClass.DailyRewardLastDate))
+        // The daily-reward cycle starts at the first launch: when no date is stored yet, the current
+        // local time is stored in Convert.ToString's culture format.
+        if (!PlayerPrefs.HasKey(PlayerPrefsNameClass.DailyRewardLastDate))
         {
             DateTime date1 = DateTime.Now;
             string str1 = Convert.ToString(date1);

@@ -1,7 +1,7 @@
 /*
  * Starts the Facebook SDK once and stops scaled time while the SDK covers the game. On a
- * successful read-permission login, it swaps the login button sprite, hides the Facebook popup and
- * disables the button.
+ * successful read-permission login, it swaps the login button sprite, hides the Facebook popup,
+ * disables the button and has the game server log the player in by the Facebook id.
  */
 using UnityEngine;
 using System.Collections.Generic;
@@ -101,6 +101,11 @@ public class DemoFB : MonoBehaviour
                 FacebookPopUp.SetActive(false);
                 LogInButton.GetComponent<Button>().interactable = false;
             }
+
+            // The Facebook id goes to the game server (facebookUser); name and e-mail stay blank,
+            // as nothing here asks Facebook for them.
+            PopUpManagerScript.instance.fbUserId = aToken.UserId;
+            APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.FacebookLogIn);
 
 
         }

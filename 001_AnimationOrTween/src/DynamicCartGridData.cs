@@ -1,6 +1,6 @@
 /*
- * One cart line as deserialized from the cart products JSON: product_id, and the name, quantity
- * and price its cart row shows, all held as strings.
+ * One cart line as deserialized from the cart products JSON: item_id (the line in the cart),
+ * product_id, and the name, quantity and price its cart row shows, all held as strings.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,6 +10,12 @@ public class DynamicCartGridData {
 
     public DynamicCartGridData()
     {
+    }
+
+    public string item_id
+    {
+        get;
+        set;
     }
 
     public string product_id

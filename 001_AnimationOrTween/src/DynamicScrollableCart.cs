@@ -3,7 +3,8 @@
  * FetchingDataClass.instance.CartProductArrayString into cart lines and adds one row per line under
  * the list, its text giving name, quantity and price; it shows the cart total from
  * MerchStoreHeaderUIHandler.TotalProductPrice in points, and the empty-cart panel when no line is
- * left. RemovableItemList holds the cart item ids marked for removal, which APIManager sends.
+ * left. Each row has a remove toggle; the remove button puts the cart item ids of the rows ticked
+ * into RemovableItemList, which APIManager sends.
  */
 using System;
 using System.Collections.Generic;
@@ -17,7 +18,7 @@ public class DynamicScrollableCart : MonoBehaviour
 
     // REFERENCES
     /// <summary>
-    /// The cart row prefab; its first Text shows the line.
+    /// The cart row prefab; its first Text shows the line, its Toggle marks it for removal.
     /// </summary>
     public GameObject item;
     public GridLayoutGroup grid;
@@ -26,6 +27,7 @@ public class DynamicScrollableCart : MonoBehaviour
     public List<string> RemovableItemList = new List<string>();
 
     private List<GameObject> items = new List<GameObject>();
+    private DynamicCartGridData[] _cartData;
 
     private void Awake()
     {
@@ -37,7 +39,7 @@ public class DynamicScrollableCart : MonoBehaviour
         items.ForEach(go => Destroy(go));
         items.Clear();
 
-        DynamicCartGridData[] _cartData = JsonReader.Deserialize<DynamicCartGridData[]>(FetchingDataClass.instance.CartProductArrayString);
+        _cartData = JsonReader.Deserialize<DynamicCartGridData[]>(FetchingDataClass.instance.CartProductArrayString);
         for (int i = 0; i < _cartData.Length; i++)
         {
             GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity) as GameObject;
@@ -54,5 +56,17 @@ public class DynamicScrollableCart : MonoBehaviour
         TotalPriceText.text = Convert.ToInt32(tempTotalPrice).ToString("n0") + " Points";
 
         MerchStoreHeaderUIHandler.instace.CartEmptyPanel.SetActive(_cartData.Length == 0);
+    }
+
+    public void FunctionToRemoveSelectedItems()
+    {
+        for (int i = 0; i < items.Count; i++)
+        {
+            if (items[i].GetComponentInChildren<Toggle>().isOn)
+            {
+                RemovableItemList.Add(_cartData[i].item_id);
+            }
+        }
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.RemoveFromCart);
     }
 }

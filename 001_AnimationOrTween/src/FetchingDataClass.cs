@@ -409,6 +409,7 @@ public class FetchingDataClass : MonoBehaviour
 					CardManagement.Instance.TotalBJChipsAvailable = ChipsManagerScript.mChipManagerScript.Load();
 				}
 				PlayerPrefs.SetInt(PlayerPrefsNameClass.UserLoggedIn, 2);
+				PlayerPrefs.SetInt(PlayerPrefsNameClass.IsSocialLogIn, 1);
 				PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.None;
 				PopUpManagerScript.instance.FunctionToManagePopUps();
 				if (_mActiveGameScene2.name == "SpinGames_Scene")

@@ -4,8 +4,8 @@
  * win popup, show the free-spin popup. StartAutoSpin reads the spin count from the pay table for
  * the current winning probability. Later TraceForScatterItem calls made in free-spin mode reach
  * EnableAutoSpin, which spins and counts down. At zero it ends the mode, shows a pending bonus
- * popup and restores any interrupted auto-spin count. The steps are chained by Invoke with method
- * names as strings.
+ * popup and its round, and restores any interrupted auto-spin count. The steps are chained by
+ * Invoke with method names as strings.
  */
 using System.Collections;
 using UnityEngine;
@@ -253,6 +253,7 @@ public class GameOperations : MonoBehaviour
 
 			SlotManager.instance.bonusinFreeSpin = false;
 			GameEffects.instance.ShowBonusPopupEffect();
+			SlotManager.instance.PlayBonusRound();
 
         }
         else

@@ -5,7 +5,9 @@
  * quantity dropdowns and the prices FetchingDataClass, APIManager and LoadUIWebView read and set.
  * Picking a product opens its detail panel with its name and price, lists its attribute codes in
  * attributesList and fills the color and size dropdowns from the attribute values; the chosen
- * color, size and state ids are read from those dropdowns. Leaving the store loads the lobby.
+ * color, size and state ids are read from those dropdowns. Its buttons hand the player's choice on
+ * to APIManager (category, add to cart, cart, checkout in points, shipping address, order, and the
+ * US dollar purchase: shipping rate, then address and payment). Leaving the store loads the lobby.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -199,6 +201,91 @@ public class MerchStoreHeaderUIHandler : MonoBehaviour
         SizeDropDown.value = 0;
         ColorDropDown.gameObject.SetActive(attributesList.Contains("color"));
         SizeDropDown.gameObject.SetActive(attributesList.Contains("size"));
+    }
+
+    /// <summary>
+    /// A category button: its products replace the grid.
+    /// </summary>
+    public void FunctionToSelectCategory(APIManager.EnumProduct _category)
+    {
+        APIManager.instance.mEnumProduct = _category;
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.GetCategoryProducts);
+    }
+
+    /// <summary>
+    /// Add to cart on the detail panel. An exclusive product goes in once: the cart list is
+    /// fetched first, and FetchingDataClass adds it only when it is not there yet.
+    /// </summary>
+    public void FunctionToAddToCart()
+    {
+        if (APIManager.instance.mEnumProduct == APIManager.EnumProduct.Exclusives)
+        {
+            FetchingDataClass.instance.mEnumCartProductListCall = FetchingDataClass.EnumCartProductListCall.FromExclusive;
+            APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.ProductCartList);
+        }
+        else
+        {
+            APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.AddToCart);
+        }
+    }
+
+    public void FunctionToShowCart()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.ProductCartList);
+    }
+
+    /// <summary>
+    /// Back to browse, shown from the cart on: the product grid and category buttons come back.
+    /// </summary>
+    public void FunctionToBackToBrowse()
+    {
+        AddToCartProductPanel.SetActive(false);
+        CartEmptyPanel.SetActive(false);
+        ShippingAddressPanel.SetActive(false);
+        BuyProductConfirmationPanel.SetActive(false);
+        ProductPurchaseSuccessful.SetActive(false);
+        BackToBrowseBtn.SetActive(false);
+        ProductGroup.SetActive(true);
+        ProductCategorySwitchPanel.SetActive(true);
+    }
+
+    /// <summary>
+    /// Checkout in the cart: the server checks the points, then the shipping address panel opens.
+    /// </summary>
+    public void FunctionToCheckOut()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.LoyaltyPointsAvailabilityCheck);
+    }
+
+    /// <summary>
+    /// Submit on either shipping address panel; APIManager sends the open one.
+    /// </summary>
+    public void FunctionToSaveShippingAddress()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.AddShipingAddress);
+    }
+
+    public void FunctionToPlaceOrder()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.PlaceOrder);
+    }
+
+    /// <summary>
+    /// Buy on the US dollar detail panel: the price and shipping rate show on the purchase popup.
+    /// </summary>
+    public void FunctionToBuyInUSD()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.GetShippingRateForDisplay);
+    }
+
+    /// <summary>
+    /// Proceed on the purchase popup: the US dollar shipping address panel opens with its states.
+    /// </summary>
+    public void FunctionToEnterUSDShippingAddress()
+    {
+        PopUpManagerScript.instance.PurchasePromoPanel.SetActive(false);
+        USD_ShippingAddressPanel.SetActive(true);
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.GetStateList);
     }
 
     /// <summary>

@@ -5,8 +5,10 @@
  * and every other one is hidden, so None hides them all. It also shows the warning popup, hides the
  * two loading indicators (the API one and the normal one with its background) half a second after
  * being asked, and holds what other scripts read or set on it: the account and sweepstakes input
- * fields APIManager sends, the Facebook profile strings, the chip store and daily offer buy
- * buttons, the bonus wheel's values and buttons, the settings log-out button and a few texts.
+ * fields APIManager sends (its sign-up, log-in and forgot-password buttons hand them on), the
+ * Facebook profile strings, the chip store and daily offer buy buttons, the bonus wheel's values
+ * and buttons, the settings log-out button and a few texts. A
+ * paid chip bundle's chips wait here for addChipPurchase (FunctionToKeepPurchasedChips).
  */
 using System.Collections;
 using UnityEngine;
@@ -139,6 +141,9 @@ public class PopUpManagerScript : MonoBehaviour
     public GameObject DailyChipPackageTwoBuyButton, DailyChipPackageThreeBuyButton, DailyChipPackageFourthBuyButton, DailyChipPackageFifthBuyButton, DailyChipPackageSixthBuyButton;
     public int PurchasedChipAmount;
     public float ChipBundlePrice;
+    // The chips and price of the bundles chipspack1 to chipspack6 (an offer bundle as its regular one)
+    public int[] ChipBundleAmounts;
+    public float[] ChipBundlePrices;
     public AudioSource PurchaseSFX;
 
     // Merch store US dollar purchase
@@ -228,6 +233,40 @@ public class PopUpManagerScript : MonoBehaviour
     }
 
     /// <summary>
+    /// The register popup's sign-up button: APIManager sends the register inputs (customerCreate).
+    /// </summary>
+    public void SignUp()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.SignUp);
+    }
+
+    /// <summary>
+    /// The log-in popup's button: APIManager sends the log-in inputs (login).
+    /// </summary>
+    public void LogIn()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.LogIn);
+    }
+
+    /// <summary>
+    /// The sweepstakes popup's register button: APIManager sends its inputs (getSweepstakes).
+    /// </summary>
+    public void SweepStakesRegister()
+    {
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.SweepStakesReg);
+    }
+
+    /// <summary>
+    /// The log-in popup's forgot-password button: the e-mail typed in the log-in e-mail input is the
+    /// one APIManager sends (forgotPassword).
+    /// </summary>
+    public void ForgotPassword()
+    {
+        _ForgotPassword_Email = _EmailLoginInput.text;
+        APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.ForgotPassword);
+    }
+
+    /// <summary>
     /// The bonus wheel stopped on _winValue: it becomes the reward AddBonusReward sends, the win
     /// popup shows it, and only the collect button stays usable.
     /// </summary>
@@ -238,6 +277,23 @@ public class PopUpManagerScript : MonoBehaviour
         WinPopUp.SetActive(true);
         SpinBtn.interactable = false;
         SpinChipCollectBtn.interactable = true;
+    }
+
+    /// <summary>
+    /// A paid chip bundle (SolteTroInAppScript.ProcessPurchase, "chipspackN" or "chipspackNoffer"):
+    /// its chips and price wait in TemporaryCoinsPurchased and TempAmountSpentInBuyingChips until
+    /// addChipPurchase reports them, whose answer adds them; now for a logged-in player, at the
+    /// log-in for a guest.
+    /// </summary>
+    public void FunctionToKeepPurchasedChips(string _productId)
+    {
+        int bundle = _productId[9] - '1';
+        PlayerPrefs.SetInt(PlayerPrefsNameClass.TemporaryCoinsPurchased, PlayerPrefs.GetInt(PlayerPrefsNameClass.TemporaryCoinsPurchased) + ChipBundleAmounts[bundle]);
+        PlayerPrefs.SetFloat(PlayerPrefsNameClass.TempAmountSpentInBuyingChips, PlayerPrefs.GetFloat(PlayerPrefsNameClass.TempAmountSpentInBuyingChips) + ChipBundlePrices[bundle]);
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)EnumLogInSession.LoggedIn)
+        {
+            APIManager.instance.FunctionForCallingAddChipPurchaseAPI();
+        }
     }
 
     /// <summary>

@@ -73,14 +73,6 @@ public class SlotManager : MonoBehaviour
         Min_Target_RTP = PlayerPrefs.GetInt(PlayerPrefsNameClass.MinTargetRTP);
         Turn_No_CheckRTP = PlayerPrefs.GetInt(PlayerPrefsNameClass.CurrentTurnLimit);
         Rand_Turn_No_Limit = PlayerPrefs.GetInt(PlayerPrefsNameClass.MaxTurnLimit);
-
-        // The stored controller "1" to "4" selects Low to VeryHigh, as LastPriceLRP_ChangeScript
-        // does when the answer comes in this scene.
-        int level;
-        if (int.TryParse(PlayerPrefs.GetString(PlayerPrefsNameClass.multiline_slot_winning_probability_controller), out level) && level >= 1 && level <= 4)
-        {
-            mEnumNormalWinningProbability = (EnumNormalWinningProbability)(level - 1);
-        }
         totalBetAmount = betPerLineAmount * noOfLinesSelected;
 
         DashboardScript.instance.CurrentGameCount = 0;
@@ -252,9 +244,9 @@ public class SlotManager : MonoBehaviour
     /// <summary>
     /// The Casino and Egypt themes have a bonus scene, which GameEffects loads; the other themes
     /// play the pick-a-card round (GameOperations' bonusRoundPrefeb, with TersureScript) on the
-    /// total bet.
+    /// total bet. A bonus won in free spins is played when they end (GameOperations).
     /// </summary>
-    void PlayBonusRound()
+    internal void PlayBonusRound()
     {
         LineManager.instance.isBonusRoundEnable = true;
         if (Game.currentTheme == Themes.Casino || Game.currentTheme == Themes.Egypt)

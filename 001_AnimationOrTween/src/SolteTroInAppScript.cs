@@ -315,6 +315,7 @@ public class SolteTroInAppScript : MonoBehaviour, IStoreListener
                 StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
                 StartCoroutine(PopUpManagerScript.instance.FunctionToStopApiLoading());
             }
+            PopUpManagerScript.instance.FunctionToKeepPurchasedChips(args.purchasedProduct.definition.id);
         }
 
         else

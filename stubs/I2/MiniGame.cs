@@ -2,7 +2,8 @@
  * Stand-in for I2 MiniGames' MiniGame (I2.MiniGames): a mini-game (cards to pick, a wheel to spin)
  * with its list of rewards. Play picks one reward by the rewards' Probability weights and hands
  * it to the script wired to the game: OnReward receives the reward, OnRewardIndex its place in
- * mRewards (the scene wires the one its script takes).
+ * mRewards (the scene wires the one its script takes; a copy made by Instantiate calls its own copy of
+ * the script).
  */
 using System;
 using System.Collections.Generic;
@@ -14,9 +15,9 @@ namespace I2.MiniGames
     {
         public List<MiniGame_Reward> mRewards = new List<MiniGame_Reward>();
 
-        public Action<MiniGame_Reward> OnReward { get; set; }
+        public Action<MiniGame_Reward> OnReward;
 
-        public Action<int> OnRewardIndex { get; set; }
+        public Action<int> OnRewardIndex;
 
         public void Play()
         {

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the UniWebView 2 component: Load fetches url over HTTP (through GAME_SERVER when
- * it is set, following redirects), sets currentUrl to the page it ended on (on url's own origin)
- * and raises OnLoadComplete on the main thread. Nothing is shown: Show only calls back, Hide does
- * nothing, and no page sends messages or runs scripts.
+ * it is set) and, for it and each page a redirect leads on to, sets currentUrl (on url's own
+ * origin) and raises OnLoadComplete on the main thread. Nothing is shown: Show only calls back,
+ * Hide does nothing, and no page sends messages or runs scripts.
  */
 using System;
 using System.Net.Http;
@@ -11,7 +11,7 @@ using UnityEngine;
 
 public class UniWebView : MonoBehaviour
 {
-    private static readonly HttpClient http = new HttpClient();
+    private static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
 
     public event Action<UniWebView, bool, string> OnLoadComplete;
 
@@ -31,32 +31,38 @@ public class UniWebView : MonoBehaviour
         Uri target = new Uri(Engine.PointAtGameServer(pageUrl));
         Task task = Task.Run(async () =>
         {
-            bool success = false;
-            string error = string.Empty;
-            string finalUrl = pageUrl;
-            try
+            // Each page on the way is reported loaded in turn: a redirect stands for the player
+            // leaving that page for the next (e.g. submitting the card form).
+            for (int hop = 0; target != null && hop < 10; hop++)
             {
-                using (HttpResponseMessage response = await http.GetAsync(target))
+                Uri page = target;
+                bool success = false;
+                string error = string.Empty;
+                target = null;
+                try
                 {
-                    Uri final = response.RequestMessage.RequestUri;
-                    // A page on the server GAME_SERVER names is shown under url's own origin.
-                    finalUrl = final.Authority == target.Authority ? new Uri(pageUrl).GetLeftPart(UriPartial.Authority) + final.PathAndQuery : final.ToString();
-                    success = response.IsSuccessStatusCode;
-                    error = success ? string.Empty : (int)response.StatusCode + " " + response.ReasonPhrase;
+                    using (HttpResponseMessage response = await http.GetAsync(page))
+                    {
+                        success = response.IsSuccessStatusCode || response.Headers.Location != null;
+                        error = success ? string.Empty : (int)response.StatusCode + " " + response.ReasonPhrase;
+                        target = response.Headers.Location == null ? null : new Uri(page, response.Headers.Location);
+                    }
                 }
-            }
-            catch (Exception e)
-            {
-                error = e.Message;
-            }
-            Engine.Post(() =>
-            {
-                currentUrl = finalUrl;
-                if (OnLoadComplete != null)
+                catch (Exception e)
                 {
-                    OnLoadComplete(this, success, error);
+                    error = e.Message;
                 }
-            });
+                // A page on the server GAME_SERVER names is shown under url's own origin.
+                string shownUrl = page.Authority == new Uri(Engine.PointAtGameServer(pageUrl)).Authority ? new Uri(pageUrl).GetLeftPart(UriPartial.Authority) + page.PathAndQuery : page.ToString();
+                Engine.Post(() =>
+                {
+                    currentUrl = shownUrl;
+                    if (OnLoadComplete != null)
+                    {
+                        OnLoadComplete(this, success, error);
+                    }
+                });
+            }
         });
         Engine.Track(task);
     }

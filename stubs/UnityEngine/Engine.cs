@@ -412,6 +412,8 @@ namespace UnityEngine
         static object CloneValue(object v, Dictionary<Object, Object> map, int depth)
         {
             if (v is Object o) return map.TryGetValue(o, out Object m) ? m : o;
+            // A method wired to a script inside the copied hierarchy calls that script's copy.
+            if (v is Delegate d && d.Target is Object target && map.TryGetValue(target, out Object t)) return Delegate.CreateDelegate(d.GetType(), t, d.Method);
             if (v is Array a)
             {
                 Array copy = Array.CreateInstance(a.GetType().GetElementType(), a.Length);

@@ -49,7 +49,7 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
-        public bool isOn;
+        public bool isOn { get; set; }
     }
 
     public class InputField : Selectable

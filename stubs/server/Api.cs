@@ -133,7 +133,7 @@ public class Api
                 Store.Account owner = store.ByQuote(P("quote_id"));
                 if (owner == null) return NoCustomer();
                 HashSet<string> ids = P("item_ids").Split(',').Select(s => s.Trim()).ToHashSet();
-                owner.Cart.RemoveAll(l => ids.Contains("" + l.ItemId) || ids.Contains(l.Product.Id)); // item ids, or product ids
+                owner.Cart.RemoveAll(l => ids.Contains("" + l.ItemId));
                 return Cart(owner);
             case "getStateList":
                 return R("StateList", store.States.Select((s, i) => R("region_id", "" + (i + 1), "region_name", s)).ToList());
@@ -243,18 +243,13 @@ public class Api
 
     Dictionary<string, object> ProductJson(Store.Product x)
     {
-        Dictionary<string, object> r = R("entity_id", x.Id, "type_id", x.Type, "name", x.Name, "description", x.Description,
+        // A configurable product is chosen by the attributes it has options for.
+        List<object> attributes = new List<object>();
+        if (x.Colors.Count > 0) attributes.Add(R("attribute_id", Store.ColorAttributeId, "attribute_code", "color", "values", Values(x.Colors)));
+        if (x.Sizes.Count > 0) attributes.Add(R("attribute_id", Store.SizeAttributeId, "attribute_code", "size", "values", Values(x.Sizes)));
+        return R("entity_id", x.Id, "type_id", x.Type, "name", x.Name, "description", x.Description,
             "price", Money(x.Price), "image", Image(x), "is_in_stock", x.Stock > 0 ? "1" : "0", "is_ecommerce", x.Usd ? "1" : "0",
-            "attributes", new List<object>());
-        if (x.Type == "configurable")
-        {
-            r["attributes"] = new List<object>
-            {
-                R("attribute_id", Store.ColorAttributeId, "attribute_code", "color", "values", Values(x.Colors)),
-                R("attribute_id", Store.SizeAttributeId, "attribute_code", "size", "values", Values(x.Sizes)),
-            };
-        }
-        return r;
+            "attributes", attributes);
     }
 
     static List<object> Values(Dictionary<string, string> options)

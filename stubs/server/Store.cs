@@ -77,13 +77,14 @@ public class Store
         demo.Chips = 250000;
         demo.Credits = 5000;
 
-        AddProduct("3", "Gold Member Jacket", "Exclusive jacket for loyal players.", 4000m, false);
-        AddProduct("4", "Casino Cap", "Embroidered cap.", 1500m, false);
+        AddProduct("3", "Gold Member Jacket", "Exclusive jacket for loyal players.", 6000m, false); // more than the demo has
+        Product cap = AddProduct("4", "Casino Cap", "Embroidered cap in three sizes.", 1500m, false);
+        cap.Type = "configurable";
+        cap.Sizes = new Dictionary<string, string> { ["11"] = "S", ["12"] = "M", ["13"] = "L" };
         Product tee = AddProduct("4", "Lucky Seven T-Shirt", "Cotton T-shirt in three colours.", 2500m, false);
         tee.Type = "configurable";
         tee.Colors = new Dictionary<string, string> { ["4"] = "Red", ["5"] = "Black", ["6"] = "White" };
-        tee.Sizes = new Dictionary<string, string> { ["11"] = "S", ["12"] = "M", ["13"] = "L" };
-        AddProduct("4", "Dealer Hoodie", "Warm hoodie, card suits on the sleeve.", 35m, true);
+        AddProduct("4", "Card Suit Hoodie", "Warm hoodie, card suits on the sleeve.", 35m, true);
         AddProduct("5", "Poker Chip Key Ring", "Metal key ring.", 800m, false);
         AddProduct("5", "Playing Cards Deck", "Casino-grade deck of cards.", 12m, true).Stock = 0;
         AddProduct("5", "Dice Mug", "Ceramic mug.", 1200m, false);
