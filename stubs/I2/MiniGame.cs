@@ -2,8 +2,8 @@
  * Stand-in for I2 MiniGames' MiniGame (I2.MiniGames): a mini-game (cards to pick, a wheel to spin)
  * with its list of rewards. Play picks one reward by the rewards' Probability weights and hands
  * it to the script wired to the game: OnReward receives the reward, OnRewardIndex its place in
- * mRewards (the scene wires the one its script takes; a copy made by Instantiate calls its own copy of
- * the script).
+ * mRewards (the scene wires the one its script takes; a copy made by Instantiate calls its own
+ * copy of the script).
  */
 using System;
 using System.Collections.Generic;
