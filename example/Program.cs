@@ -2,7 +2,8 @@
  * The start: plays the Unity player's part. It hands the scene rosters to the engine, loads the
  * loading scene and runs frames, then reads one command a line from stdin (end of input = quit):
  *   call Script.Method [args]  a button's onClick, an animation or physics event, a native message
- *   type Name text             sets the text of the input field on the object named Name
+ *   type Name text             enters text in the input field named Name, true/false in a toggle,
+ *                              or picks the dropdown option with that text
  *   wait seconds               runs the game for that long on its clock
  *   key Name                   presses the key (Escape: the device's back button)
  *   show [Name]                active objects and their texts; with a Name, that object's subtree
@@ -63,9 +64,18 @@ namespace Example
                 case "call": return words.Length > 1 ? Call(words[1], words.Skip(2).ToArray()) : "usage: call Script.Method [args]";
                 case "type":
                     string[] parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
-                    InputField field = parts.Length > 1 ? Find(parts[1])?.GetComponent<InputField>() : null;
-                    if (field == null) return "no input field named " + (parts.Length > 1 ? parts[1] : "(none)");
-                    field.text = parts.Length > 2 ? parts[2] : string.Empty;
+                    GameObject target = parts.Length > 1 ? Find(parts[1]) : null;
+                    string value = parts.Length > 2 ? parts[2] : string.Empty;
+                    if (target != null && target.GetComponent<InputField>() != null) target.GetComponent<InputField>().text = value;
+                    else if (target != null && target.GetComponent<Toggle>() != null) target.GetComponent<Toggle>().isOn = value == "true";
+                    else if (target != null && target.GetComponent<Dropdown>() != null)
+                    {
+                        Dropdown dropdown = target.GetComponent<Dropdown>();
+                        int index = dropdown.options.FindIndex(o => o.text == value);
+                        if (index < 0) return "no option " + value + " in " + parts[1];
+                        dropdown.value = index;
+                    }
+                    else return "no input field, toggle or dropdown named " + (parts.Length > 1 ? parts[1] : "(none)");
                     return null;
                 case "wait":
                     float seconds;

@@ -49,7 +49,7 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
-        public bool isOn { get; set; }
+        public bool isOn;
     }
 
     public class InputField : Selectable
