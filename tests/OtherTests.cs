@@ -1,6 +1,6 @@
 /*
- * The table menus and home (J23), sweepstakes (J30), listen (J31) and the asset bundle check (J32).
- * The ad wrappers (J33) compute nothing a job uses, so they have no test.
+ * The table menus and home (J23), sweepstakes (J30), listen (J31), the asset bundle check (J32) and
+ * the ad wrappers (J33).
  */
 using System;
 using System.Globalization;
@@ -70,5 +70,21 @@ public class OtherTests
         PlayerPrefs.SetInt(PlayerPrefsNameClass.CurrentAssetBundleVersion, 7);
         Play.Do("call Multislot_Bottom_Canvas_Script.FunctionForHomeBtnEvent", "wait 1", "call DashBoardManagerSc.Play_MultiSlot_Button_Clikc", "wait 3");
         Assert.Equal(7, PlayerPrefs.GetInt(PlayerPrefsNameClass.CurrentAssetBundleVersion));
+    }
+
+    [Fact]
+    public void TheLatestLobbysAdManagerIsReachedAndAdMobKeepsItsIds()
+    {
+        Play.Start();
+        Play.Do("wait 2");
+        AdvertiseManagerScript first = AdvertiseManagerScript.instance;
+        Assert.True(first != null);
+        Play.Do("call DashBoardManagerSc.Play_BlackJack_Button_Clikc", "wait 2",
+            "call BlackJackBottomSliderScript.FunctionForHomeBtnEvent", "wait 1");
+        Assert.True(first == null && AdvertiseManagerScript.instance != null);
+
+        MyADMobScript.Initialize("interstitial", "banner");
+        Assert.Equal("interstitial", MyADMobScript.interstialID);
+        Assert.Equal("banner", MyADMobScript.bannerID);
     }
 }
