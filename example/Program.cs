@@ -145,7 +145,7 @@ namespace Example
         }
 
         // The live object of that name, an active one first.
-        static GameObject Find(string name)
+        public static GameObject Find(string name)
         {
             return Engine.Objects.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1).FirstOrDefault();
         }

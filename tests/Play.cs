@@ -4,7 +4,6 @@
  * commands (call, type, wait), as a player at the example would.
  */
 using System;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Example;
@@ -55,7 +54,7 @@ public static class Play
 
     public static GameObject Find(string name)
     {
-        return Engine.Objects.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1).FirstOrDefault();
+        return Program.Find(name);
     }
 
     public static string Text(string name)

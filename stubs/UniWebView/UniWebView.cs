@@ -28,7 +28,8 @@ public class UniWebView : MonoBehaviour
     public void Load()
     {
         string pageUrl = url;
-        Uri target = new Uri(Engine.PointAtGameServer(pageUrl));
+        Uri server = new Uri(Engine.PointAtGameServer(pageUrl));
+        Uri target = server;
         Task task = Task.Run(async () =>
         {
             // Each page on the way is reported loaded in turn: a redirect stands for the player
@@ -53,7 +54,7 @@ public class UniWebView : MonoBehaviour
                     error = e.Message;
                 }
                 // A page on the server GAME_SERVER names is shown under url's own origin.
-                string shownUrl = page.Authority == new Uri(Engine.PointAtGameServer(pageUrl)).Authority ? new Uri(pageUrl).GetLeftPart(UriPartial.Authority) + page.PathAndQuery : page.ToString();
+                string shownUrl = page.Authority == server.Authority ? new Uri(pageUrl).GetLeftPart(UriPartial.Authority) + page.PathAndQuery : page.ToString();
                 Engine.Post(() =>
                 {
                     currentUrl = shownUrl;
