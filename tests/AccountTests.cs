@@ -27,6 +27,23 @@ public class AccountTests
     }
 
     [Fact]
+    public void ANewAccountCollectsItsRegistrationGift()
+    {
+        Play.Start();
+        Play.Do("type _FirstNameInput Ann", "type _LastNameInput Lee", "type _EmailInput ann@example.com", "type _Passwordnput secret1",
+            "call PopUpManagerScript.SignUp", "wait 2", "type _EmailLoginInput ann@example.com", "type _PasswordLoginInput secret1",
+            "call PopUpManagerScript.LogIn", "wait 2");
+        Assert.True(Play.Find("FreshRegistrationCongratsPanel").activeSelf);
+        Play.Do("call PopUpManagerScript.CollectRegistrationGift", "wait 2");
+        Assert.False(Play.Find("FreshRegistrationCongratsPanel").activeSelf);
+        Assert.Equal("50,000", Play.Text("TotalChipsText"));
+
+        PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, 1);
+        Play.Do("call DashBoardManagerSc.FunctionForDashboardStartActivity", "wait 3");
+        Assert.Equal(50000, PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips));
+    }
+
+    [Fact]
     public void LogInStoresTheAccountAndShowsItsBalances()
     {
         Play.Start();

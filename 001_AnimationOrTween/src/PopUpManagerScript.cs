@@ -6,7 +6,7 @@
  * two loading indicators (the API one and the normal one with its background) half a second after
  * being asked, and holds what other scripts read or set on it: the account and sweepstakes input
  * fields APIManager sends (its sign-up, log-in and forgot-password buttons hand them on), the
- * Facebook profile strings, the chip store and daily offer buy buttons, the bonus wheel's values
+ * Facebook profile strings, the gift popups' collect buttons, the chip store and daily offer buy buttons, the bonus wheel's values
  * and buttons, the settings log-out button and a few texts. A
  * paid chip bundle's chips wait here for addChipPurchase (FunctionToKeepPurchasedChips).
  */
@@ -264,6 +264,34 @@ public class PopUpManagerScript : MonoBehaviour
     {
         _ForgotPassword_Email = _EmailLoginInput.text;
         APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.ForgotPassword);
+    }
+
+    /// <summary>
+    /// The first-install welcome gift popup's collect button.
+    /// </summary>
+    public void CollectFirstInstallGift()
+    {
+        FunctionToCollectGiftChips(FetchingDataClass.instance.FirstInstallGiftChips);
+    }
+
+    /// <summary>
+    /// The fresh registration congrats popup's collect button.
+    /// </summary>
+    public void CollectRegistrationGift()
+    {
+        FunctionToCollectGiftChips(FetchingDataClass.instance.RegistrationGiftChips);
+    }
+
+    /// <summary>
+    /// A gift's chips are added and saved (sent on for a logged-in player), the header shows them and
+    /// the popup closes.
+    /// </summary>
+    void FunctionToCollectGiftChips(int _giftChips)
+    {
+        ChipsManagerScript.mChipManagerScript.Save(ChipsManagerScript.mChipManagerScript.Load() + _giftChips);
+        DashboardScript.instance.FunctionForShowChips();
+        mPopUpEnum = PopUpEnum.None;
+        FunctionToManagePopUps();
     }
 
     /// <summary>

@@ -174,6 +174,8 @@ public class Api
         a.DeviceId = P("device_id");
         Dictionary<string, object> r = Profile(a);
         r["is_block"] = a.Blocked ? 1 : 0;
+        r["is_new_customer"] = a.LoggedIn ? 0 : 1;
+        a.LoggedIn = true;
         return r;
     }
 

@@ -14,6 +14,7 @@ public class Store
         public int Chips, Credits, QuoteId;
         public string TemporaryCredit = "0";
         public string LastBonusTime, LastBonusReward, LastFbShareTime, LastFbShareReward, LastOfferSeen;
+        public bool LoggedIn; // login answers is_new_customer 1 until the first one
         public Dictionary<string, string> Rtp;
         public List<Line> Cart = new List<Line>();
         public Dictionary<string, int> GameCounts = new Dictionary<string, int>();
@@ -76,6 +77,7 @@ public class Store
         Account demo = NewAccount("demo@example.com", "demo1234", "Demo", "Player");
         demo.Chips = 250000;
         demo.Credits = 5000;
+        demo.LoggedIn = true; // an account that has played before
 
         AddProduct("3", "Gold Member Jacket", "Exclusive jacket for loyal players.", 6000m, false); // more than the demo has
         Product cap = AddProduct("4", "Casino Cap", "Embroidered cap in three sizes.", 1500m, false);
