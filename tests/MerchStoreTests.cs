@@ -14,8 +14,7 @@ public class MerchStoreTests
     {
         Play.Start();
         Play.Do("wait 2", "type _EmailLoginInput demo@example.com", "type _PasswordLoginInput demo1234",
-            "call APIManager.SetEnumForAPICalling LogIn", "wait 2", "call DashBoardManagerSc.Dashboard_Reward_Button_Click", "wait 3",
-            "call CheckCustomerbalanceCheck.Check_CurrentBalance", "wait 3");
+            "call APIManager.SetEnumForAPICalling LogIn", "wait 2", "call DashBoardManagerSc.Dashboard_Reward_Button_Click", "wait 6");
     }
 
     static void Click(string product)
@@ -32,6 +31,7 @@ public class MerchStoreTests
     public void BrowsingShowsTheProductPickedOrThatTheCategoryIsEmpty()
     {
         EnterStore();
+        Assert.False(Play.Find("Loading_Panel").activeSelf);
         Play.Do("call Item.OnClick");
         Assert.True(Play.Find("ProductDetails").activeSelf);
         Assert.Equal("Dice Mug", Play.Text("ProductNameText"));

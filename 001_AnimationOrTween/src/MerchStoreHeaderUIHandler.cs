@@ -8,6 +8,7 @@
  * color, size and state ids are read from those dropdowns. Its buttons hand the player's choice on
  * to APIManager (category, add to cart, cart, checkout in points, shipping address, order, and the
  * US dollar purchase: shipping rate, then address and payment). Leaving the store loads the lobby.
+ * On start it has the balances checked, whose reward points reply loads the first category.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -124,6 +125,7 @@ public class MerchStoreHeaderUIHandler : MonoBehaviour
     {
         FunctionToShowGameCredits();
         FunctionToCheckSaleImageAnimation();
+        (FindObjectOfType(typeof(CheckCustomerbalanceCheck)) as CheckCustomerbalanceCheck).Check_CurrentBalance();
     }
 
     public void FunctionToShowGameCredits()
@@ -204,11 +206,11 @@ public class MerchStoreHeaderUIHandler : MonoBehaviour
     }
 
     /// <summary>
-    /// A category button: its products replace the grid.
+    /// A category button, passing its EnumProduct name: its products replace the grid.
     /// </summary>
-    public void FunctionToSelectCategory(APIManager.EnumProduct _category)
+    public void FunctionToSelectCategory(string _category)
     {
-        APIManager.instance.mEnumProduct = _category;
+        APIManager.instance.mEnumProduct = (APIManager.EnumProduct)System.Enum.Parse(typeof(APIManager.EnumProduct), _category);
         APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.GetCategoryProducts);
     }
 
