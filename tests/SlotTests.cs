@@ -112,6 +112,13 @@ public class SlotTests
         Assert.Equal(98000, Chips);
         Assert.True(SpinUsable);
         Assert.Null(Play.Find("FreeSpinIndication(Clone)"));
+
+        // Free spins won by hand later end without an auto spin.
+        Spin(Click, "16114", "47958", "58463");
+        for (int left = 4; left >= 0; left--) Spin(Next, Top, Middle, Bottom);
+        Play.Do("wait 8");
+        Assert.Equal(97000, Chips);
+        Assert.True(SpinUsable);
     }
 
     [Fact]

@@ -236,6 +236,7 @@ public class GameOperations : MonoBehaviour
 				{
                     Debug.Log ("OnGoingAutoSpinCount"+OnGoingAutoSpinCount);
 					SlotManager.instance.AutoSpinCounter = OnGoingAutoSpinCount;
+					OnGoingAutoSpinCount = 0;
 					SlotManager.instance.FunctionForAutoSpin();
 				}
 
