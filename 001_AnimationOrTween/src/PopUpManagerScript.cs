@@ -8,7 +8,7 @@
  * fields APIManager sends (its sign-up, log-in and forgot-password buttons hand them on), the
  * Facebook profile strings, the gift popups' collect buttons, the chip store and daily offer buy buttons, the bonus wheel's values
  * and buttons, the settings log-out button and a few texts. A
- * paid chip bundle's chips wait here for addChipPurchase (FunctionToKeepPurchasedChips).
+ * paid chip bundle's chips go on to addChipPurchase from here (FunctionToKeepPurchasedChips).
  */
 using System.Collections;
 using UnityEngine;
@@ -309,18 +309,23 @@ public class PopUpManagerScript : MonoBehaviour
 
     /// <summary>
     /// A paid chip bundle (SolteTroInAppScript.ProcessPurchase, "chipspackN" or "chipspackNoffer"):
-    /// its chips and price wait in TemporaryCoinsPurchased and TempAmountSpentInBuyingChips until
-    /// addChipPurchase reports them, whose answer adds them; now for a logged-in player, at the
-    /// log-in for a guest.
+    /// for a logged-in player addChipPurchase reports its chips and price at once, and its answer
+    /// adds them; a guest's wait in TemporaryCoinsPurchased and TempAmountSpentInBuyingChips until
+    /// the log-in reports them.
     /// </summary>
     public void FunctionToKeepPurchasedChips(string _productId)
     {
         int bundle = _productId[9] - '1';
-        PlayerPrefs.SetInt(PlayerPrefsNameClass.TemporaryCoinsPurchased, PlayerPrefs.GetInt(PlayerPrefsNameClass.TemporaryCoinsPurchased) + ChipBundleAmounts[bundle]);
-        PlayerPrefs.SetFloat(PlayerPrefsNameClass.TempAmountSpentInBuyingChips, PlayerPrefs.GetFloat(PlayerPrefsNameClass.TempAmountSpentInBuyingChips) + ChipBundlePrices[bundle]);
         if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)EnumLogInSession.LoggedIn)
         {
+            PurchasedChipAmount = ChipBundleAmounts[bundle];
+            ChipBundlePrice = ChipBundlePrices[bundle];
             APIManager.instance.FunctionForCallingAddChipPurchaseAPI();
+        }
+        else
+        {
+            PlayerPrefs.SetInt(PlayerPrefsNameClass.TemporaryCoinsPurchased, PlayerPrefs.GetInt(PlayerPrefsNameClass.TemporaryCoinsPurchased) + ChipBundleAmounts[bundle]);
+            PlayerPrefs.SetFloat(PlayerPrefsNameClass.TempAmountSpentInBuyingChips, PlayerPrefs.GetFloat(PlayerPrefsNameClass.TempAmountSpentInBuyingChips) + ChipBundlePrices[bundle]);
         }
     }
 

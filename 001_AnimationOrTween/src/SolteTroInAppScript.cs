@@ -314,6 +314,7 @@ public class SolteTroInAppScript : MonoBehaviour, IStoreListener
                 PopUpManagerScript.instance.FunctionToShowWarningPopUp(" Purchase Failed! Please Try Again. ");
                 StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
                 StartCoroutine(PopUpManagerScript.instance.FunctionToStopApiLoading());
+                return PurchaseProcessingResult.Complete;
             }
             PopUpManagerScript.instance.FunctionToKeepPurchasedChips(args.purchasedProduct.definition.id);
         }
