@@ -23,7 +23,8 @@ namespace Example
             GameObject themes = Obj("ThemePanel", menu);
             themes.AddComponent<Animation>();
             main.themePanel = themes.transform;
-            foreach (string theme in new[] { "Casino", "Farm", "Egypt", "Retro", "Vegas", "Witch", "Zombie" }) Btn(theme + "Theme", themes);
+            foreach (string theme in new[] { "Casino", "Farm", "Egypt", "Retro", "Vegas", "Witch", "Zombie" })
+                Btn(theme + "Theme", themes).gameObject.AddComponent<ThemeButtonScript>().theme = (Themes)System.Enum.Parse(typeof(Themes), theme);
             menu.AddComponent<InAppController>();
             menu.AddComponent<InAppControllerAndroid>();
             SoundFx(menu);

@@ -1,6 +1,7 @@
 /*
  * The classic slot menu's store popup (on MainScreen's storeScreenPopupPrefab). While one exists,
- * instance names it, so MainScreen opens no second one.
+ * instance names it, so MainScreen opens no second one; its close button destroys it, and instance
+ * with it.
  */
 using UnityEngine;
 
@@ -11,5 +12,10 @@ public class StoreScreen : MonoBehaviour
     void Awake()
     {
         instance = this;
+    }
+
+    public void OnCloseButtonClicked()
+    {
+        Destroy(gameObject);
     }
 }
