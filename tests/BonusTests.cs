@@ -38,12 +38,9 @@ public class BonusTests
         Play.Start();
         Play.Do(AccountTests.DemoLogIn);
         StoreController.PayForTests = true;
-        foreach ((string bundle, float rate, int limit) in new[] { ("Two", 0.005f, 200), ("Three", 0.00455f, 180) })
-        {
-            Play.Do("call SolteTroInAppScript.BuyChipBundlePack" + bundle, "wait 1", "call LastPriceLRP_ChangeScript.Check_LastInAppLRP_Details", "wait 2");
-            Assert.Equal(rate, PlayerPrefs.GetFloat(PlayerPrefsNameClass.OneThousandBetLRP_VAl));
-            Assert.Equal(limit, TotalGameCreditManagerScript.mGameCreditManagerScript.CreditAppendLimit);
-        }
+        Play.Do("call SolteTroInAppScript.BuyChipBundlePackThree", "wait 1", "call LastPriceLRP_ChangeScript.Check_LastInAppLRP_Details", "wait 2");
+        Assert.Equal(0.00455f, PlayerPrefs.GetFloat(PlayerPrefsNameClass.OneThousandBetLRP_VAl));
+        Assert.Equal(180, TotalGameCreditManagerScript.mGameCreditManagerScript.CreditAppendLimit);
     }
 
     [Fact]

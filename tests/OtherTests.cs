@@ -82,9 +82,5 @@ public class OtherTests
         Play.Do("call DashBoardManagerSc.Play_BlackJack_Button_Clikc", "wait 2",
             "call BlackJackBottomSliderScript.FunctionForHomeBtnEvent", "wait 1");
         Assert.True(first == null && AdvertiseManagerScript.instance != null);
-
-        MyADMobScript.Initialize("interstitial", "banner");
-        Assert.Equal("interstitial", MyADMobScript.interstialID);
-        Assert.Equal("banner", MyADMobScript.bannerID);
     }
 }

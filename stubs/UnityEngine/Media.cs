@@ -59,9 +59,6 @@ namespace UnityEngine
         readonly Dictionary<string, bool> triggers = new Dictionary<string, bool>();
 
         public void SetTrigger(string name) { triggers[name] = true; }
-
-        // As in Unity, a trigger set and not yet consumed reads as true.
-        public bool GetBool(string name) { return triggers.TryGetValue(name, out bool on) && on; }
     }
 
     public enum AnimationPlayMode { Stop = 0, Queue = 1, Mix = 2 }
@@ -73,7 +70,6 @@ namespace UnityEngine
         public bool Play(string animation, AnimationPlayMode mode) { playing = animation; return true; }
         public void CrossFade(string animation) { playing = animation; }
         public void Stop(string name) { if (playing == name) playing = null; }
-        public bool IsPlaying(string name) { return playing == name; }
     }
 
     public class Collider : Behaviour
