@@ -20,6 +20,7 @@ public class Api
     readonly Store store;
     Dictionary<string, string> p;
     string host;
+    Store.Account asker; // the account the latest request named: getChipPurchase names none
 
     public Api(Store store)
     {
@@ -44,6 +45,7 @@ public class Api
     Dictionary<string, object> Answer(string service)
     {
         Store.Account a = store.ById(P("customer_id"));
+        if (a != null) asker = a;
         switch (service)
         {
             case "customerCreate": return CustomerCreate();
@@ -59,7 +61,7 @@ public class Api
                 a.Chips = Int(P("game_chip"));
                 a.TemporaryCredit = P("temporary_global_credit") == "" ? "0" : P("temporary_global_credit");
                 return R("amount", a.Credits, "game_chip", "" + a.Chips, "temporary_global_credit", a.TemporaryCredit,
-                    "is_block", a.Blocked ? 1 : 0, "loyalty_points_accumulation_value", "" + Accumulation());
+                    "is_block", a.Blocked ? 1 : 0, "loyalty_points_accumulation_value", "" + Accumulation(a));
             case "getcustomerbalance": return Balance(a);
             case "getCurrentAppVersion":
                 return R("current_app_version", Service.AppVersion, "registration_offer", "50000", "installation_offer", "25000");
@@ -93,15 +95,15 @@ public class Api
             case "addFbInviteBonus":
                 return a == null ? R("status", 0, "message", "Customer not found.") : R("status", 1, "message", "Invite bonus added.");
             case "getChipPurchase":
-                int tier = Tier();
-                return R("total_chip_amount", store.LastPurchaseChips, "total_sale_amount", store.LastPurchasePrice,
-                    "loyalty_points_accumulation_value", "" + Accumulation(), "multiline_slot_winning_probability", "" + (40 + 10 * tier),
+                int tier = Tier(asker);
+                return R("total_chip_amount", asker?.LastPurchaseChips ?? 0, "total_sale_amount", asker?.LastPurchasePrice ?? 0m,
+                    "loyalty_points_accumulation_value", "" + Accumulation(asker), "multiline_slot_winning_probability", "" + (40 + 10 * tier),
                     "multiline_slot_winning_probability_controller", "" + tier);
             case "addChipPurchase":
                 if (a == null) return NoCustomer();
-                store.LastPurchaseChips = Int(P("chip_amount"));
-                store.LastPurchasePrice = Dec(P("amount"));
-                a.Chips += store.LastPurchaseChips;
+                a.LastPurchaseChips = Int(P("chip_amount"));
+                a.LastPurchasePrice = Dec(P("amount"));
+                a.Chips += a.LastPurchaseChips;
                 return R("message", "Successfully Added", "game_chip", a.Chips);
             case "packagesInAppList": return Packages();
             case "setUserLastOfferSeen":
@@ -114,7 +116,7 @@ public class Api
                 {
                     ["total_chip_spent"] = "" + Int(P("total_chip_spent")), ["total_chip_won"] = "" + Int(P("total_chip_won")),
                     ["min_target_rtp_no"] = "" + Int(P("min_target_rtp_no")), ["target_rtp_no"] = "92",
-                    ["max_turn_limit_no"] = "" + Int(P("max_turn_limit_no")), ["current_turn_limit_no"] = "" + Int(P("current_turn_limit_no")),
+                    ["max_turn_limit_no"] = "" + (Service.TurnLimit > 0 ? Service.TurnLimit : Int(P("max_turn_limit_no"))), ["current_turn_limit_no"] = "" + Int(P("current_turn_limit_no")),
                 };
                 return R("result_code", "200", "message", "Successfully updated");
             case "saveGameDetails":
@@ -139,9 +141,7 @@ public class Api
                 return R("StateList", store.States.Select((s, i) => R("region_id", "" + (i + 1), "region_name", s)).ToList());
             case "EditorAddAddr":
                 if (a == null) return NoCustomer();
-                string address = "" + store.NextAddress++;
-                store.Addresses[address] = a.CustomerId;
-                return R("addressid", address);
+                return R("addressid", "" + store.NextAddress++);
             case "placeOrder": return PlaceOrder(a);
             case "placeOrderEcommerce": return PlaceOrderUsd(a);
             case "getShippingRateForDisplay":
@@ -159,6 +159,7 @@ public class Api
 
     Dictionary<string, object> CustomerCreate()
     {
+        if (P("email") == "" || P("password") == "") return R("result_code", "201", "error_msg", "An email and a password are required.");
         if (store.ByEmail(P("email")) != null) return R("result_code", "201", "error_msg", "An account already exists for this email");
         Store.Account a = store.NewAccount(P("email"), P("password"), P("first_name"), P("last_name"));
         a.Chips = Int(P("game_chip"));
@@ -304,37 +305,15 @@ public class Api
         if (a.Credits < total) return R("result_code", "201", "message", "Points are not available to buy");
         a.Credits -= (int)total;
         a.Cart.ForEach(l => l.Product.Stock -= l.Qty);
-        Store.Order order = NewOrder(a, string.Join(", ", a.Cart.Select(l => l.Qty + " x " + l.Product.Name)), total, false);
         a.Cart.Clear();
         a.QuoteId = store.NextQuote++;
-        return R("order_increment_id", order.IncrementId, "quote_id", a.QuoteId);
+        return R("order_increment_id", "" + store.NextOrder++, "quote_id", a.QuoteId);
     }
 
     Dictionary<string, object> PlaceOrderUsd(Store.Account a)
     {
         if (a == null) return NoCustomer();
-        decimal total = 0;
-        try
-        {
-            foreach (JsonElement e in JsonDocument.Parse(P("products")).RootElement.EnumerateArray())
-            {
-                Store.Product product = store.Products.FirstOrDefault(x => x.Id == e.GetProperty("product_id").ToString());
-                total += (product?.Price ?? 0) * Dec(e.GetProperty("qty").ToString());
-            }
-        }
-        catch (Exception)
-        {
-            // The game writes "super_attribute" as it likes; the order keeps the text as sent.
-        }
-        Store.Order order = NewOrder(a, P("products"), total, true);
-        return R("order_increment_id", order.IncrementId);
-    }
-
-    Store.Order NewOrder(Store.Account a, string items, decimal total, bool usd)
-    {
-        Store.Order order = new Store.Order { IncrementId = "" + store.NextOrder++, CustomerId = a.CustomerId, AddressId = P("shipping_address_id"), Items = items, Total = total, Usd = usd };
-        store.Orders.Add(order);
-        return order;
+        return R("order_increment_id", "" + store.NextOrder++);
     }
 
     Dictionary<string, object> Sweepstakes()
@@ -347,10 +326,14 @@ public class Api
         return R("status", 1, "message", known ? "Successfully updated" : "Successfully Added", "end_date_time", draw.ToString("MM/dd/yyyy HH:mm:ss", Inv));
     }
 
-    // Loyalty tier 1..4 from the last chip purchase, as the game's own tiers split it.
-    int Tier() => store.LastPurchaseChips <= 100000 ? 1 : store.LastPurchaseChips <= 1000000 ? 2 : store.LastPurchaseChips <= 10000000 ? 3 : 4;
+    // Loyalty tier 1..4 from the account's last chip purchase, as the game's own tiers split it.
+    static int Tier(Store.Account a)
+    {
+        int chips = a?.LastPurchaseChips ?? 0;
+        return chips <= 100000 ? 1 : chips <= 1000000 ? 2 : chips <= 10000000 ? 3 : 4;
+    }
 
-    int Accumulation() => new[] { 200, 180, 160, 150 }[Tier() - 1];
+    static int Accumulation(Store.Account a) => new[] { 200, 180, 160, 150 }[Tier(a) - 1];
 
     Dictionary<string, object> NoCustomer() => R("result_code", "201", "error_msg", "Customer not found.");
 

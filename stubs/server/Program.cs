@@ -1,6 +1,6 @@
 /*
  * Stand-in for the game's web service: the command line of the console program.
- *   dotnet run --project stubs/server -- --port 5080 [--app-version 2.4] [--block email]...
+ *   dotnet run --project stubs/server -- --port 5080 [--app-version 2.4] [--turn-limit n] [--block email]...
  */
 namespace ServerStandIn;
 
@@ -13,6 +13,7 @@ public static class Program
         {
             if (args[i] == "--port") port = int.Parse(args[++i]);
             else if (args[i] == "--app-version") Service.AppVersion = args[++i];
+            else if (args[i] == "--turn-limit") Service.TurnLimit = int.Parse(args[++i]);
             else if (args[i] == "--block") Service.BlockedEmails.Add(args[++i]);
         }
         Service.Start(port);

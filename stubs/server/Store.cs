@@ -1,8 +1,8 @@
 /*
  * Stand-in for the game's web service: its in-memory data (nothing is persisted), seeded plainly here:
  * one demo account, the merch catalogue, the five in-app packages, the spin games, the US states and
- * the listen links. Accounts, carts, addresses, orders, chip purchases and sweepstake entries grow as
- * the requests come.
+ * the listen links. Accounts, carts, chip purchases and sweepstake entries grow as the requests come;
+ * addresses and orders only take the next number.
  */
 namespace ServerStandIn;
 
@@ -11,7 +11,8 @@ public class Store
     public class Account
     {
         public string CustomerId, Email, Password, FirstName, LastName, FacebookId, DeviceId;
-        public int Chips, Credits, QuoteId;
+        public int Chips, Credits, QuoteId, LastPurchaseChips;
+        public decimal LastPurchasePrice;
         public string TemporaryCredit = "0";
         public string LastBonusTime, LastBonusReward, LastFbShareTime, LastFbShareReward, LastOfferSeen;
         public Dictionary<string, string> Rtp;
@@ -48,13 +49,6 @@ public class Store
         public string Id, Title, Slug;
     }
 
-    public class Order
-    {
-        public string IncrementId, CustomerId, AddressId, Items;
-        public decimal Total;
-        public bool Usd;
-    }
-
     public const string ColorAttributeId = "92", SizeAttributeId = "180";
 
     public List<Account> Accounts = new List<Account>();
@@ -62,13 +56,10 @@ public class Store
     public List<Package> Packages = new List<Package>();
     public List<SpinGame> SpinGames = new List<SpinGame>();
     public List<string> States = new List<string>();
-    public Dictionary<string, string> Addresses = new Dictionary<string, string>(); // address id -> customer id
-    public List<Order> Orders = new List<Order>();
     public Dictionary<string, DateTime> Sweepstakes = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
     public string[] SpotifyUrls = { "https://open.spotify.com/playlist/casino-lounge", "https://open.spotify.com/playlist/high-roller-hits" };
     public int CurrentSpotify = 1;
-    public int LastPurchaseChips, AssetBundleVersion = 3;
-    public decimal LastPurchasePrice;
+    public int AssetBundleVersion = 3;
     public int NextCustomer = 101, NextQuote = 5001, NextItem = 301, NextAddress = 201, NextOrder = 100000001;
 
     public Store()
