@@ -37,6 +37,9 @@ namespace Example
             ui.USD_ProductNameText = Label("USD_ProductNameText", usdDetails);
             ui.USD_ProductPriceText = Label("USD_ProductPriceText", usdDetails);
             ui.USD_QTYDropDown = DropDown("USD_QTYDropDown", usdDetails, "1");
+            // The quantity dropdowns offer 1 to 5.
+            foreach (Dropdown quantity in new[] { ui.QTYDropDown, ui.USD_QTYDropDown })
+                for (int i = 1; i <= 5; i++) quantity.options.Add(new Dropdown.OptionData("" + i));
 
             // The cart: one row per line (its text and remove toggle), the total, the empty-cart panel.
             ui.AddToCartProductPanel = Obj("AddToCartProductPanel", store, false);
@@ -84,7 +87,7 @@ namespace Example
         static Dropdown DropDown(string name, GameObject parent, string caption)
         {
             Dropdown dropDown = Add<Dropdown>(name, parent);
-            Label("Label", dropDown.gameObject, caption);
+            dropDown.captionText = Label("Label", dropDown.gameObject, caption);
             return dropDown;
         }
     }

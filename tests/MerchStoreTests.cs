@@ -132,4 +132,18 @@ public class MerchStoreTests
         Assert.Equal(paid, Play.Find("USD_PurchaseSuccessPanel").activeSelf);
         Assert.Equal(paid ? "100000001" : "", Play.Text("OrderIdValueText"));
     }
+
+    [Fact]
+    public void APointsOrderOfTwoCostsTwiceThePoints()
+    {
+        EnterStore();
+        Play.Do("call Item.OnClick", "type QTYDropDown 2", "call MerchStoreHeaderUIHandler.FunctionToAddToCart", "wait 1",
+            "call MerchStoreHeaderUIHandler.FunctionToCheckOut", "wait 2",
+            "type FirstNameInputField Demo", "type MailingAddress1InputField 1 Main Street", "type CityInputField Las Vegas",
+            "call MerchStoreHeaderUIHandler.FunctionToSaveShippingAddress", "wait 1");
+        Assert.Equal("2,400 Points", Play.Text("RewardsText"));
+
+        Play.Do("call MerchStoreHeaderUIHandler.FunctionToPlaceOrder", "wait 2");
+        Assert.Equal("2,600", Play.Text("CreditsCountText"));
+    }
 }

@@ -68,7 +68,15 @@ namespace UnityEngine.UI
         }
 
         public List<OptionData> options = new List<OptionData>();
-        public int value;
+        public Text captionText;
+        int shown;
+
+        // As in Unity, a new value shows its option's text in the caption.
+        public int value
+        {
+            get { return shown; }
+            set { shown = value; if (captionText != null && value >= 0 && value < options.Count) captionText.text = options[value].text; }
+        }
 
         public void ClearOptions() { options.Clear(); value = 0; }
     }
