@@ -7,9 +7,11 @@
  *   wait seconds               runs the game for that long on its clock
  *   key Name                   presses the key (Escape: the device's back button)
  *   show [Name]                active objects and their texts; with a Name, that object's subtree
+ *                              ("(off)": inactive, "(disabled)": a button not interactable)
  *   prefs                      the stored PlayerPrefs
  *   scene                      the active scene's name
  *   quit
+ * Script#N and Name#N (N from 1) take the N-th active one, counted in the order show lists them.
  * A few frames run after each command.
  */
 using System;
@@ -94,18 +96,18 @@ namespace Example
             }
         }
 
-        // Finds the first live active component of the named script and calls the method on it, as
-        // a button, an animation event, a trigger or a native message would.
+        // Finds the first (or N-th) live active component of the named script and calls the method on
+        // it, as a button, an animation event, a trigger or a native message would.
         static string Call(string target, string[] args)
         {
             int dot = target.LastIndexOf('.');
             if (dot < 1) return "usage: call Script.Method [args]";
-            string typeName = target.Substring(0, dot), name = target.Substring(dot + 1);
+            string typeName = Counted(target.Substring(0, dot), out int n), name = target.Substring(dot + 1);
             Type type = typeof(APIManager).Assembly.GetTypes().FirstOrDefault(t => t.Name == typeName && typeof(Component).IsAssignableFrom(t));
             if (type == null) return "no script named " + typeName;
             Component component = Engine.Objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent(type))
-                .FirstOrDefault(c => c != null && (!(c is Behaviour) || ((Behaviour)c).enabled));
-            if (component == null) return "no active " + typeName + " in the scene";
+                .Where(c => c != null && (!(c is Behaviour) || ((Behaviour)c).enabled)).Skip(n - 1).FirstOrDefault();
+            if (component == null) return "no active " + typeName + (n > 0 ? " #" + n : string.Empty) + " in the scene";
             MethodInfo method = null;
             for (Type t = type; t != null && method == null; t = t.BaseType)
                 method = t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly)
@@ -144,10 +146,21 @@ namespace Example
             return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
 
-        // The live object of that name, an active one first.
+        // The live object of that name, an active one first; Name#N: the N-th active one.
         public static GameObject Find(string name)
         {
+            string plain = Counted(name, out int n);
+            if (n > 0) return Engine.Objects.Where(o => o.name == plain && o.activeInHierarchy).Skip(n - 1).FirstOrDefault();
             return Engine.Objects.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1).FirstOrDefault();
+        }
+
+        // "Name#N" gives Name and N; a name without #N gives itself and 0.
+        static string Counted(string name, out int n)
+        {
+            int hash = name.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(name.Substring(hash + 1), out n) && n > 0) return name.Substring(0, hash);
+            n = 0;
+            return name;
         }
 
         static string Show(string name)
@@ -170,7 +183,9 @@ namespace Example
         static void Tree(GameObject go, string indent)
         {
             string text = TextOf(go);
-            Console.WriteLine(indent + go.name + (go.activeSelf ? string.Empty : " (off)") + (text != null ? ": " + text : string.Empty));
+            Button button = go.GetComponent<Button>();
+            Console.WriteLine(indent + go.name + (go.activeSelf ? string.Empty : " (off)") + (button != null && !button.interactable ? " (disabled)" : string.Empty)
+                + (text != null ? ": " + text : string.Empty));
             for (int i = 0; i < go.transform.childCount; i++) Tree(go.transform.GetChild(i).gameObject, indent + "  ");
         }
 
