@@ -1,6 +1,8 @@
 /*
- * The start: plays the Unity player's part. It hands the scene rosters to the engine, loads the
- * loading scene and runs frames, then reads one command a line from stdin (end of input = quit):
+ * The start: plays the Unity player's part. It loads the PlayerPrefs (from the file the setting
+ * PLAYER_PREFS names, if any: it saves them there when the game ends), hands the scene rosters to
+ * the engine, loads the loading scene and runs frames, then reads one command a line from stdin
+ * (end of input = quit):
  *   call Script.Method [args]  a button's onClick, an animation or physics event, a native message
  *   type Name text             enters text in the input field named Name, true/false in a toggle,
  *                              or picks the dropdown option with that text
@@ -29,6 +31,7 @@ namespace Example
     {
         public static void Main()
         {
+            PlayerPrefs.Load();
             Engine.SceneRoster = Roster.Build;
             SceneManager.LoadScene("01_Loading_Scene");
             Engine.Run(1f);
@@ -38,6 +41,7 @@ namespace Example
                 string answer = Execute(line);
                 if (answer != null) Console.WriteLine(answer);
             }
+            PlayerPrefs.Save();
         }
 
         // Runs one command line and a few frames after it; gives the line to print, if any.

@@ -19,8 +19,9 @@ public static class Play
     static HttpListener server;
     static int port;
 
-    // A fresh game in the named scene; without a server the game's URLs reach a closed port.
-    public static void Start(string scene = "01_Loading_Scene", bool serverUp = true)
+    // A fresh game in the named scene; without a server the game's URLs reach a closed port; blocked:
+    // an account the server reports blocked.
+    public static void Start(string scene = "01_Loading_Scene", bool serverUp = true, string blocked = null)
     {
         if (port == 0)
         {
@@ -32,6 +33,7 @@ public static class Play
         if (server != null) server.Close();
         ServerStandIn.Service.AppVersion = "2.4";
         ServerStandIn.Service.BlockedEmails.Clear();
+        if (blocked != null) ServerStandIn.Service.BlockedEmails.Add(blocked);
         ServerStandIn.Service.PaymentPaid = false;
         server = serverUp ? ServerStandIn.Service.Start(port) : null;
         Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:" + (serverUp ? port : 9));

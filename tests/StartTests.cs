@@ -2,6 +2,8 @@
  * J1 start-up and version check: the loading scene asks the server stand-in for the app version
  * and, for a logged-in player, whether the account is blocked; the splash panels and their buttons.
  */
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -34,15 +36,27 @@ public class StartTests
     [Fact]
     public void BlockedPlayerIsStoppedAtTheSplash()
     {
-        Play.Start();
-        Play.Do(AccountTests.DemoLogIn);
-        ServerStandIn.Service.BlockedEmails.Add("demo@example.com");
-        Play.Do("call DashboardScript.CallSplashScene", "wait 2");
-        Assert.True(Play.Find("SplashLockedAccountPanel").activeSelf);
-        Assert.Equal("01_Loading_Scene", Play.Scene);
+        string prefs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+        Environment.SetEnvironmentVariable("PLAYER_PREFS", prefs);
+        try
+        {
+            Play.Start();
+            Play.Do(AccountTests.DemoLogIn);
+            PlayerPrefs.Save();
+            Play.Start(blocked: "demo@example.com");
+            Play.Do("wait 2");
+            Assert.True(Play.Find("SplashLockedAccountPanel").activeSelf);
+            Assert.Equal("01_Loading_Scene", Play.Scene);
 
-        Play.Do("call SplashPopUpControllerScript.FunctionToCloseLockPanel");
-        Assert.False(Play.Find("SplashLockedAccountPanel").activeSelf);
+            Play.Do("call SplashPopUpControllerScript.FunctionToCloseLockPanel", "wait 2");
+            Assert.False(Play.Find("SplashLockedAccountPanel").activeSelf);
+            Assert.Equal("01_Loading_Scene", Play.Scene);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PLAYER_PREFS", null);
+            File.Delete(prefs);
+        }
     }
 
     [Fact]

@@ -110,7 +110,7 @@ namespace UnityEngine
             lock (tracked) tracked.Clear();
             building = null; frame = 0; activeScene = "";
             Time.time = 0f; Time.deltaTime = 0f; Time.timeScale = 1f;
-            PlayerPrefs.DeleteAll();
+            PlayerPrefs.Load();
             OpenedURLs.Clear(); QuitRequested = false;
             AndroidJavaObject.Calls.Clear();
             AudioListener.pause = false;

@@ -1,8 +1,15 @@
 /*
  * Stand-in for the Unity engine's PlayerPrefs: int, float and string values by key, held in memory
- * for the run. All lets the driver list them.
+ * for the run. When the setting PLAYER_PREFS names a file, they are kept there between launches, as
+ * on a device: Load reads it at a launch, Save writes it ("key": [type, value] in JSON). All lets
+ * the driver list them.
  */
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -27,6 +34,24 @@ namespace UnityEngine
 
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
+
+        // Writes the values to the PLAYER_PREFS file, if it is set.
+        public static void Save()
+        {
+            string file = Environment.GetEnvironmentVariable("PLAYER_PREFS");
+            if (!string.IsNullOrEmpty(file))
+                File.WriteAllText(file, JsonSerializer.Serialize(values.ToDictionary(p => p.Key, p => new[] { p.Value is int ? "int" : p.Value is float ? "float" : "string", Convert.ToString(p.Value, CultureInfo.InvariantCulture) })));
+        }
+
+        // Driver: a launch; the values are those of the PLAYER_PREFS file (none when it is unset or absent).
+        public static void Load()
+        {
+            values.Clear();
+            string file = Environment.GetEnvironmentVariable("PLAYER_PREFS");
+            if (string.IsNullOrEmpty(file) || !File.Exists(file)) return;
+            foreach (KeyValuePair<string, string[]> p in JsonSerializer.Deserialize<Dictionary<string, string[]>>(File.ReadAllText(file)))
+                values[p.Key] = p.Value[0] == "int" ? int.Parse(p.Value[1], CultureInfo.InvariantCulture)
+                    : p.Value[0] == "float" ? float.Parse(p.Value[1], CultureInfo.InvariantCulture) : (object)p.Value[1];
+        }
     }
 }
