@@ -26,10 +26,14 @@ public class ClassicSlotTests
         Assert.Equal(coins.ToString(), Balance);
         Play.Do("call MainScreen.OnBuyButtonClicked", "call MainScreen.OnBuyButtonClicked");
         Assert.Single(Engine.Objects, o => o.name == "StoreScreen(Clone)");
+        Play.Do("call StoreScreen.OnCloseButtonClicked");
+        Assert.DoesNotContain(Engine.Objects, o => o.name == "StoreScreen(Clone)");
+        Play.Do("call MainScreen.OnBuyButtonClicked");
+        Assert.Single(Engine.Objects, o => o.name == "StoreScreen(Clone)");
         Play.Do("call InAppController.PurchaseProduct com.obtazo.slots.coinpack2", "wait 3");
         Assert.Equal((coins + 30000).ToString(), Balance);
         Assert.Equal(coins + 30000, PlayerPrefs.GetInt("Coins Left"));
-        Play.Do("call MainScreen.OnPlayButtonClicked Egypt EgyptTheme", "wait 1.5");
+        Play.Do("call ThemeButtonScript#3.OnThemeButtonClicked", "wait 1.5");
         Assert.Equal("Game Play", Play.Scene);
         Assert.Equal(Themes.Egypt, Game.currentTheme);
     }

@@ -73,7 +73,7 @@ public class OtherTests
     }
 
     [Fact]
-    public void TheLatestLobbysAdManagerIsReachedAndAdMobKeepsItsIds()
+    public void TheLatestLobbysAdManagerIsReached()
     {
         Play.Start();
         Play.Do("wait 2");

@@ -11,14 +11,14 @@ using Xunit;
 
 public class SlotTests
 {
-    // A guest holding these chips picks the theme in the classic menu and plays the multi-line
-    // slot: 20 lines of 50, a total bet of 1000.
-    static void Slot(int chips, string theme = "Farm")
+    // A guest holding these chips clicks the theme button (1 Casino, 2 Farm, 3 Egypt) in the classic
+    // menu and plays the multi-line slot: 20 lines of 50, a total bet of 1000.
+    static void Slot(int chips, int themeButton = 2)
     {
         Play.Start();
         Play.Do("wait 2");
         PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, chips);
-        Play.Do("call LoginScene.Guest", "wait 1", "call MainScreen.OnPlayButtonClicked " + theme + " " + theme + "Theme", "wait 3");
+        Play.Do("call LoginScene.Guest", "wait 1", "call ThemeButtonScript#" + themeButton + ".OnThemeButtonClicked", "wait 3");
     }
 
     // Runs the command, waits for the next spin to fill the reels and sets where they stop: one
@@ -192,7 +192,7 @@ public class SlotTests
     [Fact]
     public void BonusSymbolsOpenTheEgyptRoundWhereRiskAndTakePayTheShownPrize()
     {
-        Slot(100000, "Egypt");
+        Slot(100000, 3);
         Spin(Click, Top, "22234", Bottom);
         Play.Do("wait 5");
         Assert.Equal("EgyptBonusGame", Play.Scene);
@@ -212,7 +212,7 @@ public class SlotTests
     [Fact]
     public void ThePrizeWheelPaysTheSegmentItStopsOn()
     {
-        Slot(100000, "Casino");
+        Slot(100000, 1);
         Spin(Click, Top, "22234", Bottom);
         Play.Do("wait 5");
         CasinoBonusGame wheel = Play.Find("CasinoBonusGame").GetComponent<CasinoBonusGame>();
