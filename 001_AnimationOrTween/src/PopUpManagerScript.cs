@@ -6,8 +6,8 @@
  * two loading indicators (the API one and the normal one with its background) half a second after
  * being asked, and holds what other scripts read or set on it: the account and sweepstakes input
  * fields APIManager sends (its sign-up, log-in and forgot-password buttons hand them on), the
- * Facebook profile strings, the gift popups' collect buttons, the chip store and daily offer buy buttons, the bonus wheel's values
- * and buttons, the settings log-out button and a few texts. A
+ * Facebook profile strings, the gift popups' collect buttons, the chip store and daily offer buy
+ * buttons, the bonus wheel's values and buttons, the settings log-out button and a few texts. A
  * paid chip bundle's chips go on to addChipPurchase from here (FunctionToKeepPurchasedChips).
  */
 using System.Collections;
