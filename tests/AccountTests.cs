@@ -20,6 +20,7 @@ public class AccountTests
         Play.Do("type _FirstNameInput Ann", "type _LastNameInput Lee", "type _EmailInput ann@example.com", "type _Passwordnput secret1",
             "call PopUpManagerScript.SignUp", "wait 2");
         Assert.Equal("ann@example.com", PlayerPrefs.GetString(PlayerPrefsNameClass.UserEmail));
+        Assert.Equal("", PlayerPrefs.GetString(PlayerPrefsNameClass.UserPassword));
         Assert.StartsWith("Verification link has been emailed", Play.Text("WarningText"));
 
         Play.Do("call PopUpManagerScript.SignUp", "wait 2");
@@ -34,7 +35,10 @@ public class AccountTests
             "call PopUpManagerScript.SignUp", "wait 2", "type _EmailLoginInput ann@example.com", "type _PasswordLoginInput secret1",
             "call PopUpManagerScript.LogIn", "wait 2");
         Assert.True(Play.Find("FreshRegistrationCongratsPanel").activeSelf);
-        Play.Do("call PopUpManagerScript.CollectRegistrationGift", "wait 2");
+        Play.Do("call PopUpManagerScript.CollectRegistrationGift", "wait 0.8");
+        // The count-up climbs towards the balance and never past it.
+        Assert.InRange(int.Parse(Play.Text("TotalChipsText").Replace(",", "")), 1, 49999);
+        Play.Do("wait 1.2");
         Assert.False(Play.Find("FreshRegistrationCongratsPanel").activeSelf);
         Assert.Equal("50,000", Play.Text("TotalChipsText"));
 
@@ -95,6 +99,14 @@ public class AccountTests
         Play.Do(DemoLogIn);
         Play.Do("call CurrentDeviceCheck.Check_CurrentDevice", "wait 2");
         Assert.Equal(2, PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn));
+
+        // An account the server does not know gets an error, which also ends the loading.
+        string customer = PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.CustomerId, "0");
+        Play.Find("ApiLoadingPanel").SetActive(true);
+        Play.Do("call CurrentDeviceCheck.Check_CurrentDevice", "wait 2");
+        Assert.False(Play.Find("ApiLoadingPanel").activeSelf);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.CustomerId, customer);
 
         string mine = SystemInfo.deviceUniqueIdentifier;
         SystemInfo.deviceUniqueIdentifier = "another-phone";

@@ -152,6 +152,16 @@ public class BlackjackTests
         Assert.Equal("17", Play.Text("OponentCardValueSumationText"));
         Assert.True(Play.Find("YouWinImg").activeInHierarchy);
         Assert.Equal(101000, Chips);
+
+        // Split aces, the first hand busts and the second's first two cards make 21: the dealer plays
+        // at once, hit and stand stay off.
+        Play.Do("wait 6");
+        Deck(11);
+        Play.Do("call ButtonClickScript.DealButtonClick", "wait 1", "call ButtonClickScript.SplitButtonClick", "wait 1.5");
+        Deck(10);
+        Play.Do("call ButtonClickScript.HitButtonClick", "wait 1", "call ButtonClickScript.HitButtonClick", "wait 2");
+        Assert.False(Play.Find("HitButton").GetComponent<UnityEngine.UI.Button>().interactable);
+        Assert.False(Play.Find("StandButton").GetComponent<UnityEngine.UI.Button>().interactable);
     }
 
     [Fact]

@@ -78,12 +78,24 @@ public class BonusTests
         Play.Do("call BonusGameCheckScript.FunctionToCallBonusPanelCheck", "call LastGrabedFB_ShareBonusScript.FunctionToCheckFB_ShareBonusGiveTime");
         Assert.True(Play.Find("DailyRewardsGamePanel").activeSelf);
         Assert.Equal("DailyBonusFBShareButtonSprite", ShareSprite);
+
+        // A countdown that runs out checks again and goes on with the new one: 12 hours now.
+        lobby.LastPlayedDate = lobby.CurrentBonusDate;
+        lobby.LastPlayedHours = lobby.LastPlayedMinutes = lobby.LastPlayedSeconds = 0;
+        lobby.CurrentBonusHours = 23;
+        lobby.CurrentBonusMinutes = lobby.CurrentBonusSeconds = 59;
+        Play.Do("call BonusGameCheckScript.FunctionToCallBonusPanelCheck");
+        lobby.CurrentBonusHours = 12;
+        lobby.CurrentBonusMinutes = lobby.CurrentBonusSeconds = 0;
+        Play.Do("wait 3");
+        Assert.StartsWith("11:59:5", Play.Text("CounterShowLabel"));
     }
 
     [Fact]
     public void TheDailyRewardShowsTodaysChips()
     {
         Play.Start();
+        PlayerPrefs.SetString(PlayerPrefsNameClass.DailyRewardLastDate, ""); // none stored yet: today
         Play.Do("call DailyRewardLogicScript.FunctionTocheckLastPlayedBonus");
         string chips = Play.Text("DayOneChipsText");
         Assert.Equal("TOTAL DAILY BONUS: " + chips, Play.Text("DailyEarnedChipsCountText"));
@@ -97,7 +109,7 @@ public class BonusTests
         Play.Start();
         foreach ((int days, string day) in new[] { (4, "DayFifth"), (5, "DayOne"), (12, "DayThird") })
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.DailyRewardLastDate, Convert.ToString(DateTime.Now.AddDays(-days)));
+            PlayerPrefs.SetString(PlayerPrefsNameClass.DailyRewardLastDate, Convert.ToString(DateTime.Now.AddDays(-days), CultureInfo.InvariantCulture));
             Play.Do("call DailyRewardLogicScript.FunctionTocheckLastPlayedBonus");
             string chips = Play.Text(day + "ChipsText");
             Assert.NotEqual("?", chips);

@@ -134,6 +134,20 @@ public class SlotTests
     }
 
     [Fact]
+    public void ScattersWithABonusRoundGiveNoFreeSpinsAndAutoSpinGoesOnAfterTheRound()
+    {
+        Slot(100000);
+        Spin("call SlotManager.FunctionForAutoSpin", "16114", "22234", Bottom);
+        Play.Do("wait 2.1");
+        Assert.Null(Play.Find("HighlightBox(Clone)"));
+        TersureScript.instance._Game.mRewards.RemoveAll(r => r.multiPlexer != 3);
+        Play.Do("call MiniGame.Play", "wait 3");
+        Spin(Next, Top, Middle, Bottom);
+        Assert.Equal(8, SlotManager.instance.AutoSpinCounter);
+        Assert.Null(Play.Find("FreeSpinIndication(Clone)"));
+    }
+
+    [Fact]
     public void FreeSpinsNeedThreeScattersAndCountByScattersAndLevel()
     {
         Slot(100000);
@@ -219,6 +233,8 @@ public class SlotTests
         int coins = Game.noOfCoinsLeft;
         Play.Do("call CasinoBonusGame.SpinTheWheel");
         while (!wheel.spun) Engine.Frame();
+        Play.Do("call CasinoBonusGame.SpinTheWheel");
+        Assert.False(wheel.spinning); // it turns once
         Play.Do("call CasinoBonusGame.OnTriggerEnter 1700", "wait 1");
         Assert.Equal(coins + 1700, Game.noOfCoinsLeft);
         Assert.Equal("1700", Play.Text("bonuswinsText"));
@@ -252,7 +268,7 @@ public class SlotTests
         wheel.SetActive(true);
         wheel.GetComponent<WheelTeasure>()._Game.mRewards.RemoveAll(r => r.multiPlexer != 4);
         int coins = Game.noOfCoinsLeft;
-        Play.Do("call WheelTeasure.InitBet 1000", "call MiniGame.Play", "wait 1", "call WheelTeasure.Correct");
+        Play.Do("call WheelTeasure.InitBet 1000", "call MiniGame.Play", "wait 1", "call WheelTeasure.Correct", "wait 3");
         Assert.Equal(coins + 4000, Game.noOfCoinsLeft);
         Assert.Equal("4,000", Play.Text("winText"));
     }

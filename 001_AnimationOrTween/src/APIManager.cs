@@ -550,7 +550,7 @@ public class APIManager : MonoBehaviour
             {
                 if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {
-                    
+                    val = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._colorSelected + "\",\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "\"}";
                 }
                 else if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && !MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {
@@ -727,7 +727,7 @@ public class APIManager : MonoBehaviour
             {
                 if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {
-
+                    val = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":" + MerchStoreHeaderUIHandler.instace._colorSelected + ",\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "}";
                 }
                 else if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && !MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {

@@ -95,7 +95,7 @@ public class BonusGameCheckScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // At zero the check reruns once and the countdown flag is cleared; the check itself may
+        // At zero the countdown flag is cleared and the check reruns once; the check itself may
         // set a new countdown.
         if (displayCountdown)
         {
@@ -116,8 +116,8 @@ public class BonusGameCheckScript : MonoBehaviour
             else
             {
                 Debug.Log("checking current data, time has passed");
-                this.FunctionToCallBonusPanelCheck();
                 displayCountdown = false;
+                this.FunctionToCallBonusPanelCheck();
             }
 
         }

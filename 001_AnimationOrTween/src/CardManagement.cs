@@ -1467,9 +1467,9 @@ public class CardManagement : MonoBehaviour
             Instance.StandButton.GetComponent<Button>().interactable = true;
             Debug.Log("Enjoy Split");
         }
-        FunctionForCheckingUsersCardValueWhileChoosingCardsAtSplitMode();
         Instance.HitButton.gameObject.GetComponent<Button>().interactable = true;
         Instance.StandButton.gameObject.GetComponent<Button>().interactable = true;
+        FunctionForCheckingUsersCardValueWhileChoosingCardsAtSplitMode();
         StopCoroutine("LerpingAnotherPanelToUserPanelPosition");
     }
     /// <summary>

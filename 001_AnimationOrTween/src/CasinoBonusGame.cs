@@ -29,7 +29,7 @@ public class CasinoBonusGame : MonoBehaviour
 
     public void SpinTheWheel()
     {
-        if (spinning && spun)
+        if (spinning || spun)
             return;
         spinning = true;
 		SoundFxManager.instance.spinSound.Play ();

@@ -218,14 +218,16 @@ public class CheckSegmentInAppOfferScript : MonoBehaviour
 
 						PopUpManagerScript.instance.PackageTwoBuyButton.SetActive(false);
 					}
-					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferYear_Int && CurrentAlteredMonth_Int > StartOfferMonth_Int && CurrentAlteredMonth_Int < OfferMonth_Int) || (CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int))
+					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferYear_Int && (CurrentAlteredYear_Int > StartOfferYear_Int || CurrentAlteredMonth_Int > StartOfferMonth_Int) && (CurrentAlteredYear_Int < OfferYear_Int || CurrentAlteredMonth_Int < OfferMonth_Int)) || (CurrentAlteredYear_Int == OfferYear_Int && CurrentAlteredYear_Int >= StartOfferYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int && (CurrentAlteredYear_Int > StartOfferYear_Int || CurrentAlteredMonth_Int > StartOfferMonth_Int || CurrentAlteredDay_Int >= StartOfferDay_Int)))
 					{
-						// Reached when the current month lies strictly between the start and end
-						// months, or equals the end month with the day on or before the end day.
-						// The second of these tests compares only against the end month and end
-						// day. Example, all in one year: start month 12 day 1, end month 12 day
-						// 31, current month 12 day 15. The earlier branches fail, and this one
-						// passes because 12 == 12 and 15 <= 31.
+						// Reached when the current month lies after the start month (or in a later
+						// year) and before the end month (or in an earlier year), or is the end
+						// month of the end year with the day on or before the end day and not
+						// before the start. Example, all in one year: start month 12 day 1, end
+						// month 12 day 31, current month 12 day 15. The earlier branches fail, and
+						// this one passes because 12 == 12, 15 <= 31 and 15 >= 1; on day 5 of a
+						// window from day 20 it stays off. From month 11 of Y to month 3 of Y+1,
+						// month 2 of Y+1 passes as a later year before the end month.
 						Debug.Log("offer1 acivated");
 						PopUpManagerScript.instance.IsPackageOneOffer = 1;
 
@@ -361,7 +363,7 @@ public class CheckSegmentInAppOfferScript : MonoBehaviour
 
 						PopUpManagerScript.instance.PackageThreeBuyButton.SetActive(false);
 					}
-					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferTwoDateTimeYear_Int && CurrentAlteredMonth_Int > StartOfferTwoDateTimeMonth_Int && CurrentAlteredMonth_Int < OfferMonth_Int) || (CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferTwoDateTimeYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int))
+					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferTwoDateTimeYear_Int && (CurrentAlteredYear_Int > StartOfferTwoDateTimeYear_Int || CurrentAlteredMonth_Int > StartOfferTwoDateTimeMonth_Int) && (CurrentAlteredYear_Int < OfferYear_Int || CurrentAlteredMonth_Int < OfferMonth_Int)) || (CurrentAlteredYear_Int == OfferYear_Int && CurrentAlteredYear_Int >= StartOfferTwoDateTimeYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int && (CurrentAlteredYear_Int > StartOfferTwoDateTimeYear_Int || CurrentAlteredMonth_Int > StartOfferTwoDateTimeMonth_Int || CurrentAlteredDay_Int >= StartOfferTwoDateTimeDay_Int)))
 					{
 						Debug.Log("offer1 acivated");
 						PopUpManagerScript.instance.IsPackageTwoOffer = 1;
@@ -494,7 +496,7 @@ public class CheckSegmentInAppOfferScript : MonoBehaviour
 
 						PopUpManagerScript.instance.PackageFourthBuyButton.SetActive(false);
 					}
-					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferThreeDateYear_Int && CurrentAlteredMonth_Int > StartOfferThreeDateMonth_Int && CurrentAlteredMonth_Int < OfferMonth_Int) || (CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferThreeDateYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int))
+					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferThreeDateYear_Int && (CurrentAlteredYear_Int > StartOfferThreeDateYear_Int || CurrentAlteredMonth_Int > StartOfferThreeDateMonth_Int) && (CurrentAlteredYear_Int < OfferYear_Int || CurrentAlteredMonth_Int < OfferMonth_Int)) || (CurrentAlteredYear_Int == OfferYear_Int && CurrentAlteredYear_Int >= StartOfferThreeDateYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int && (CurrentAlteredYear_Int > StartOfferThreeDateYear_Int || CurrentAlteredMonth_Int > StartOfferThreeDateMonth_Int || CurrentAlteredDay_Int >= StartOfferThreeDateDay_Int)))
 					{
 						Debug.Log("offer1 acivated");
 						PopUpManagerScript.instance.IsPackageThreeOffer = 1;
@@ -632,7 +634,7 @@ public class CheckSegmentInAppOfferScript : MonoBehaviour
 
 						PopUpManagerScript.instance.PackageFifthBuyButton.SetActive(false);
 					}
-					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFourDateTimeYear_Int && CurrentAlteredMonth_Int > StartOfferFourDateTimeMonth_Int && CurrentAlteredMonth_Int < OfferMonth_Int) || (CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFourDateTimeYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int))
+					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFourDateTimeYear_Int && (CurrentAlteredYear_Int > StartOfferFourDateTimeYear_Int || CurrentAlteredMonth_Int > StartOfferFourDateTimeMonth_Int) && (CurrentAlteredYear_Int < OfferYear_Int || CurrentAlteredMonth_Int < OfferMonth_Int)) || (CurrentAlteredYear_Int == OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFourDateTimeYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int && (CurrentAlteredYear_Int > StartOfferFourDateTimeYear_Int || CurrentAlteredMonth_Int > StartOfferFourDateTimeMonth_Int || CurrentAlteredDay_Int >= StartOfferFourDateTimeDay_Int)))
 					{
 						Debug.Log("offer1 acivated");
 						PopUpManagerScript.instance.IsPackageFourOffer = 1;
@@ -764,7 +766,7 @@ public class CheckSegmentInAppOfferScript : MonoBehaviour
 
 						PopUpManagerScript.instance.PackageSixthBuyButton.SetActive(false);
 					}
-					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFiveDateTimeYear_Int && CurrentAlteredMonth_Int > StartOfferFiveDateTimeMonth_Int && CurrentAlteredMonth_Int < OfferMonth_Int) || (CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFiveDateTimeYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int))
+					else if ((CurrentAlteredYear_Int <= OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFiveDateTimeYear_Int && (CurrentAlteredYear_Int > StartOfferFiveDateTimeYear_Int || CurrentAlteredMonth_Int > StartOfferFiveDateTimeMonth_Int) && (CurrentAlteredYear_Int < OfferYear_Int || CurrentAlteredMonth_Int < OfferMonth_Int)) || (CurrentAlteredYear_Int == OfferYear_Int && CurrentAlteredYear_Int >= StartOfferFiveDateTimeYear_Int && CurrentAlteredMonth_Int == OfferMonth_Int && CurrentAlteredDay_Int <= OfferDay_Int && (CurrentAlteredYear_Int > StartOfferFiveDateTimeYear_Int || CurrentAlteredMonth_Int > StartOfferFiveDateTimeMonth_Int || CurrentAlteredDay_Int >= StartOfferFiveDateTimeDay_Int)))
 					{
 						Debug.Log("offer1 acivated");
 						PopUpManagerScript.instance.IsPackageFiveOffer = 1;

@@ -70,8 +70,8 @@ public class CurrentDeviceCheck : MonoBehaviour
 		JSONObject _jsonObject_07_12_2019 = JSONObject.Parse(CheckJsonResponse);
 
 
-        // All three keys must be present. Otherwise nothing runs, including the loading stop at
-        // the end.
+        // All three keys must be present for the logout check. Otherwise only the loading stop at
+        // the end runs.
         if (_jsonObject_07_12_2019.ContainsKey("current") && _jsonObject_07_12_2019.ContainsKey("msg") && _jsonObject_07_12_2019.ContainsKey("current_device_id"))
         {
             int mCurrentValue = (int)_jsonObject_07_12_2019["current"].Number;
@@ -96,9 +96,9 @@ public class CurrentDeviceCheck : MonoBehaviour
 
                  PopUpManagerScript.instance.FunctionToShowWarningPopUp(" YOU ARE LOGGED OUT!  Another device is accessing your account. ");
             }
-
-           // This runs whenever the three keys exist, whether or not a logout happened.
-           StartCoroutine(PopUpManagerScript.instance.FunctionToStopApiLoading());
         }
+
+        // This runs for every reply, whether or not a logout happened.
+        StartCoroutine(PopUpManagerScript.instance.FunctionToStopApiLoading());
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
+using System.Globalization;
 
 public class DailyRewardLogicScript : MonoBehaviour {
 
@@ -49,7 +50,12 @@ public class DailyRewardLogicScript : MonoBehaviour {
 		string LastDay=PlayerPrefs.GetString(PlayerPrefsNameClass.DailyRewardLastDate);
 		Debug.Log("LastDay: "+ LastDay);
 
-		DateTime LastDate = Convert.ToDateTime(LastDay);
+		// Kept in the invariant culture; none stored yet counts as today.
+		DateTime LastDate;
+		if (!DateTime.TryParse(LastDay, CultureInfo.InvariantCulture, DateTimeStyles.None, out LastDate))
+		{
+			LastDate = System.DateTime.Now;
+		}
 		DateTime Today = System.DateTime.Now;
 
 		Debug.Log("LastDay: "+ LastDate);
@@ -61,7 +67,7 @@ public class DailyRewardLogicScript : MonoBehaviour {
 
 		Debug.Log("Noofdays "+daydiff);
 
-		TodayBonusDate = Convert.ToString(Today);
+		TodayBonusDate = Convert.ToString(Today, CultureInfo.InvariantCulture);
 
 		//Set daily reward Last day diff
 		if(!PlayerPrefs.HasKey(PlayerPrefsNameClass.LastDailyDayDiff))

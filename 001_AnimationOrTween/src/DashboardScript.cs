@@ -248,11 +248,11 @@ public class DashboardScript : MonoBehaviour
         }
 
         // The daily-reward cycle starts at the first launch: when no date is stored yet, the current
-        // local time is stored in Convert.ToString's culture format.
+        // local time is stored in the invariant culture's format.
         if (!PlayerPrefs.HasKey(PlayerPrefsNameClass.DailyRewardLastDate))
         {
             DateTime date1 = DateTime.Now;
-            string str1 = Convert.ToString(date1);
+            string str1 = Convert.ToString(date1, System.Globalization.CultureInfo.InvariantCulture);
             PlayerPrefs.SetString(PlayerPrefsNameClass.DailyRewardLastDate, str1);
         }
         else
@@ -399,9 +399,8 @@ public class DashboardScript : MonoBehaviour
 
     /// <summary>
     /// Runs 20 steps, 0.05 seconds apart, about one second in all, because CounterDuration goes
-    /// from 0 to 95 in fives. Each step grows by a fortieth of the remaining gap. Going from 0 to
-    /// 4000, the first step is 100 and shows 100; the second is 100 + 3900/40 = 197.5 and shows
-    /// 297.
+    /// from 0 to 95 in fives. Each step is a twentieth of the gain, so the last one reaches the
+    /// balance. Going from 0 to 4000, the steps show 200, 400, ... 4000.
     /// </summary>
     IEnumerator IncrementalGameChips(int __previousValue)
     {
@@ -417,7 +416,7 @@ public class DashboardScript : MonoBehaviour
 
         while (CounterDuration < 100)
         {
-            _incr += ((finalValue - initialValue) / 40.0f);
+            _incr = ((finalValue - __previousValue) / 20.0f);
             initialValue += _incr;
 
             if (scene.name == "MerchStoreDesign")

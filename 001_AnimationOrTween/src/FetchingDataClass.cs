@@ -120,7 +120,7 @@ public class FetchingDataClass : MonoBehaviour
 				PlayerPrefs.SetString(PlayerPrefsNameClass.UserName, string.Empty + _jsonObject["firstname"].Str);
 				PlayerPrefs.SetString(PlayerPrefsNameClass.UserLastName, string.Empty + _jsonObject["lastname"].Str);
 				PlayerPrefs.SetString(PlayerPrefsNameClass.UserEmail, string.Empty + _jsonObject["email"].Str);
-				PlayerPrefs.SetString(PlayerPrefsNameClass.UserPassword, string.Empty + _jsonObject["password"].Str);
+				PlayerPrefs.SetString(PlayerPrefsNameClass.UserPassword, string.Empty);
 				PlayerPrefs.SetInt(PlayerPrefsNameClass.UserLoggedIn, 1);
 				Debug.Log("UserName: " + PlayerPrefs.GetString(PlayerPrefsNameClass.UserName));
 				Debug.Log("UserName: " + PlayerPrefs.GetString(PlayerPrefsNameClass.UserEmail));

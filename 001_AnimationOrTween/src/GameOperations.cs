@@ -15,7 +15,7 @@ public class GameOperations : MonoBehaviour
 	public static GameOperations instance;
 
 	/// <summary>
-	/// Only StartAutoSpin resets this to zero, and TraceForScatter adds to it without clearing it.
+	/// TraceForScatter counts it afresh on each scan, and StartAutoSpin resets it to zero.
 	/// </summary>
 	public int ScatterSlotItemCount;
 	private SlotItem slotItem;
@@ -67,7 +67,7 @@ public class GameOperations : MonoBehaviour
 	}
 	internal void TraceForScatter()
 	{
-		
+		ScatterSlotItemCount = 0;
 		for (int i = 0; i < 3; ++i)
 		{
 			for(int j = 0; j < 5; ++j)
@@ -177,9 +177,16 @@ public class GameOperations : MonoBehaviour
 	private void GenerateFreeSpinPopUp ()
 	{
 		// This returns before isFreeSpinEnable is set, so free-spin mode stays off during a bonus
-		// round.
+		// round: the highlights go, and an auto spin the scatters stopped goes on after the round.
 		if (LineManager.instance.isBonusRoundEnable) 
 		{
+			DestroyIndication();
+			if (OnGoingAutoSpinCount > 0)
+			{
+				SlotManager.instance.AutoSpinCounter = OnGoingAutoSpinCount;
+				OnGoingAutoSpinCount = 0;
+				SlotManager.instance.FunctionForAutoSpin();
+			}
 			return ;
 		}
 		StartCoroutine(SquareGfxBlinkingForScatter());

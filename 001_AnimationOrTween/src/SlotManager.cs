@@ -107,8 +107,6 @@ public class SlotManager : MonoBehaviour
                 return;
             }
             TakeBet();
-            // TraceForScatter only adds to this count, so each paid spin starts it from zero.
-            GameOperations.instance.ScatterSlotItemCount = 0;
         }
 
         isSpinning = true;

@@ -107,7 +107,9 @@ public class TersureScript : MonoBehaviour
     {
 
 
-        if (currentWin == 0)
+        // Once a round's win drops to zero, Correct is scheduled once; after it InitBet(0) leaves
+        // no round open.
+        if (currentWin == 0 && startPrize != 0 && !IsInvoking("Correct"))
         {
             Invoke("Correct", 2.0f);
         }

@@ -1,9 +1,9 @@
 /*
  * Wheel version of the multiplier bonus. InitBet seeds currentWin, and the index where the wheel
  * stops picks a reward from the mini-game's list. A non-zero multiplier scales the win and tweens
- * the label over 0.5 seconds. Update schedules Correct two seconds ahead whenever currentWin is
- * zero, as after a zero multiplier. Correct credits currentWin to the coin total, records it,
- * saves settings and resets the win to zero.
+ * the label over 0.5 seconds. Update schedules Correct once, two seconds ahead, when a round's
+ * currentWin drops to zero, as after a zero multiplier. Correct credits currentWin to the coin
+ * total, records it, saves settings and resets the round to zero.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -86,7 +86,7 @@ public class WheelTeasure : MonoBehaviour
 
     void Update()
     {
-        if (currentWin == 0)
+        if (currentWin == 0 && startPrize != 0 && !IsInvoking("Correct"))
         {
             Invoke("Correct", 2.0f);
         }

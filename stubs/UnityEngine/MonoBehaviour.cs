@@ -27,6 +27,11 @@ namespace UnityEngine
             Engine.invokes.RemoveAll(i => ReferenceEquals(i.owner, this) && i.method == methodName);
         }
 
+        public bool IsInvoking(string methodName)
+        {
+            return Engine.invokes.Exists(i => ReferenceEquals(i.owner, this) && i.method == methodName);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartRoutine(this, routine, null); }
 
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }

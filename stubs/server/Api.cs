@@ -165,7 +165,7 @@ public class Api
         a.Chips = Int(P("game_chip"));
         a.Credits = Int(P("loyalty_points"));
         a.DeviceId = P("device_id");
-        return R("result_code", "200", "firstname", a.FirstName, "lastname", a.LastName, "email", a.Email, "password", a.Password);
+        return R("result_code", "200", "firstname", a.FirstName, "lastname", a.LastName, "email", a.Email);
     }
 
     Dictionary<string, object> Login()
@@ -312,9 +312,25 @@ public class Api
         return R("order_increment_id", "" + store.NextOrder++, "quote_id", a.QuoteId);
     }
 
+    // Each line of "products" names a product and, for a configurable one, a value of each of its options.
     Dictionary<string, object> PlaceOrderUsd(Store.Account a)
     {
         if (a == null) return NoCustomer();
+        try
+        {
+            foreach (JsonElement line in JsonDocument.Parse(P("products")).RootElement.EnumerateArray())
+            {
+                Store.Product product = store.Products.FirstOrDefault(x => x.Id == line.GetProperty("product_id").GetString());
+                JsonElement chosen = product?.Type == "configurable" ? line.GetProperty("super_attribute") : default;
+                if (product == null || product.Colors.Count > 0 && !chosen.TryGetProperty(Store.ColorAttributeId, out _)
+                    || product.Sizes.Count > 0 && !chosen.TryGetProperty(Store.SizeAttributeId, out _))
+                    return R("result_code", "201", "error_msg", "Product or option not found.");
+            }
+        }
+        catch (Exception e) when (e is JsonException || e is KeyNotFoundException || e is InvalidOperationException)
+        {
+            return R("result_code", "201", "error_msg", "The products could not be read.");
+        }
         return R("order_increment_id", "" + store.NextOrder++);
     }
 

@@ -77,7 +77,10 @@ public class Store
         Product tee = AddProduct("4", "Lucky Seven T-Shirt", "Cotton T-shirt in three colours.", 2500m, false);
         tee.Type = "configurable";
         tee.Colors = new Dictionary<string, string> { ["4"] = "Red", ["5"] = "Black", ["6"] = "White" };
-        AddProduct("4", "Card Suit Hoodie", "Warm hoodie, card suits on the sleeve.", 35m, true);
+        Product hoodie = AddProduct("4", "Card Suit Hoodie", "Warm hoodie, card suits on the sleeve.", 35m, true);
+        hoodie.Type = "configurable";
+        hoodie.Colors = new Dictionary<string, string> { ["5"] = "Black", ["7"] = "Grey" };
+        hoodie.Sizes = new Dictionary<string, string> { ["12"] = "M", ["13"] = "L" };
         AddProduct("5", "Poker Chip Key Ring", "Metal key ring.", 800m, false);
         AddProduct("5", "Playing Cards Deck", "Casino-grade deck of cards.", 12m, true).Stock = 0;
         AddProduct("5", "Dice Mug", "Ceramic mug.", 1200m, false);
