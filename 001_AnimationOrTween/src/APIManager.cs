@@ -925,7 +925,7 @@ public class APIManager : MonoBehaviour
 
             Debug.Log("EnumAPICall.AddBonusReward");
 
-            string date = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
+            string date = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
             Debug.Log("LastPlayedBonusDate " + date);
             Debug.Log("last save chips after bonus game " + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips));
@@ -953,7 +953,7 @@ public class APIManager : MonoBehaviour
 
             Debug.Log("EnumAPICall.AddBonusReward");
 
-            string date = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
+            string date = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
             Debug.Log("LastPlayedBonusDate " + date);
 

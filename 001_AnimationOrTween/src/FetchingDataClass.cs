@@ -526,7 +526,7 @@ public class FetchingDataClass : MonoBehaviour
 			else if (mEnumProductPurchased == EnumProductPurchased.None)
 			{
 				Scene _mActiveGameScene3 = SceneManager.GetActiveScene();
-				if ((int)_jsonObject["amount"].Number >= PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit))
+				if (_jsonObject.ContainsKey("amount") && (int)_jsonObject["amount"].Number >= PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit))
 				{
 					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameCredit, (int)_jsonObject["amount"].Number);
 				}

@@ -187,7 +187,7 @@ public class TotalGameCreditManagerScript : MonoBehaviour
             Credit_Index.rectTransform.position = new Vector3(LoweIndex.rectTransform.position.x + progresslerp, Credit_Index.rectTransform.position.y, Credit_Index.rectTransform.position.z);
             Duplicate_Credit_Index.rectTransform.position = new Vector3(LoweIndex.rectTransform.position.x + progresslerp, Duplicate_Credit_Index.rectTransform.position.y, Duplicate_Credit_Index.rectTransform.position.z);
 
-
+            progresslerp = (progress/CreditAppendLimit) * (SpinGameManagerScript.instance.SpinGameUpperIndex.rectTransform.position.x - SpinGameManagerScript.instance.SpinGameLoweIndex.rectTransform.position.x);
             SpinGameManagerScript.instance.SpinGameCredit_Index.rectTransform.position = new Vector3(SpinGameManagerScript.instance.SpinGameLoweIndex.rectTransform.position.x + progresslerp, SpinGameManagerScript.instance.SpinGameCredit_Index.rectTransform.position.y, SpinGameManagerScript.instance.SpinGameCredit_Index.rectTransform.position.z);
             SpinGameManagerScript.instance.SpinGameDuplicate_Credit_Index.rectTransform.position = new Vector3(SpinGameManagerScript.instance.SpinGameLoweIndex.rectTransform.position.x + progresslerp, SpinGameManagerScript.instance.SpinGameDuplicate_Credit_Index.rectTransform.position.y, SpinGameManagerScript.instance.SpinGameDuplicate_Credit_Index.rectTransform.position.z);
 

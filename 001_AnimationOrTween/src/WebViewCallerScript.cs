@@ -77,9 +77,9 @@ public class WebViewCallerScript : MonoBehaviour
 
             _updatedBalance = (int)jsonObj["balance"].Number;
 
-            if (jsonObj["event"].Str == "win_amount")
+            if (jsonObj.ContainsKey("win_amount"))
             {
-                PopUpManagerScript.instance.ReceivedMsgText.text = "WinAmount " + jsonObj["event"].Str;
+                PopUpManagerScript.instance.ReceivedMsgText.text = "WinAmount " + jsonObj["win_amount"].Number;
             }
 
             int winamt = (int)jsonObj["win_amount"].Number;
