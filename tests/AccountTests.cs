@@ -1,6 +1,6 @@
 /*
- * The account and lobby jobs: sign-up (J2), log-in (J3), Facebook log-in (J4), forgot password (J5),
- * the other-device check (J6), the connectivity gate (J7), the lobby (J8) and the balance sync (J9).
+ * The account and the lobby: sign-up, log-in, Facebook log-in, forgot password, the other-device
+ * check, the connectivity gate, the lobby and the balance sync.
  */
 using System;
 using UnityEngine;

@@ -1,5 +1,5 @@
 /*
- * Blackjack (J21 round, J22 options) and the rules they rest on: card totals with aces, the dealer
+ * Blackjack (the round and its options) and the rules they rest on: card totals with aces, the dealer
  * drawing to 17, payouts, split and insurance. Cards are dealt at random from the table's deck, so
  * a test arranges the deck the table draws from (CardManagement.DeckOfAvailableCards) before the
  * cards it wants: rebuilt by the table's own FunctionToCreatecardList, then left with one value.

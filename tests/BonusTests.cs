@@ -1,6 +1,6 @@
 /*
- * The loyalty meter (J10), the bonuses (J11 daily wheel, J12 five-day reward, J13 Facebook share,
- * J14 invites) and the chip store (J15 offers, J16 purchases), with the rules they rest on: loyalty
+ * The loyalty meter, the bonuses (daily wheel, five-day reward, Facebook share, invites) and the
+ * chip store (offers, purchases), with the rules they rest on: loyalty
  * tiers, 24-hour windows, the five-day cycle, the daily offer's duration and pending purchases.
  */
 using System;

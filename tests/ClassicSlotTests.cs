@@ -1,5 +1,5 @@
 /*
- * The classic slot menu (J25, Main Menu): the coin balance, the store popup, test purchases, a
+ * The classic slot menu (Main Menu): the coin balance, the store popup, test purchases, a
  * theme played, reset to the starting coins, and the settings overlay (redeem codes, bonus coins,
  * music and sound). The coins live in Game's static fields and PlayerPrefs.
  */

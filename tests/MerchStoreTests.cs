@@ -1,5 +1,5 @@
 /*
- * J26-J29 the merch store: browse, cart, checkout in loyalty points and in US dollars, with the
+ * The merch store: browse, cart, checkout in loyalty points and in US dollars, with the
  * empty category, empty cart, not enough points, exclusive product and colour and size branches.
  */
 using System.Linq;

@@ -1,6 +1,5 @@
 /*
- * The table menus and home (J23), sweepstakes (J30), listen (J31), the asset bundle check (J32) and
- * the ad wrappers (J33).
+ * The table menus and home, sweepstakes, listen, the asset bundle check and the ad wrappers.
  */
 using System;
 using System.Globalization;

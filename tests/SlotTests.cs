@@ -1,6 +1,6 @@
 /*
- * The multi-line slot (J17 spin, J18 free spins and auto spin, J19 bonus rounds, J20 win
- * probability and RTP) and the rules they rest on: lines traced with wilds, multipliers by count,
+ * The multi-line slot (spin, free spins and auto spin, bonus rounds, win probability
+ * and RTP) and the rules they rest on: lines traced with wilds, multipliers by count,
  * free spins by scatter count and level, the bet taken and the win paid. The reels are filled at
  * random as a spin starts, so a test sets where they stop before they do (two seconds later).
  */

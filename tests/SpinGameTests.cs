@@ -1,5 +1,5 @@
 /*
- * The spin games (J24): the server's list becomes a strip of tiles with their pictures, a tile opens
+ * The spin games: the server's list becomes a strip of tiles with their pictures, a tile opens
  * the native web view, and the web view's round messages update chips, loyalty credit and the
  * game count; home closes the web view.
  */

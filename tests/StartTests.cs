@@ -1,5 +1,5 @@
 /*
- * J1 start-up and version check: the loading scene asks the server stand-in for the app version
+ * Start-up and version check: the loading scene asks the server stand-in for the app version
  * and, for a logged-in player, whether the account is blocked; the splash panels and their buttons.
  */
 using System;
