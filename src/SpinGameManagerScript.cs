@@ -41,7 +41,7 @@ public class SpinGameManagerScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) != 2) {
+		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) != (int)PopUpManagerScript.EnumLogInSession.LoggedIn) {
 			LastPriceLRP_ChangeScript.instance.Check_LastInAppLRP_Details ();
 			DynamicScrollableGripSpin.instance.FunctionForSlotGeneration ();
 			PopUpManagerScript.instance.ApiLoadingPanel.SetActive (false);
@@ -114,7 +114,7 @@ public class SpinGameManagerScript : MonoBehaviour {
 			SpinGameCreditManagerScript.Instance.FunctionForTempCreditStoreForSpinGames(10000);
 		}
 		if (Button_Obj.name == SpinBonusGameBtn.name) {
-			if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == 2) {
+			if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn) {
 				PopUpManagerScript.instance.IsHourlyBonusButtonClicked = true;
 				BonusGameCheckScript.instance.FunctionToCheckGameOnOff ();
 			} else {
