@@ -139,9 +139,9 @@ public class Multislot_Bottom_Canvas_Script : MonoBehaviour {
 	private void MultiSlotInviteCallBack(IAppRequestResult result)
 	{
 
-		string s = result.RawResult;
-		Debug.Log (s);
-		IDictionary dict = Json.Deserialize(s) as IDictionary;
+		string rawResult = result.RawResult;
+		Debug.Log (rawResult);
+		IDictionary dict = Json.Deserialize(rawResult) as IDictionary;
 		if (dict == null || dict ["to"] == null || dict ["request"] == null) {
 			return;
 		}
