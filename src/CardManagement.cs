@@ -465,12 +465,12 @@ public class CardManagement : MonoBehaviour
             DashboardScript.instance.CurrentChipWonVal = (int)_winAmount;
             ChipsManagerScript.mChipManagerScript.Save(TotalBJChipsAvailable);
             DashboardScript.instance.FunctionForShowChips();
-            foreach (GameObject obj in WinningTexts)
+            foreach (GameObject winningText in WinningTexts)
             {
-                if (!obj.activeInHierarchy)
+                if (!winningText.activeInHierarchy)
                 {
-                    obj.GetComponent<Text>().text = "+ " + _winAmount;
-                    obj.SetActive(true);
+                    winningText.GetComponent<Text>().text = "+ " + _winAmount;
+                    winningText.SetActive(true);
                     break;
                 }
             }
