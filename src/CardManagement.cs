@@ -1669,9 +1669,9 @@ public class CardManagement : MonoBehaviour
         {
             SoundsManager.the.CardsSound.Play();
         }
-        int RandomcardValue = Random.Range(0, DeckOfAvailableCards.Count);
+        int RandomCardIndex = Random.Range(0, DeckOfAvailableCards.Count);
         Debug.Log("CardImage Tag: " + CardImage.gameObject.name);
-        CardClass mcard = DeckOfAvailableCards[RandomcardValue];
+        CardClass mcard = DeckOfAvailableCards[RandomCardIndex];
         if (mcard.CardValue != 10 && OponentCard2.GetComponent<CardValueScript>().CardValue == 11 &&
             BlackJackModesLogic.Instance.mGamePlayMode == BlackJackModesLogic.GamePlayMode.InsuranceMode &&  BlackJackModesLogic.Instance.mInsuranceDealer==BlackJackModesLogic.InsuranceDealer.None)
         {
