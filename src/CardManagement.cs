@@ -1445,12 +1445,12 @@ public class CardManagement : MonoBehaviour
     /// <returns></returns>
     IEnumerator LerpingAnotherPanelToUserPanelPosition()
     {
-        float elapsedTime2 = 0.0f;
-        float _time2 = 0.5f;
-        while (elapsedTime2 < _time2)
+        float elapsedTime = 0.0f;
+        float _time = 0.5f;
+        while (elapsedTime < _time)
         {
-            Instance.AnothercardPanel.GetComponent<RectTransform>().position = Vector2.Lerp(Instance.AnothercardPanel.GetComponent<RectTransform>().position, Instance.UserTargetImage.GetComponent<RectTransform>().position, (elapsedTime2 / _time2));
-            elapsedTime2 += Time.deltaTime;
+            Instance.AnothercardPanel.GetComponent<RectTransform>().position = Vector2.Lerp(Instance.AnothercardPanel.GetComponent<RectTransform>().position, Instance.UserTargetImage.GetComponent<RectTransform>().position, (elapsedTime / _time));
+            elapsedTime += Time.deltaTime;
             yield return null;
         }
 
