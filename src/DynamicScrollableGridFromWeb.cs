@@ -48,7 +48,7 @@ public class DynamicScrollableGridFromWeb : MonoBehaviour
         }
         for (int i = 0; i < _productData.Length; i++)
         {
-            GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity);
             newItem.transform.SetParent(grid.transform);
             newItem.transform.localScale = Vector3.one;
             newItem.transform.localPosition = Vector3.zero;
