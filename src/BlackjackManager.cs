@@ -11,7 +11,7 @@ public class BlackjackManager : MonoBehaviour {
     IEnumerator FunctionToStop()
     {
         yield return new WaitForSeconds(0.5f);
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn)!=2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn)!=(int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             PopUpManagerScript.instance.Loading_Panel.SetActive(false);
             PopUpManagerScript.instance.Loading_BG_Panel.SetActive(false);
@@ -27,7 +27,7 @@ public class BlackjackManager : MonoBehaviour {
        
         CurrentDeviceCheck.instance.Check_CurrentDevice();
         LastPriceLRP_ChangeScript.instance.Check_LastInAppLRP_Details();
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn)==2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn)==(int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             Invoke("FunctionToGetRewardPoints", 2.2f);
         }

@@ -236,7 +236,7 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					CardManagement.Instance.TotalBJChipsAvailable = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				PlayerPrefs.SetInt(PlayerPrefsNameClass.UserLoggedIn, 2);
+				PlayerPrefs.SetInt(PlayerPrefsNameClass.UserLoggedIn, (int)PopUpManagerScript.EnumLogInSession.LoggedIn);
 				PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.None;
 				PopUpManagerScript.instance.FunctionToManagePopUps();
 				if (_mActiveGameScene.name == "SpinGames_Scene")
@@ -408,7 +408,7 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					CardManagement.Instance.TotalBJChipsAvailable = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				PlayerPrefs.SetInt(PlayerPrefsNameClass.UserLoggedIn, 2);
+				PlayerPrefs.SetInt(PlayerPrefsNameClass.UserLoggedIn, (int)PopUpManagerScript.EnumLogInSession.LoggedIn);
 				PlayerPrefs.SetInt(PlayerPrefsNameClass.IsSocialLogIn, 1);
 				PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.None;
 				PopUpManagerScript.instance.FunctionToManagePopUps();
@@ -1506,17 +1506,17 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					Debug.Log("Yes current version");
 					Debug.Log("userlogged in playerprefs  " + PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn));
-					if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion) == 0f && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+					if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion) == 0f && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
 					{
 						Debug.Log("updatedgameversion playerprefs  " + PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion));
 						APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.UpgradeAppVersion);
 					}
-					else if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion) != LoadingScreen.instance.CurrentInGameVersionNo && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+					else if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion) != LoadingScreen.instance.CurrentInGameVersionNo && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
 					{
 						Debug.Log("updatedgameversion playerprefs  " + PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion));
 						APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.UpgradeAppVersion);
 					}
-					else if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion) == LoadingScreen.instance.CurrentInGameVersionNo && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+					else if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion) == LoadingScreen.instance.CurrentInGameVersionNo && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
 					{
 						Debug.Log("checkisblock called");
 						APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.CheckIsBlock);
@@ -1543,7 +1543,7 @@ public class FetchingDataClass : MonoBehaviour
 					PlayerPrefs.SetFloat(PlayerPrefsNameClass.UpdatedGameVersion, LoadingScreen.instance.CurrentInGameVersionNo);
 					Debug.Log("PlayerPrefs.SetFloat (PlayerPrefsNameClass.UpdatedGameVersion " + PlayerPrefs.GetFloat(PlayerPrefsNameClass.UpdatedGameVersion));
 					SplashPopUpControllerScript.instance.SplashLoadingPanel.SetActive(false);
-					if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+					if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
 					{
 						APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.CheckIsBlock);
 					}
@@ -1552,7 +1552,7 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					SplashPopUpControllerScript.instance.SplashLoadingPanel.SetActive(false);
 					APIManager.instance.mEnumAPICall = APIManager.EnumAPICall.None;
-					if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+					if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
 					{
 						APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.CheckIsBlock);
 					}

@@ -15,7 +15,7 @@ public class SlotGameSceneManager : MonoBehaviour {
 
 	void FunctionToSyncTheChipsAndCredit()
 	{
-		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == 2) {
+		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn) {
 			Debug.Log ("FunctionToSyncTheChipsAndCredit Called ---> ");
 			APIManager.instance.SetEnumForAPICalling (APIManager.EnumAPICall.GetRewardPoints);
 		}

@@ -157,7 +157,7 @@ public class TotalGameCreditManagerScript : MonoBehaviour
         DashboardScript.instance.CurrentCreditWonVal = 100;
 
         // sending the credit won value to the server
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.SetRewardPoints);
 
