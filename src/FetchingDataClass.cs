@@ -1032,8 +1032,7 @@ public class FetchingDataClass : MonoBehaviour
 			JSONArray _SpotifyimageArray = _jsonObject["spotify_result"].Array;
 			SpotifyClass[] _mList = JsonReader.Deserialize<SpotifyClass[]>(_SpotifyimageArray.ToString());
 			Debug.Log("SpotifyList Count: " + _mList.Length);
-			SpotifyClass[] array = _mList;
-			foreach (SpotifyClass _mSpotifyData in array)
+			foreach (SpotifyClass _mSpotifyData in _mList)
 			{
 				if (_mSpotifyData.is_current == "1")
 				{
@@ -1183,8 +1182,7 @@ public class FetchingDataClass : MonoBehaviour
 					DynamicCartGridData[] _mList2 = JsonReader.Deserialize<DynamicCartGridData[]>(instance.CartProductArrayString);
 					Debug.Log("DynamicCartGridData List Length: " + _mList2.Length);
 					Debug.Log("mDynamicGridData.entity_id: " + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id);
-					DynamicCartGridData[] array2 = _mList2;
-					foreach (DynamicCartGridData _mDynamicCartGridData in array2)
+					foreach (DynamicCartGridData _mDynamicCartGridData in _mList2)
 					{
 						if (DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id == _mDynamicCartGridData.product_id)
 						{
