@@ -46,10 +46,8 @@ public class WheelTeasure : MonoBehaviour
     /// </summary>
     public void CollectReward(int Index)
     {
-        int index = Index;
-
         // Index must lie within mRewards, or the lookup throws.
-        MiniGame_Reward r2=_Game.mRewards[index];
+        MiniGame_Reward r2=_Game.mRewards[Index];
 
         int multiPlexer = r2.multiPlexer;
         // Example: a win of 500 on a 2x reward becomes 1,000.
