@@ -47,9 +47,9 @@ public class WheelTeasure : MonoBehaviour
     public void CollectReward(int Index)
     {
         // Index must lie within mRewards, or the lookup throws.
-        MiniGame_Reward r2=_Game.mRewards[Index];
+        MiniGame_Reward reward=_Game.mRewards[Index];
 
-        int multiPlexer = r2.multiPlexer;
+        int multiPlexer = reward.multiPlexer;
         // Example: a win of 500 on a 2x reward becomes 1,000.
         int currentWinNew = currentWin * multiPlexer;
 
