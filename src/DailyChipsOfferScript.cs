@@ -170,9 +170,9 @@ public class DailyChipsOfferScript : MonoBehaviour {
 				// Difference in days.
 
 				//do days * day_Limit_sec
-				double differenceInDays2 = (endDateTime.Date - startDateTime.Date).TotalDays;
+				double differenceInDays = (endDateTime.Date - startDateTime.Date).TotalDays;
 
-				day_Limit_sec = day_Limit_sec * System.Convert.ToInt32(differenceInDays2);
+				day_Limit_sec = day_Limit_sec * System.Convert.ToInt32(differenceInDays);
 
 				Debug.Log("day_Limit_sec "+day_Limit_sec);
 
