@@ -1120,9 +1120,9 @@ public class FetchingDataClass : MonoBehaviour
 			if (_jsonObject.ContainsKey("add_to_cart_status") && (int)_jsonObject["add_to_cart_status"].Number == 1 && _jsonObject.ContainsKey("result_code") && _jsonObject["result_code"].Str == "200")
 			{
 				Debug.Log("add_to_cart_status " + (int)_jsonObject["add_to_cart_status"].Number);
-				JSONArray _CartProductArray2 = _jsonObject["products"].Array;
-				Debug.Log("_CartProductArray: " + _CartProductArray2.ToString());
-				CartProductArrayString = string.Empty + _CartProductArray2.ToString();
+				JSONArray _CartProductArray = _jsonObject["products"].Array;
+				Debug.Log("_CartProductArray: " + _CartProductArray.ToString());
+				CartProductArrayString = string.Empty + _CartProductArray.ToString();
 				MerchStoreHeaderUIHandler.instace.AddToCartProductPanel.SetActive(true);
 				MerchStoreHeaderUIHandler.instace.ShippingAddressPanel.SetActive(false);
 				MerchStoreHeaderUIHandler.instace.ProductCategorySwitchPanel.SetActive(false);
@@ -1154,9 +1154,9 @@ public class FetchingDataClass : MonoBehaviour
 			if (_jsonObject.ContainsKey("add_to_cart_status") && (int)_jsonObject["add_to_cart_status"].Number == 1 && _jsonObject.ContainsKey("result_code") && _jsonObject["result_code"].Str == "200")
 			{
 				Debug.Log("add_to_cart_status " + (int)_jsonObject["add_to_cart_status"].Number);
-				JSONArray _CartProductArray3 = _jsonObject["products"].Array;
-				Debug.Log("_CartProductArray: " + _CartProductArray3.ToString());
-				CartProductArrayString = string.Empty + _CartProductArray3.ToString();
+				JSONArray _CartProductArray = _jsonObject["products"].Array;
+				Debug.Log("_CartProductArray: " + _CartProductArray.ToString());
+				CartProductArrayString = string.Empty + _CartProductArray.ToString();
 				if (instance.mEnumCartProductListCall == EnumCartProductListCall.None)
 				{
 					MerchStoreHeaderUIHandler.instace.AddToCartProductPanel.SetActive(true);
@@ -1179,10 +1179,10 @@ public class FetchingDataClass : MonoBehaviour
 				else if (instance.mEnumCartProductListCall == EnumCartProductListCall.FromExclusive)
 				{
 					instance.mEnumCartProductListCall = EnumCartProductListCall.None;
-					DynamicCartGridData[] _mList2 = JsonReader.Deserialize<DynamicCartGridData[]>(instance.CartProductArrayString);
-					Debug.Log("DynamicCartGridData List Length: " + _mList2.Length);
+					DynamicCartGridData[] _mCartList = JsonReader.Deserialize<DynamicCartGridData[]>(instance.CartProductArrayString);
+					Debug.Log("DynamicCartGridData List Length: " + _mCartList.Length);
 					Debug.Log("mDynamicGridData.entity_id: " + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id);
-					foreach (DynamicCartGridData _mDynamicCartGridData in _mList2)
+					foreach (DynamicCartGridData _mDynamicCartGridData in _mCartList)
 					{
 						if (DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id == _mDynamicCartGridData.product_id)
 						{
