@@ -1221,7 +1221,7 @@ public class FetchingDataClass : MonoBehaviour
 		}
 		if (APIManager.instance.mEnumAPICall == APIManager.EnumAPICall.GetStateList && _jsonObject.ContainsKey("StateList"))
 		{
-			JSONArray _StateImageArray = _jsonObject["StateList"].Array;
+			JSONArray _StateArray = _jsonObject["StateList"].Array;
 			if (_mUSStateList != null)
 			{
 				_mUSStateList.Clear();
@@ -1234,13 +1234,13 @@ public class FetchingDataClass : MonoBehaviour
 			{
 				MerchStoreHeaderUIHandler.instace._StateDropDown.ClearOptions();
 				MerchStoreHeaderUIHandler.instace._StateDropDown.options.Add(new Dropdown.OptionData("Select State"));
-				foreach (JSONValue tempImage3 in _StateImageArray)
+				foreach (JSONValue tempState in _StateArray)
 				{
-					JSONObject _mJSONObject3 = tempImage3.Obj;
+					JSONObject _mStateJSONObject = tempState.Obj;
 					USStateClass _mUSStateClass = new USStateClass
 					{
-						region_id = string.Empty + _mJSONObject3["region_id"].Str,
-						region_name = string.Empty + _mJSONObject3["region_name"].Str
+						region_id = string.Empty + _mStateJSONObject["region_id"].Str,
+						region_name = string.Empty + _mStateJSONObject["region_name"].Str
 					};
 					_mUSStateList.Add(_mUSStateClass);
 					MerchStoreHeaderUIHandler.instace._StateDropDown.options.Add(new Dropdown.OptionData(_mUSStateClass.region_name));
@@ -1253,16 +1253,16 @@ public class FetchingDataClass : MonoBehaviour
 			{
 				MerchStoreHeaderUIHandler.instace.USD_StateDropDown.ClearOptions();
 				MerchStoreHeaderUIHandler.instace.USD_StateDropDown.options.Add(new Dropdown.OptionData("Select State"));
-				foreach (JSONValue tempImage4 in _StateImageArray)
+				foreach (JSONValue tempState in _StateArray)
 				{
-					JSONObject _mJSONObject4 = tempImage4.Obj;
-					USStateClass _mUSStateClass2 = new USStateClass
+					JSONObject _mStateJSONObject = tempState.Obj;
+					USStateClass _mUSStateClass = new USStateClass
 					{
-						region_id = string.Empty + _mJSONObject4["region_id"].Str,
-						region_name = string.Empty + _mJSONObject4["region_name"].Str
+						region_id = string.Empty + _mStateJSONObject["region_id"].Str,
+						region_name = string.Empty + _mStateJSONObject["region_name"].Str
 					};
-					_mUSStateList.Add(_mUSStateClass2);
-					MerchStoreHeaderUIHandler.instace.USD_StateDropDown.options.Add(new Dropdown.OptionData(_mUSStateClass2.region_name));
+					_mUSStateList.Add(_mUSStateClass);
+					MerchStoreHeaderUIHandler.instace.USD_StateDropDown.options.Add(new Dropdown.OptionData(_mUSStateClass.region_name));
 				}
 				Debug.Log("_mUSStateList count: " + _mUSStateList.Count);
 				MerchStoreHeaderUIHandler.instace.USD_StateDropDown.GetComponentInChildren<Text>().text = "Select State";
