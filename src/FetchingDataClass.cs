@@ -530,12 +530,12 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameCredit, (int)_jsonObject["amount"].Number);
 				}
-				string tempGameChip2 = string.Empty + _jsonObject["game_chip"].Str;
-				int result2;
-				int.TryParse(tempGameChip2, out result2);
+				string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
+				int result;
+				int.TryParse(tempGameChip, out result);
 				if (_mActiveGameScene3.name == "MerchStoreDesign" || _mActiveGameScene3.name == "DashBoard_Scene")
 				{
-					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result2);
+					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
 				}
 				if (_jsonObject.ContainsKey("temporary_global_credit") && _jsonObject["temporary_global_credit"].Str != null && _jsonObject["temporary_global_credit"].Str != string.Empty)
 				{
@@ -673,11 +673,11 @@ public class FetchingDataClass : MonoBehaviour
 							Debug.Log("temporary_global_credit " + PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit));
 						}
 					}
-					string tempGameChip3 = string.Empty + _jsonObject["game_chip"].Str;
-					int result3;
-					int.TryParse(tempGameChip3, out result3);
-					Debug.Log("gameChipValue: " + result3);
-					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result3);
+					string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
+					int result;
+					int.TryParse(tempGameChip, out result);
+					Debug.Log("gameChipValue: " + result);
+					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
 					DashboardScript.instance.FunctionToCheckDashboardChipCredit();
 					Scene _mActiveGameScene4 = SceneManager.GetActiveScene();
 					if (_mActiveGameScene4.name == "t1classic")
@@ -717,15 +717,15 @@ public class FetchingDataClass : MonoBehaviour
 						}
 					}
 					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameCredit, (int)_jsonObject["amount"].Number);
-					string tempGameChip4 = string.Empty + _jsonObject["game_chip"].Str;
-					int result4;
-					int.TryParse(tempGameChip4, out result4);
-					Debug.Log("gameChipValue: " + result4);
-					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result4);
+					string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
+					int result;
+					int.TryParse(tempGameChip, out result);
+					Debug.Log("gameChipValue: " + result);
+					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
 					Scene _mActiveGameScene5 = SceneManager.GetActiveScene();
 					if (_mActiveGameScene5.name == "MerchStoreDesign")
 					{
-						Debug.Log("gameChipValue: " + result4);
+						Debug.Log("gameChipValue: " + result);
 						MerchStoreHeaderUIHandler.instace.FunctionToShowGameCredits();
 						APIManager.instance.mEnumProduct = APIManager.EnumProduct.Accessories;
 						APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.GetCategoryProducts);
@@ -736,7 +736,7 @@ public class FetchingDataClass : MonoBehaviour
 					}
 					else
 					{
-						Debug.Log("gameChipValue: " + result4);
+						Debug.Log("gameChipValue: " + result);
 						DashboardScript.instance.FunctionToCheckDashboardChipCredit();
 					}
 					if (_mActiveGameScene5.name == "t1classic")
@@ -1342,11 +1342,11 @@ public class FetchingDataClass : MonoBehaviour
 			DashboardScript.instance.CurrentBonusSeconds = Convert.ToInt32(returnedCurrentBonusSeconds2);
 			DashboardScript.instance.CurrentBonusDate = returnedCurrentBonusDate2;
 			DashboardScript.instance.BonusReward = _jsonObject["last_bonus_reward"].Str;
-			string tempGameChip5 = string.Empty + _jsonObject["game_chip"].Str;
-			int result6;
-			int.TryParse(tempGameChip5, out result6);
-			Debug.Log("gameChipValue: " + result6);
-			PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result6);
+			string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
+			int result;
+			int.TryParse(tempGameChip, out result);
+			Debug.Log("gameChipValue: " + result);
+			PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
 			Debug.Log("gameChipValue player prefs after bonus: " + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips));
 			BonusGameCheckScript.instance.FunctionToStartTimeCalAfterBonusGet();
 		}
@@ -1369,11 +1369,11 @@ public class FetchingDataClass : MonoBehaviour
 			DashboardScript.instance.LastFBShareBonusMinutes = Convert.ToInt32(returnedLastMinutes6);
 			DashboardScript.instance.LastFBShareBonusSeconds = Convert.ToInt32(returnedLastSeconds6);
 			DashboardScript.instance.LastFBShareBonusDate = returnedBonusDate6;
-			string tempGameChip6 = string.Empty + _jsonObject["game_chip"].Str;
-			int result7;
-			int.TryParse(tempGameChip6, out result7);
-			Debug.Log("gameChipValue: " + result7);
-			PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result7);
+			string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
+			int result;
+			int.TryParse(tempGameChip, out result);
+			Debug.Log("gameChipValue: " + result);
+			PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
 			Debug.Log("gameChipValue player prefs after bonus: " + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips));
 		}
 		if (APIManager.instance.mEnumAPICall == APIManager.EnumAPICall.GetLastBonusDetails)
