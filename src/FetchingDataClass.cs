@@ -952,8 +952,8 @@ public class FetchingDataClass : MonoBehaviour
 						{
 							string tempTotalPrice = string.Empty + MerchStoreHeaderUIHandler.instace.TotalProductPrice;
 							tempTotalPrice = tempTotalPrice.Substring(0, tempTotalPrice.Length - 5);
-							int result5 = Convert.ToInt32(tempTotalPrice);
-							child.gameObject.GetComponent<Text>().text = string.Empty + result5.ToString("n0") + " Points";
+							int totalPoints = Convert.ToInt32(tempTotalPrice);
+							child.gameObject.GetComponent<Text>().text = string.Empty + totalPoints.ToString("n0") + " Points";
 						}
 					}
 					StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
