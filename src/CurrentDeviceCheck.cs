@@ -52,7 +52,7 @@ public class CurrentDeviceCheck : MonoBehaviour
 
         // Only a stored UserLoggedIn value of 2 sends the request. Any other value ends the
         // coroutine without a call.
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             APIManager.instance.FunctionToCheckCurrentDeviceId();
         }

@@ -117,7 +117,7 @@ public class LastGrabedFB_ShareBonusScript : MonoBehaviour
     {
         Debug.Log("Collect_Share_Bonus");
 
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.AddFBShareBonus);
         }
