@@ -61,7 +61,7 @@ public class CheckInAppOffersScript : MonoBehaviour
         // 30-character reply with the marker at index 10, the cut starts at 19 and takes 30 - 20 =
         // 10 characters, covering indices 19 to 28.
         string newString = CheckResponse.Substring(start + findingFrom.Length, CheckResponse.Length - (start + findingFrom.Length + 1));
-        Boomlagoon.JSON.JSONObject _jsonObject = Boomlagoon.JSON.JSONObject.Parse(newString as string);
+        Boomlagoon.JSON.JSONObject _jsonObject = Boomlagoon.JSON.JSONObject.Parse(newString);
         Debug.Log("_jsonObject: " + _jsonObject);
 
         // Only the package_list array is turned back into text and passed to JsonFx, which fills
