@@ -271,7 +271,7 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> aa = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            aa.Children.Add(new DictionaryEntry("website_id", string.Empty + "1"));
+            aa.Children.Add(new DictionaryEntry("website_id", "1"));
 
             aa.Children.Add(new DictionaryEntry("first_name", string.Empty + PopUpManagerScript.instance._FirstNameInput.text));
 
@@ -283,7 +283,7 @@ public class APIManager : MonoBehaviour
                                                        
             aa.Children.Add(new DictionaryEntry("password", string.Empty + PopUpManagerScript.instance._Passwordnput.text));
 
-            aa.Children.Add(new DictionaryEntry("customer_quote_id", string.Empty + "0"));
+            aa.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
 
             aa.Children.Add(new DictionaryEntry("mobile", string.Empty ));
 
@@ -293,13 +293,13 @@ public class APIManager : MonoBehaviour
 
             aa.Children.Add(new DictionaryEntry("city", string.Empty ));
 
-            aa.Children.Add(new DictionaryEntry("version_number", string.Empty + "2.4"));
+            aa.Children.Add(new DictionaryEntry("version_number", "2.4"));
 
             aa.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
 
             aa.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
 
-            aa.Children.Add(new DictionaryEntry("type_id", string.Empty + "1"));
+            aa.Children.Add(new DictionaryEntry("type_id", "1"));
 
             int CoinBalance =  PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips);
 
@@ -336,21 +336,21 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> bb = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            bb.Children.Add(new DictionaryEntry("website_id", string.Empty + "1"));
+            bb.Children.Add(new DictionaryEntry("website_id", "1"));
 
             bb.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance._EmailLoginInput.text));
 
             bb.Children.Add(new DictionaryEntry("password", string.Empty + PopUpManagerScript.instance._PasswordLoginInput.text));
 
-            bb.Children.Add(new DictionaryEntry("customer_quote_id", string.Empty + "0"));
+            bb.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
 
-            bb.Children.Add(new DictionaryEntry("version_number", string.Empty + "2.4"));
+            bb.Children.Add(new DictionaryEntry("version_number", "2.4"));
 
             bb.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
 
             bb.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
 
-            bb.Children.Add(new DictionaryEntry("type_id", string.Empty + "1"));
+            bb.Children.Add(new DictionaryEntry("type_id", "1"));
 
             TimeOutObj.SetActive(true);
 
@@ -368,7 +368,7 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> cc = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            cc.Children.Add(new DictionaryEntry("website_id", string.Empty + "1"));
+            cc.Children.Add(new DictionaryEntry("website_id", "1"));
 
             cc.Children.Add(new DictionaryEntry("first_name", string.Empty + PopUpManagerScript.instance.fbFirstname));
 
@@ -380,17 +380,17 @@ public class APIManager : MonoBehaviour
 
             cc.Children.Add(new DictionaryEntry("facebook_id", string.Empty + PopUpManagerScript.instance.fbUserId));
 
-            cc.Children.Add(new DictionaryEntry("customer_quote_id", string.Empty + "0"));
+            cc.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
 
             cc.Children.Add(new DictionaryEntry("mobile", string.Empty ));
 
-            cc.Children.Add(new DictionaryEntry("version_number", string.Empty + "2.4"));
+            cc.Children.Add(new DictionaryEntry("version_number", "2.4"));
 
             cc.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
 
             cc.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
 
-            cc.Children.Add(new DictionaryEntry("type_id", string.Empty + "1"));
+            cc.Children.Add(new DictionaryEntry("type_id", "1"));
 
             cc.Children.Add(new DictionaryEntry("game_chip",string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips)));
 
@@ -442,11 +442,11 @@ public class APIManager : MonoBehaviour
 
             dd.Children.Add(new DictionaryEntry("limit", string.Empty));
 
-            dd.Children.Add(new DictionaryEntry("page_no", string.Empty + "1"));
+            dd.Children.Add(new DictionaryEntry("page_no", "1"));
 
-            dd.Children.Add(new DictionaryEntry("order_by_field_name", string.Empty + "name"));
+            dd.Children.Add(new DictionaryEntry("order_by_field_name", "name"));
 
-            dd.Children.Add(new DictionaryEntry("order_by_direction", string.Empty + "ASC"));
+            dd.Children.Add(new DictionaryEntry("order_by_direction", "ASC"));
 
             TimeOutObj.SetActive(true);
 
@@ -480,7 +480,7 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> ee = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            ee.Children.Add(new DictionaryEntry("website_id",string.Empty + "1"));
+            ee.Children.Add(new DictionaryEntry("website_id","1"));
 
             ee.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
@@ -644,7 +644,7 @@ public class APIManager : MonoBehaviour
 
                 hh.Children.Add(new DictionaryEntry("zip_code", string.Empty + MerchStoreHeaderUIHandler.instace.ZipcodeInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("default", string.Empty + "both"));
+                hh.Children.Add(new DictionaryEntry("default", "both"));
 
                 hh.Children.Add(new DictionaryEntry("city", string.Empty + MerchStoreHeaderUIHandler.instace.CityInputField.text));
 
@@ -652,7 +652,7 @@ public class APIManager : MonoBehaviour
 
                 hh.Children.Add(new DictionaryEntry("state_id", string.Empty + MerchStoreHeaderUIHandler.instace._StateIdSelected));
 
-                hh.Children.Add(new DictionaryEntry("country_code", string.Empty + "US"));
+                hh.Children.Add(new DictionaryEntry("country_code", "US"));
             }
             else if (MerchStoreHeaderUIHandler.instace.USD_ShippingAddressPanel.activeInHierarchy)
             {
@@ -674,7 +674,7 @@ public class APIManager : MonoBehaviour
 
                 hh.Children.Add(new DictionaryEntry("zip_code", string.Empty + MerchStoreHeaderUIHandler.instace.USD_ZipcodeInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("default", string.Empty + "both"));
+                hh.Children.Add(new DictionaryEntry("default", "both"));
 
                 hh.Children.Add(new DictionaryEntry("city", string.Empty + MerchStoreHeaderUIHandler.instace.USD_CityInputField.text));
 
@@ -682,7 +682,7 @@ public class APIManager : MonoBehaviour
 
                 hh.Children.Add(new DictionaryEntry("state_id", string.Empty + MerchStoreHeaderUIHandler.instace.USD_StateIdSelected));
 
-                hh.Children.Add(new DictionaryEntry("country_code", string.Empty + "US"));
+                hh.Children.Add(new DictionaryEntry("country_code", "US"));
             }
 
             soap.RequestAsync(hh, ref results,50);
@@ -697,7 +697,7 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> jj = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            jj.Children.Add(new DictionaryEntry("website_id", string.Empty + "1"));
+            jj.Children.Add(new DictionaryEntry("website_id", "1"));
 
             jj.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
 
@@ -755,11 +755,11 @@ public class APIManager : MonoBehaviour
 
             Debug.Log("products: "+ product_Id);
             
-            kk.Children.Add(new DictionaryEntry("website_id", string.Empty + "2"));
+            kk.Children.Add(new DictionaryEntry("website_id", "2"));
 
             kk.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            kk.Children.Add(new DictionaryEntry("store_id", string.Empty + "2"));
+            kk.Children.Add(new DictionaryEntry("store_id", "2"));
 
             kk.Children.Add(new DictionaryEntry("billing_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
 
@@ -780,7 +780,7 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> ll = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            ll.Children.Add(new DictionaryEntry("website_id", string.Empty + "1"));
+            ll.Children.Add(new DictionaryEntry("website_id", "1"));
 
             soap.RequestAsync(ll, ref results,40);
         }
@@ -807,7 +807,7 @@ public class APIManager : MonoBehaviour
             }
 
 
-            mm.Children.Add(new DictionaryEntry("website_id", string.Empty + "1"));
+            mm.Children.Add(new DictionaryEntry("website_id", "1"));
 
             mm.Children.Add(new DictionaryEntry("name", string.Empty + fullName));
 
@@ -879,7 +879,7 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> pp = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            pp.Children.Add(new DictionaryEntry("country_code", string.Empty + "US"));
+            pp.Children.Add(new DictionaryEntry("country_code", "US"));
 
             soap.RequestAsync(pp, ref results,40);
         }
@@ -895,7 +895,7 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> qq = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            qq.Children.Add(new DictionaryEntry("website_id", string.Empty + "1"));
+            qq.Children.Add(new DictionaryEntry("website_id", "1"));
 
             qq.Children.Add(new DictionaryEntry("email", PopUpManagerScript.instance._ForgotPassword_Email));
 
