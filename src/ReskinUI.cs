@@ -164,12 +164,12 @@ public class ReskinUI : MonoBehaviour
         redeemPanel.SetActive(false);
     }
 
-    public void MusicToggle(bool b)
+    public void MusicToggle(bool isOn)
     {
         // The parameter is replaced by the toggle's current isOn, so the passed value does not
         // matter.
-        b= music.isOn;
-        if (b)
+        isOn= music.isOn;
+        if (isOn)
         {
             // Looks the music object up by the name BackgroundMusic on every toggle, so that
             // object must exist with an AudioSource.
@@ -181,9 +181,9 @@ public class ReskinUI : MonoBehaviour
         }
     }
 
-    public void SoundToggle(bool b)
+    public void SoundToggle(bool isOn)
     {
-        // Ignores b; what happens to the clips is left to MuteAllClips.
+        // Ignores isOn; what happens to the clips is left to MuteAllClips.
         SoundFxManager.instance.MuteAllClips();
     }
 
