@@ -414,31 +414,31 @@ public class APIManager : MonoBehaviour
            // id = "5" Accessory
             // id = "6" Music
 
-            string mvalue = string.Empty;
+            string categoryId = string.Empty;
             if (mEnumProduct == EnumProduct.Accessories)
             {
-                mvalue = "5";
+                categoryId = "5";
             }
             else if(mEnumProduct == EnumProduct.Apparel)
             {
-                mvalue = "4";
+                categoryId = "4";
             }
             else if(mEnumProduct == EnumProduct.Music)
             {
-                mvalue = "6";
+                categoryId = "6";
             }
             else if(mEnumProduct == EnumProduct.Exclusives)
             {
-                mvalue = "3";
+                categoryId = "3";
             }
 
             SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            if(mvalue == "3") // this means exclusive  is present so we have to pass customer id
+            if(categoryId == "3") // this means exclusive  is present so we have to pass customer id
             {
                 dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
             }
-            dd.Children.Add(new DictionaryEntry("category_id",string.Empty + mvalue));
+            dd.Children.Add(new DictionaryEntry("category_id",string.Empty + categoryId));
 
             dd.Children.Add(new DictionaryEntry("limit", string.Empty));
 
@@ -544,17 +544,17 @@ public class APIManager : MonoBehaviour
             soap.Details = string.Empty;
             soap.Service = "addtocart";
             soap.ServiceNS = string.Empty;
-            string val = string.Empty;
+            string optionIds = string.Empty;
 
             if(DynamicScrollableGridFromWeb.instance.mDynamicGridData.type_id == "configurable")
             {
                 if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {
-                    val = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._colorSelected + "\",\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "\"}";
+                    optionIds = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._colorSelected + "\",\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "\"}";
                 }
                 else if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && !MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {
-                    val = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._colorSelected + "\"}";
+                    optionIds = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._colorSelected + "\"}";
                 }
                 else if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("size") && !MerchStoreHeaderUIHandler.instace.attributesList.Contains("color"))
                 {
@@ -562,7 +562,7 @@ public class APIManager : MonoBehaviour
                     {
                         if (item.attribute_code == "size")
                         {
-                            val = "{\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "\"}";
+                            optionIds = "{\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":\"" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "\"}";
                         }
                     }
                     
@@ -572,7 +572,7 @@ public class APIManager : MonoBehaviour
             }
             else if(DynamicScrollableGridFromWeb.instance.mDynamicGridData.type_id == "simple")
             {
-                val = string.Empty;
+                optionIds = string.Empty;
             }
 
 
@@ -608,7 +608,7 @@ public class APIManager : MonoBehaviour
 
             ff.Children.Add(new DictionaryEntry("shipping_zip", string.Empty));
 
-            ff.Children.Add(new DictionaryEntry("option_ids", string.Empty + val));
+            ff.Children.Add(new DictionaryEntry("option_ids", string.Empty + optionIds));
 
 
             soap.RequestAsync(ff, ref results,50);
@@ -720,18 +720,18 @@ public class APIManager : MonoBehaviour
 
             SimpleTree<DictionaryEntry> kk = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            string val = string.Empty;
-            string product_Id = string.Empty;
+            string superAttribute = string.Empty;
+            string products = string.Empty;
 
             if (DynamicScrollableGridFromWeb.instance.mDynamicGridData.type_id == "configurable")
             {
                 if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {
-                    val = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":" + MerchStoreHeaderUIHandler.instace._colorSelected + ",\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "}";
+                    superAttribute = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":" + MerchStoreHeaderUIHandler.instace._colorSelected + ",\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\":" + MerchStoreHeaderUIHandler.instace._productSizeSelected + "}";
                 }
                 else if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("color") && !MerchStoreHeaderUIHandler.instace.attributesList.Contains("size"))
                 {
-                    val = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":"+ MerchStoreHeaderUIHandler.instace._colorSelected + "}";
+                    superAttribute = "{\"" + DynamicScrollableGridFromWeb.instance._colorAttribute.attribute_id + "\":"+ MerchStoreHeaderUIHandler.instace._colorSelected + "}";
                 }
                 else if (MerchStoreHeaderUIHandler.instace.attributesList.Contains("size") && !MerchStoreHeaderUIHandler.instace.attributesList.Contains("color"))
                 {
@@ -739,21 +739,21 @@ public class APIManager : MonoBehaviour
                     {
                         if (item.attribute_code == "size")
                         {
-                            val = "{\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\": " + MerchStoreHeaderUIHandler.instace._productSizeSelected + "}";
+                            superAttribute = "{\"" + DynamicScrollableGridFromWeb.instance._sizeAttribute.attribute_id + "\": " + MerchStoreHeaderUIHandler.instace._productSizeSelected + "}";
 
                         }
                     }
 
                 }
-                product_Id = "[{\"product_id\":\"" + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id + "\",\"qty\":" + MerchStoreHeaderUIHandler.instace.USD_QTYDropDown.GetComponentInChildren<Text>().text + ",\"super_attribute\": " + val + "}]";
+                products = "[{\"product_id\":\"" + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id + "\",\"qty\":" + MerchStoreHeaderUIHandler.instace.USD_QTYDropDown.GetComponentInChildren<Text>().text + ",\"super_attribute\": " + superAttribute + "}]";
 
             }
             else if (DynamicScrollableGridFromWeb.instance.mDynamicGridData.type_id == "simple")
             {
-                product_Id =  "[{\"product_id\":\"" + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id + "\",\"qty\":" + MerchStoreHeaderUIHandler.instace.USD_QTYDropDown.GetComponentInChildren<Text>().text +"}]";
+                products =  "[{\"product_id\":\"" + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id + "\",\"qty\":" + MerchStoreHeaderUIHandler.instace.USD_QTYDropDown.GetComponentInChildren<Text>().text +"}]";
             }
 
-            Debug.Log("products: "+ product_Id);
+            Debug.Log("products: "+ products);
             
             kk.Children.Add(new DictionaryEntry("website_id", "2"));
 
@@ -765,7 +765,7 @@ public class APIManager : MonoBehaviour
 
             kk.Children.Add(new DictionaryEntry("shipping_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
 
-            kk.Children.Add(new DictionaryEntry("products", string.Empty + product_Id));
+            kk.Children.Add(new DictionaryEntry("products", string.Empty + products));
 
             soap.RequestAsync(kk, ref results,50);
 
@@ -823,32 +823,32 @@ public class APIManager : MonoBehaviour
             soap.Service = "removeItemFromCart";
             soap.ServiceNS = string.Empty;
 
-            string values = string.Empty;
+            string itemIds = string.Empty;
 
             for (int i = 0; i < DynamicScrollableCart.instance.RemovableItemList.Count; i++)
             {
                 if(i == 0 && i+1 ==  DynamicScrollableCart.instance.RemovableItemList.Count)
                 {
-                    values = string.Empty + DynamicScrollableCart.instance.RemovableItemList[i];
+                    itemIds = string.Empty + DynamicScrollableCart.instance.RemovableItemList[i];
 
                 }
                 else if(i == 0)
                 {
-                    values = values + string.Empty + DynamicScrollableCart.instance.RemovableItemList[i];
+                    itemIds = itemIds + string.Empty + DynamicScrollableCart.instance.RemovableItemList[i];
                 }
                 else
                 {
-                    values = values + "," + DynamicScrollableCart.instance.RemovableItemList[i];
+                    itemIds = itemIds + "," + DynamicScrollableCart.instance.RemovableItemList[i];
 
                 }
                 
             }
 
-            Debug.Log("item_Ids: " + values);
+            Debug.Log("item_Ids: " + itemIds);
 
             SimpleTree<DictionaryEntry> nn = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            nn.Children.Add(new DictionaryEntry("item_ids", string.Empty + values));
+            nn.Children.Add(new DictionaryEntry("item_ids", string.Empty + itemIds));
 
             nn.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
 
