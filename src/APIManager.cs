@@ -251,7 +251,6 @@ public class APIManager : MonoBehaviour
     void FunctionToCallAPI()
     {
         Debug.Log("FunctionToCallAPI called");
-        Scene scene = SceneManager.GetActiveScene();
       
         if (mEnumAPICall == EnumAPICall.SignUp)
         {
@@ -1145,7 +1144,6 @@ public class APIManager : MonoBehaviour
     //FUNCTION TO GET THE SPIN GAMES FOR THE LOBBY
     public void FunctionToCallSpinGamesApi()
     {
-        Scene scene = SceneManager.GetActiveScene();
 
         soap.SoapUrl = ClientLiveURL;
         soap.Details = string.Empty;
@@ -1204,7 +1202,6 @@ public class APIManager : MonoBehaviour
     // FUNCTION TO CALL IN APP OFFER API
     public void FunctinForCallingInAppOfferDetailsAPI()
     {
-        Scene scene = SceneManager.GetActiveScene();
 
         soap.SoapUrl = string.Empty + ClientLiveURL;
         soap.Details = string.Empty;
