@@ -60,31 +60,31 @@ public class CheckInAppOffersScript : MonoBehaviour
         // The JSON starts after the last "return = " and drops the reply's final character; for a
         // 30-character reply with the marker at index 10, the cut starts at 19 and takes 30 - 20 =
         // 10 characters, covering indices 19 to 28.
-        string newString = CheckResponse.Substring(start + findingFrom.Length, CheckResponse.Length - (start + findingFrom.Length + 1));
-        Boomlagoon.JSON.JSONObject _jsonObject = Boomlagoon.JSON.JSONObject.Parse(newString);
+        string jsonText = CheckResponse.Substring(start + findingFrom.Length, CheckResponse.Length - (start + findingFrom.Length + 1));
+        Boomlagoon.JSON.JSONObject _jsonObject = Boomlagoon.JSON.JSONObject.Parse(jsonText);
         Debug.Log("_jsonObject: " + _jsonObject);
 
         // Only the package_list array is turned back into text and passed to JsonFx, which fills
         // one ChipsOfferPackageClass per element by matching property names.
-        Boomlagoon.JSON.JSONArray reward_program_package = _jsonObject["package_list"].Array;
-        string ProductArrayStrings = "" + reward_program_package.ToString();
+        Boomlagoon.JSON.JSONArray packageList = _jsonObject["package_list"].Array;
+        string ProductArrayStrings = "" + packageList.ToString();
         Debug.Log("ProductArrayString " + ProductArrayStrings);
 
         ChipsOfferPackageClass[] _result = JsonReader.Deserialize<ChipsOfferPackageClass[]>(ProductArrayStrings);
         // Counts packages whose is_offer is exactly the string "1"; any other value, null
         // included, counts as not on offer.
-        int countNumber = 0;
+        int offerCount = 0;
         for (int i = 0; i < _result.Length; i++)
         {
             if (_result[i].is_offer == "1")
             {
-                countNumber = countNumber + 1;
+                offerCount = offerCount + 1;
             }
         }
 
         // The status is 1 when at least one package is on offer and 0 otherwise; it is stored so
         // other scripts, such as the logout handler, read the same flag.
-        if (countNumber > 0)
+        if (offerCount > 0)
         {
             PlayerPrefs.SetInt(PlayerPrefsNameClass.InApp_Offer_Status, 1);
         }
@@ -215,8 +215,8 @@ public class CheckInAppOffersScript : MonoBehaviour
             PopUpManagerScript.instance.FunctionToManagePopUps();
 
 
-            Scene _sceneName = SceneManager.GetActiveScene();
-            if (_sceneName.name == "DashBoard_Scene" || _sceneName.name == "MerchStoreDesign")
+            Scene _scene = SceneManager.GetActiveScene();
+            if (_scene.name == "DashBoard_Scene" || _scene.name == "MerchStoreDesign")
             {
                 PopUpManagerScript.instance.Loading_Panel.SetActive(false);
             }
