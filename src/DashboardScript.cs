@@ -127,7 +127,7 @@ public class DashboardScript : MonoBehaviour
 
             if (scene1.name == "Game Play")
             {
-                if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+                if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
                 {
                     if (APIManager.instance != null)
                     {
@@ -144,7 +144,7 @@ public class DashboardScript : MonoBehaviour
             }
             else if (scene1.name == "t1classic")
             {
-                if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+                if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
                 {
                     if (APIManager.instance != null)
                     {
@@ -156,7 +156,7 @@ public class DashboardScript : MonoBehaviour
             }
             else if (scene1.name == "02_Slots_Game_Scene")
             {
-                if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+                if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
                 {
                     if (APIManager.instance != null)
                     {
@@ -169,7 +169,7 @@ public class DashboardScript : MonoBehaviour
         }
         else
         {
-            if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+            if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
             {
                 if (mEnumInviteFriendsClicked == EnumInviteFriendsClicked.None)
                 {
@@ -299,7 +299,7 @@ public class DashboardScript : MonoBehaviour
         }
         else if (Input.GetKeyDown(KeyCode.Escape) && open_scene.name == "MerchStoreDesign")
         {
-            if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != 2)
+            if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
             {
                 PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.GuestWarningPanel;
                 PopUpManagerScript.instance.FunctionToManagePopUps();
@@ -506,7 +506,7 @@ public class DashboardScript : MonoBehaviour
         }
         else
         {
-            if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != 2)
+            if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
             {
                 PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.GuestWarningPanel;
                 PopUpManagerScript.instance.FunctionToSwitchEnum(1.5f);
@@ -673,7 +673,7 @@ public class DashboardScript : MonoBehaviour
         }
         // Only UserLoggedIn 2 opens the daily rewards game; other players just have any open popup
         // closed.
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.DailyRewardsGamePanel;
             PopUpManagerScript.instance.FunctionToManagePopUps();
