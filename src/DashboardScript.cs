@@ -208,19 +208,19 @@ public class DashboardScript : MonoBehaviour
         {
             if (open_scene.name == "t1classic")
             {
-                MainGame.the.PlayerChips = (int)ChipsManagerScript.mChipManagerScript.Load();
+                MainGame.the.PlayerChips = ChipsManagerScript.mChipManagerScript.Load();
                 Debug.Log("MainGame.the.PlayerChips " + MainGame.the.PlayerChips);
                 CreditLabel.instance.OnStartCreditShow(MainGame.the.PlayerChips);
             }
             if (open_scene.name == "02_Slots_Game_Scene")
             {
                 Debug.Log("Slot collider enabled");
-                Slot_Machine_System.Instace.def_balance_value = (int)(ChipsManagerScript.mChipManagerScript.Load());
+                Slot_Machine_System.Instace.def_balance_value = ChipsManagerScript.mChipManagerScript.Load();
             }
             if (open_scene.name == "Game Play")
             {
                 Debug.Log("multiSlot collider enabled");
-                SlotManager.instance.Total_Game_Chip = (int)(ChipsManagerScript.mChipManagerScript.Load());
+                SlotManager.instance.Total_Game_Chip = ChipsManagerScript.mChipManagerScript.Load();
             }
         }
 
