@@ -123,9 +123,9 @@ public class DashboardScript : MonoBehaviour
     {
         if (pause)
         {
-            Scene scene1 = SceneManager.GetActiveScene();
+            Scene scene = SceneManager.GetActiveScene();
 
-            if (scene1.name == "Game Play")
+            if (scene.name == "Game Play")
             {
                 if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
                 {
@@ -142,7 +142,7 @@ public class DashboardScript : MonoBehaviour
                     }
                 }
             }
-            else if (scene1.name == "t1classic")
+            else if (scene.name == "t1classic")
             {
                 if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
                 {
@@ -154,7 +154,7 @@ public class DashboardScript : MonoBehaviour
                     }
                 }
             }
-            else if (scene1.name == "02_Slots_Game_Scene")
+            else if (scene.name == "02_Slots_Game_Scene")
             {
                 if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
                 {
@@ -252,8 +252,8 @@ public class DashboardScript : MonoBehaviour
         if (!PlayerPrefs.HasKey(PlayerPrefsNameClass.DailyRewardLastDate))
         {
             DateTime date1 = DateTime.Now;
-            string str1 = Convert.ToString(date1, System.Globalization.CultureInfo.InvariantCulture);
-            PlayerPrefs.SetString(PlayerPrefsNameClass.DailyRewardLastDate, str1);
+            string nowText = Convert.ToString(date1, System.Globalization.CultureInfo.InvariantCulture);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.DailyRewardLastDate, nowText);
         }
         else
         {
