@@ -251,8 +251,7 @@ public class DashboardScript : MonoBehaviour
         // local time is stored in the invariant culture's format.
         if (!PlayerPrefs.HasKey(PlayerPrefsNameClass.DailyRewardLastDate))
         {
-            DateTime date1 = DateTime.Now;
-            string nowText = Convert.ToString(date1, System.Globalization.CultureInfo.InvariantCulture);
+            string nowText = Convert.ToString(DateTime.Now, System.Globalization.CultureInfo.InvariantCulture);
             PlayerPrefs.SetString(PlayerPrefsNameClass.DailyRewardLastDate, nowText);
         }
         else
