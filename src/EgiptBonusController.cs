@@ -34,9 +34,9 @@ public class EgiptBonusController : MonoBehaviour {
 	int rand;
 	bool lucky;
 	float fadeController;
-	float counter;
-	float counter2;
-	float counter3;
+	float blurFadeCounter;
+	float buttonFadeCounter;
+	float randomDisplayCounter;
 	bool canFadeButtons;
 	bool canRandomize;
 	bool canShowButtons;
@@ -101,27 +101,27 @@ public class EgiptBonusController : MonoBehaviour {
 	void Update () {
 		//fade the blur to uncover the buttons
 		if(canFadeBlur){
-			counter += Time.deltaTime;
-			if(counter > blurFadeDelay){
-				counter = 0f;
+			blurFadeCounter += Time.deltaTime;
+			if(blurFadeCounter > blurFadeDelay){
+				blurFadeCounter = 0f;
 				FadeBlur();
 			}
 		}
 
 		//display and blur out buttons
 		if(canShowButtons){
-			counter2 += Time.deltaTime;
-			if(counter2 > buttonFadeDelay){
-				counter2 = 0f;
+			buttonFadeCounter += Time.deltaTime;
+			if(buttonFadeCounter > buttonFadeDelay){
+				buttonFadeCounter = 0f;
 				FadeButtons();
 			}
 		}
 
 		//randomize the displayed number
 		if(canRandomize){
-			counter3 += Time.deltaTime;
-			if(counter3 > randomDisplayDelay){
-				counter3 = 0f;
+			randomDisplayCounter += Time.deltaTime;
+			if(randomDisplayCounter > randomDisplayDelay){
+				randomDisplayCounter = 0f;
 				// The delay grows by randomDisplayIncrement on every tick, so the shuffle slows
 				// down and stops once the delay reaches 0.11; both buttons stay disabled while it
 				// runs.
