@@ -53,10 +53,10 @@ public class ChipsManagerScript : MonoBehaviour
 
     public int Load()
     {
-        int Tip = 0;
+        int totalChips = 0;
         // GetInt returns 0 when the key has never been saved, so a new player loads 0 chips.
-        Tip = PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips);
-        return Tip;
+        totalChips = PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips);
+        return totalChips;
     }
 
     [Serializable]
