@@ -33,16 +33,16 @@ public class UserDataHandlingSc : MonoBehaviour
         // int keys get 0, while existing values are kept.
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.UserName) == false)
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.UserName, "" + string.Empty);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.UserName, string.Empty);
         }
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.UserEmail) == false)
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.UserEmail, "" + string.Empty);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.UserEmail, string.Empty);
         }
 
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.UserPassword) == false)
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.UserPassword, "" + string.Empty);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.UserPassword, string.Empty);
         }
 
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.UserLoggedIn) == false)
@@ -51,19 +51,19 @@ public class UserDataHandlingSc : MonoBehaviour
         }
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.CustomerId) == false)
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.CustomerId, "" + string.Empty);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.CustomerId, string.Empty);
         }
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.QuoteId) == false)
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.QuoteId, "" + string.Empty);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.QuoteId, string.Empty);
         }
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.CurrentAddresId) == false)
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentAddresId, "" + string.Empty);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentAddresId, string.Empty);
         }
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.CurrentOrderNumber) == false)
         {
-            PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentOrderNumber, "" + string.Empty);
+            PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentOrderNumber, string.Empty);
         }
         if (PlayerPrefs.HasKey(PlayerPrefsNameClass.TemporaryCoinsPurchased) == false)
         {
@@ -76,14 +76,14 @@ public class UserDataHandlingSc : MonoBehaviour
     /// </summary>
     public void FunctionToClearUserDataAfterLogout()
     {
-        PlayerPrefs.SetString(PlayerPrefsNameClass.UserName, "" + string.Empty);
-        PlayerPrefs.SetString(PlayerPrefsNameClass.UserEmail, "" + string.Empty);
-        PlayerPrefs.SetString(PlayerPrefsNameClass.UserPassword, "" + string.Empty);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.UserName, string.Empty);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.UserEmail, string.Empty);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.UserPassword, string.Empty);
         PlayerPrefs.SetInt(PlayerPrefsNameClass.UserLoggedIn, 0);
-        PlayerPrefs.SetString(PlayerPrefsNameClass.CustomerId, "" + string.Empty);
-        PlayerPrefs.SetString(PlayerPrefsNameClass.QuoteId, "" + string.Empty);
-        PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentAddresId, "" + string.Empty);
-        PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentOrderNumber, "" + string.Empty);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.CustomerId, string.Empty);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.QuoteId, string.Empty);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentAddresId, string.Empty);
+        PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentOrderNumber, string.Empty);
         PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameCredit, 0);
         PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, 0);
         PlayerPrefs.SetInt(PlayerPrefsNameClass.InApp_Offer_Status, 0);
