@@ -29,7 +29,7 @@ public class DashBoardManagerSc : MonoBehaviour
     public IEnumerator FunctionToStop()
     {
         yield return new WaitForSeconds(1.5f);
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             PopUpManagerScript.instance.Loading_Panel.SetActive(false);
             PopUpManagerScript.instance.Loading_BG_Panel.SetActive(false);
@@ -85,7 +85,7 @@ public class DashBoardManagerSc : MonoBehaviour
             }
         }
 
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != 2 &&
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != (int)PopUpManagerScript.EnumLogInSession.LoggedIn &&
             PlayerPrefs.GetInt(PlayerPrefsNameClass.FirstAppLaunchSignUpPrefs) != 1 && DashboardScript.instance.mChipSotreEnum == DashboardScript.ChipSotreEnum.storeoff)
         {
             if (DashboardScript.instance.mCheckLobbyEnum == DashboardScript.CheckLobbyEnum.LobbyOff)
@@ -103,7 +103,7 @@ public class DashBoardManagerSc : MonoBehaviour
                 instance.DashboardNormalPanel.SetActive(false);
             }
         }
-        else if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != 2 &&
+        else if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) != (int)PopUpManagerScript.EnumLogInSession.LoggedIn &&
             PlayerPrefs.GetInt(PlayerPrefsNameClass.FirstAppLaunchSignUpPrefs) != 1 && DashboardScript.instance.mChipSotreEnum == DashboardScript.ChipSotreEnum.storeon)
         {
             Debug.Log("DashboardScript.instance.mChipSotreEnum 2nd clause " + DashboardScript.instance.mChipSotreEnum);
@@ -113,7 +113,7 @@ public class DashBoardManagerSc : MonoBehaviour
             PopUpManagerScript.instance.Loading_Panel.SetActive(true);
         }
 
-        else if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2 &&  DashboardScript.instance.mCheckLobbyEnum == DashboardScript.CheckLobbyEnum.LobbyOn
+        else if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn &&  DashboardScript.instance.mCheckLobbyEnum == DashboardScript.CheckLobbyEnum.LobbyOn
             && DashboardScript.instance.mChipSotreEnum != DashboardScript.ChipSotreEnum.storeon)
         {
             DashboardScript.instance.mChipSotreEnum = DashboardScript.ChipSotreEnum.none;
@@ -167,7 +167,7 @@ public class DashBoardManagerSc : MonoBehaviour
         CurrentDeviceCheck.instance.Check_CurrentDevice();
 
         FunctionToCheckLastPriceChange();
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             Invoke("FunctionToGetRewardPointsDashboard", 2.2f);
 
@@ -368,7 +368,7 @@ public class DashBoardManagerSc : MonoBehaviour
         }
 
         Debug.Log("bonus game panel button Clicked");
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             PopUpManagerScript.instance.IsHourlyBonusButtonClicked = true;
             BonusGameCheckScript.instance.FunctionToCheckGameOnOff();
