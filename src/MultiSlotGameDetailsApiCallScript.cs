@@ -15,7 +15,7 @@ public class MultiSlotGameDetailsApiCallScript : MonoBehaviour {
 
 	void OnDestroy()
 	{
-		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == 2) {
+		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn) {
 			if (APIManager.instance != null) {
 				DashboardScript.instance.CurrentPlayGameName = "MultiLineSlot";
 				APIManager.instance.FunctionToSendRTPDetailsToServer ();

@@ -28,7 +28,7 @@ public class PokerCreditCalculationScript : MonoBehaviour {
 
 	void FunctionToSyncTheChipsAndCredit()
 	{
-		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == 2) {
+		if (PlayerPrefs.GetInt (PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn) {
 			Debug.Log ("FunctionToSyncTheChipsAndCredit Called ---> ");
 			APIManager.instance.SetEnumForAPICalling (APIManager.EnumAPICall.GetRewardPoints);
 		}
