@@ -161,14 +161,14 @@ public class BonusGameCheckScript : MonoBehaviour
         Debug.Log("LastPlayedTotalTimeSec " + LastPlayedTotalTimeSec);
 
         // ParseExact throws FormatException if either date is not exactly in dd/MM/yyyy form.
-        DateTime date1 = DateTime.ParseExact(HourlyPlayedLastDate, "dd/MM/yyyy", CultureInfo.InvariantCulture);
-        Debug.Log("Old Played date " + date1);
+        DateTime lastPlayedDate = DateTime.ParseExact(HourlyPlayedLastDate, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+        Debug.Log("Old Played date " + lastPlayedDate);
         Debug.Log("DashboardScript.instance.CurrentBonusDate " + DashboardScript.instance.CurrentBonusDate);
-        DateTime date2 = DateTime.ParseExact(DashboardScript.instance.CurrentBonusDate, "dd/MM/yyyy", CultureInfo.InvariantCulture);
-        Debug.Log("Current date " + date2);
+        DateTime currentBonusDate = DateTime.ParseExact(DashboardScript.instance.CurrentBonusDate, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+        Debug.Log("Current date " + currentBonusDate);
 
         // Calendar-day gap that ignores time of day; the following day gives 1.
-        var totaldays = (date2.Date - date1.Date).TotalDays;
+        var totaldays = (currentBonusDate.Date - lastPlayedDate.Date).TotalDays;
         Debug.Log("days: " + totaldays);
 
 
