@@ -1144,7 +1144,6 @@ public class APIManager : MonoBehaviour
     //FUNCTION TO GET THE SPIN GAMES FOR THE LOBBY
     public void FunctionToCallSpinGamesApi()
     {
-
         soap.SoapUrl = ClientLiveURL;
         soap.Details = string.Empty;
         soap.Service = "getSpingames";
@@ -1202,7 +1201,6 @@ public class APIManager : MonoBehaviour
     // FUNCTION TO CALL IN APP OFFER API
     public void FunctinForCallingInAppOfferDetailsAPI()
     {
-
         soap.SoapUrl = string.Empty + ClientLiveURL;
         soap.Details = string.Empty;
         soap.Service = "packagesInAppList";
