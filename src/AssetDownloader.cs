@@ -43,7 +43,7 @@ public class AssetDownloader : MonoBehaviour
             PlayerPrefs.SetInt(PlayerPrefsNameClass.IsAssetDownloaded, 1);
         }
 
-        if (PopUpManagerScript.instance.mEnumAssetLoaded == PopUpManagerScript.EnumAssetLoaded.None && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PopUpManagerScript.instance.mEnumAssetLoaded == PopUpManagerScript.EnumAssetLoaded.None && PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             PopUpManagerScript.instance.mEnumAssetLoaded = PopUpManagerScript.EnumAssetLoaded.Loaded;
         }

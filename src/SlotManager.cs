@@ -77,7 +77,7 @@ public class SlotManager : MonoBehaviour
 
         DashboardScript.instance.CurrentGameCount = 0;
         LastPriceLRP_ChangeScript.instance.Check_LastInAppLRP_Details();
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn)
         {
             Invoke("FunctionToGetRewardPoints", 2.2f);
         }

@@ -16,7 +16,7 @@ public class StraitSlotGameDetailsApiCallScript : MonoBehaviour
 
     private void OnDestroy()
     {
-        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2 && APIManager.instance != null)
+        if (PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn && APIManager.instance != null)
         {
             DashboardScript.instance.CurrentPlayGameName = "SingleLineSlot";
             APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.SaveGameDetails);

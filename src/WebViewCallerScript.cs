@@ -47,7 +47,7 @@ public class WebViewCallerScript : MonoBehaviour
         Debug.Log("open player called");
 
         // AFter Closing Spingame, calling the function to save the played game details
-        if ((PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == 2) && (APIManager.instance != null))
+        if ((PlayerPrefs.GetInt(PlayerPrefsNameClass.UserLoggedIn) == (int)PopUpManagerScript.EnumLogInSession.LoggedIn) && (APIManager.instance != null))
         {
             DashboardScript.instance.CurrentPlayGameName = "AmericanGoldrush";
             APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.SaveGameDetails);
