@@ -42,7 +42,7 @@ public class DynamicScrollableCart : MonoBehaviour
         _cartData = JsonReader.Deserialize<DynamicCartGridData[]>(FetchingDataClass.instance.CartProductArrayString);
         for (int i = 0; i < _cartData.Length; i++)
         {
-            GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity);
             newItem.transform.SetParent(grid.transform);
             newItem.transform.localScale = Vector3.one;
             newItem.transform.localPosition = Vector3.zero;

@@ -69,7 +69,7 @@ public class DynamicScrollableGripSpin : MonoBehaviour
         items.Clear();
         scrollRect.horizontalNormalizedPosition = 0;
 
-        GameObject SingleLineSlotItem = Instantiate(SingleLineSlotPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+        GameObject SingleLineSlotItem = Instantiate(SingleLineSlotPrefab, Vector3.zero, Quaternion.identity);
         SingleLineSlotItem.transform.SetParent(grid.transform);
         SingleLineSlotItem.transform.localScale = autoLocalScale;
         SingleLineSlotItem.transform.localPosition = Vector3.zero;
@@ -93,7 +93,7 @@ public class DynamicScrollableGripSpin : MonoBehaviour
         var _spinData = JsonReader.Deserialize<DynamicGridDataSpin[]>(FetchingDataClass.instance.SpinGamesArrayString);
 
         // Single Line Slot Prefab
-        GameObject SingleLineSlotItem = Instantiate(SingleLineSlotPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+        GameObject SingleLineSlotItem = Instantiate(SingleLineSlotPrefab, Vector3.zero, Quaternion.identity);
         SingleLineSlotItem.transform.SetParent(grid.transform);
         SingleLineSlotItem.transform.localScale = autoLocalScale;
         SingleLineSlotItem.transform.localPosition = Vector3.zero;
@@ -105,7 +105,7 @@ public class DynamicScrollableGripSpin : MonoBehaviour
         {
             for (int i = 0; i < _spinData.Length; i++)
             {
-                GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity) as GameObject;
+                GameObject newItem = Instantiate(item, Vector3.zero, Quaternion.identity);
                 newItem.transform.SetParent(grid.transform);
 
                 newItem.GetComponent<SpinGameItem>()._DynamicGridData = _spinData[i];

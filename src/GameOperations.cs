@@ -373,7 +373,7 @@ public class GameOperations : MonoBehaviour
 	
 	internal void SetItemIndication(Vector3 pos)
 	{
-		getIndiaction = Instantiate (LineAnimationScript.instance.highlightBoxPrefab, pos, Quaternion.identity) as GameObject;
+		getIndiaction = Instantiate (LineAnimationScript.instance.highlightBoxPrefab, pos, Quaternion.identity);
 		// sequareIndication must already exist, and only TraceForScatter creates it.
 		getIndiaction.transform.parent = sequareIndication.transform;
 	}
