@@ -338,9 +338,9 @@ public class GameOperations : MonoBehaviour
 		ScatterSlotItemCount = 0;
 		Invoke("EnableAutoSpin",2f);
 		freeSpinIndicationClone =  Instantiate(freeSpinIndicationPrefeb,Vector3.zero,Quaternion.identity) ;
-		GameObject prefeb = freeSpinIndicationClone.transform.Find ("No Of Spin").gameObject;
+		GameObject noOfSpinObject = freeSpinIndicationClone.transform.Find ("No Of Spin").gameObject;
 		// EnableAutoSpin writes to this text, so StartAutoSpin must run before it.
-		noOfSpinRemainingText = prefeb.GetComponent<TextMesh>();
+		noOfSpinRemainingText = noOfSpinObject.GetComponent<TextMesh>();
 		noOfSpinRemainingText.text = noOfFreeSpin.ToString ();
 		
 
