@@ -62,16 +62,16 @@ public class TersureScript : MonoBehaviour
     /// <summary>
     /// This occurs when the player reveals a card
     /// </summary>
-    public void CollectReward(MiniGame_Reward r2)
+    public void CollectReward(MiniGame_Reward reward)
     {
-        toastText.text = (r2 == null) ? string.Empty : (r2.multiPlexer) + "x"; // update the toast text
-        if (r2 == null)
+        toastText.text = (reward == null) ? string.Empty : (reward.multiPlexer) + "x"; // update the toast text
+        if (reward == null)
         {
             Failure();
             return;
         }
 
-        int multiPlexer = r2.multiPlexer;
+        int multiPlexer = reward.multiPlexer;
         // Example: a 200 win and a 3x card give 600, and the label tweens to 600 over 0.5 seconds.
         int currentWinNew = currentWin * multiPlexer;
 
