@@ -29,21 +29,21 @@ public class WebViewCallerScript : MonoBehaviour
     {
         DashboardScript.instance.CurrentGameCount = 0;
         DashboardScript.instance.CurrentPlayGameName = string.Empty;
-        AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         Debug.Log("called");
-        AndroidJavaClass jo = new AndroidJavaClass("com.calvevik.soltetro.WebInterface");
+        AndroidJavaClass webInterface = new AndroidJavaClass("com.calvevik.soltetro.WebInterface");
         Debug.Log("obj created");
-        jo.CallStatic("showWeb", jc.GetStatic<AndroidJavaObject>("currentActivity"), SpinGameURL);
+        webInterface.CallStatic("showWeb", unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"), SpinGameURL);
         Debug.Log("open player called");
     }
 
     public void FunctionToGetTopBtnEvent()
     {
-        AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         Debug.Log("called");
-        AndroidJavaClass jo = new AndroidJavaClass("com.calvevik.soltetro.WebInterface");
+        AndroidJavaClass webInterface = new AndroidJavaClass("com.calvevik.soltetro.WebInterface");
         Debug.Log("obj created");
-        jo.CallStatic("closeWeb", jc.GetStatic<AndroidJavaObject>("currentActivity"));
+        webInterface.CallStatic("closeWeb", unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"));
         Debug.Log("open player called");
 
         // AFter Closing Spingame, calling the function to save the played game details
