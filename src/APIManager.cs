@@ -268,52 +268,52 @@ public class APIManager : MonoBehaviour
 
             // SimpleTree may be just like JObject - these are for storing the json
 
-            SimpleTree<DictionaryEntry> aa = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            aa.Children.Add(new DictionaryEntry("website_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "1"));
 
-            aa.Children.Add(new DictionaryEntry("first_name", string.Empty + PopUpManagerScript.instance._FirstNameInput.text));
+            parameters.Children.Add(new DictionaryEntry("first_name", string.Empty + PopUpManagerScript.instance._FirstNameInput.text));
 
-            aa.Children.Add(new DictionaryEntry("middle_name", string.Empty ));
+            parameters.Children.Add(new DictionaryEntry("middle_name", string.Empty ));
 
-            aa.Children.Add(new DictionaryEntry("last_name", string.Empty + PopUpManagerScript.instance._LastNameInput.text));
+            parameters.Children.Add(new DictionaryEntry("last_name", string.Empty + PopUpManagerScript.instance._LastNameInput.text));
                                                
-            aa.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance._EmailInput.text));                                       
+            parameters.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance._EmailInput.text));                                       
                                                        
-            aa.Children.Add(new DictionaryEntry("password", string.Empty + PopUpManagerScript.instance._Passwordnput.text));
+            parameters.Children.Add(new DictionaryEntry("password", string.Empty + PopUpManagerScript.instance._Passwordnput.text));
 
-            aa.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
+            parameters.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
 
-            aa.Children.Add(new DictionaryEntry("mobile", string.Empty ));
+            parameters.Children.Add(new DictionaryEntry("mobile", string.Empty ));
 
-            aa.Children.Add(new DictionaryEntry("company", string.Empty ));
+            parameters.Children.Add(new DictionaryEntry("company", string.Empty ));
 
-            aa.Children.Add(new DictionaryEntry("industry", string.Empty ));
+            parameters.Children.Add(new DictionaryEntry("industry", string.Empty ));
 
-            aa.Children.Add(new DictionaryEntry("city", string.Empty ));
+            parameters.Children.Add(new DictionaryEntry("city", string.Empty ));
 
-            aa.Children.Add(new DictionaryEntry("version_number", "2.4"));
+            parameters.Children.Add(new DictionaryEntry("version_number", "2.4"));
 
-            aa.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
+            parameters.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
 
-            aa.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
+            parameters.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
 
-            aa.Children.Add(new DictionaryEntry("type_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("type_id", "1"));
 
             int CoinBalance =  PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips);
 
            
 
-            aa.Children.Add(new DictionaryEntry("game_chip", string.Empty + CoinBalance));
+            parameters.Children.Add(new DictionaryEntry("game_chip", string.Empty + CoinBalance));
 
-            aa.Children.Add(new DictionaryEntry("loyalty_points", string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit))); // basically it is the loyalty points
+            parameters.Children.Add(new DictionaryEntry("loyalty_points", string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit))); // basically it is the loyalty points
 
 
             TimeOutObj.SetActive(true);
 
 
 
-            soap.RequestAsync(aa, ref results, 25);
+            soap.RequestAsync(parameters, ref results, 25);
 
             // these key data gets chaged for every different request that like shipping -billing - LRP - carddetails is specific to every type of different request 
         }
@@ -333,27 +333,27 @@ public class APIManager : MonoBehaviour
 
             // SimpleTree may be just like JObject - these are for storing the json
 
-            SimpleTree<DictionaryEntry> bb = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            bb.Children.Add(new DictionaryEntry("website_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "1"));
 
-            bb.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance._EmailLoginInput.text));
+            parameters.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance._EmailLoginInput.text));
 
-            bb.Children.Add(new DictionaryEntry("password", string.Empty + PopUpManagerScript.instance._PasswordLoginInput.text));
+            parameters.Children.Add(new DictionaryEntry("password", string.Empty + PopUpManagerScript.instance._PasswordLoginInput.text));
 
-            bb.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
+            parameters.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
 
-            bb.Children.Add(new DictionaryEntry("version_number", "2.4"));
+            parameters.Children.Add(new DictionaryEntry("version_number", "2.4"));
 
-            bb.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
+            parameters.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
 
-            bb.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
+            parameters.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
 
-            bb.Children.Add(new DictionaryEntry("type_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("type_id", "1"));
 
             TimeOutObj.SetActive(true);
 
-            soap.RequestAsync(bb, ref results,25);
+            soap.RequestAsync(parameters, ref results,25);
 
 
         }
@@ -365,39 +365,39 @@ public class APIManager : MonoBehaviour
             soap.Service = "facebookUser";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> cc = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            cc.Children.Add(new DictionaryEntry("website_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "1"));
 
-            cc.Children.Add(new DictionaryEntry("first_name", string.Empty + PopUpManagerScript.instance.fbFirstname));
+            parameters.Children.Add(new DictionaryEntry("first_name", string.Empty + PopUpManagerScript.instance.fbFirstname));
 
-            cc.Children.Add(new DictionaryEntry("middle_name", string.Empty ));
+            parameters.Children.Add(new DictionaryEntry("middle_name", string.Empty ));
 
-            cc.Children.Add(new DictionaryEntry("last_name", string.Empty + PopUpManagerScript.instance.fbLastname));
+            parameters.Children.Add(new DictionaryEntry("last_name", string.Empty + PopUpManagerScript.instance.fbLastname));
 
-            cc.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance.fbEmail));
+            parameters.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance.fbEmail));
 
-            cc.Children.Add(new DictionaryEntry("facebook_id", string.Empty + PopUpManagerScript.instance.fbUserId));
+            parameters.Children.Add(new DictionaryEntry("facebook_id", string.Empty + PopUpManagerScript.instance.fbUserId));
 
-            cc.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
+            parameters.Children.Add(new DictionaryEntry("customer_quote_id", "0"));
 
-            cc.Children.Add(new DictionaryEntry("mobile", string.Empty ));
+            parameters.Children.Add(new DictionaryEntry("mobile", string.Empty ));
 
-            cc.Children.Add(new DictionaryEntry("version_number", "2.4"));
+            parameters.Children.Add(new DictionaryEntry("version_number", "2.4"));
 
-            cc.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
+            parameters.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
 
-            cc.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
+            parameters.Children.Add(new DictionaryEntry("device_token", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
 
-            cc.Children.Add(new DictionaryEntry("type_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("type_id", "1"));
 
-            cc.Children.Add(new DictionaryEntry("game_chip",string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips)));
+            parameters.Children.Add(new DictionaryEntry("game_chip",string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips)));
 
-            cc.Children.Add(new DictionaryEntry("loyalty_points", string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit)));
+            parameters.Children.Add(new DictionaryEntry("loyalty_points", string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit)));
 
             TimeOutObj.SetActive(true);
 
-            soap.RequestAsync(cc, ref results,25);
+            soap.RequestAsync(parameters, ref results,25);
 
         }
 
@@ -431,25 +431,25 @@ public class APIManager : MonoBehaviour
                 categoryId = "3";
             }
 
-            SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             if(categoryId == "3") // this means exclusive  is present so we have to pass customer id
             {
-                dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+                parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
             }
-            dd.Children.Add(new DictionaryEntry("category_id",string.Empty + categoryId));
+            parameters.Children.Add(new DictionaryEntry("category_id",string.Empty + categoryId));
 
-            dd.Children.Add(new DictionaryEntry("limit", string.Empty));
+            parameters.Children.Add(new DictionaryEntry("limit", string.Empty));
 
-            dd.Children.Add(new DictionaryEntry("page_no", "1"));
+            parameters.Children.Add(new DictionaryEntry("page_no", "1"));
 
-            dd.Children.Add(new DictionaryEntry("order_by_field_name", "name"));
+            parameters.Children.Add(new DictionaryEntry("order_by_field_name", "name"));
 
-            dd.Children.Add(new DictionaryEntry("order_by_direction", "ASC"));
+            parameters.Children.Add(new DictionaryEntry("order_by_direction", "ASC"));
 
             TimeOutObj.SetActive(true);
 
-            soap.RequestAsync(dd, ref results,25);
+            soap.RequestAsync(parameters, ref results,25);
 
         }
 
@@ -477,42 +477,42 @@ public class APIManager : MonoBehaviour
 
 
 
-            SimpleTree<DictionaryEntry> ee = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            ee.Children.Add(new DictionaryEntry("website_id","1"));
+            parameters.Children.Add(new DictionaryEntry("website_id","1"));
 
-            ee.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            ee.Children.Add(new DictionaryEntry("balance", string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit)));
+            parameters.Children.Add(new DictionaryEntry("balance", string.Empty + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit)));
 
-            ee.Children.Add(new DictionaryEntry("game_chip", string.Empty + coinsToSend));
-            ee.Children.Add(new DictionaryEntry("temporary_global_credit", string.Empty + PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit)));
+            parameters.Children.Add(new DictionaryEntry("game_chip", string.Empty + coinsToSend));
+            parameters.Children.Add(new DictionaryEntry("temporary_global_credit", string.Empty + PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit)));
 
             if (mEnumSetRewardsType == EnumSetRewardsType.BetValue)
             {
-                ee.Children.Add(new DictionaryEntry("total_chips_spent", DashboardScript.instance.CurrentBetVal.ToString()));
+                parameters.Children.Add(new DictionaryEntry("total_chips_spent", DashboardScript.instance.CurrentBetVal.ToString()));
             }
             else
             {
-                ee.Children.Add(new DictionaryEntry("total_chips_spent", string.Empty));
+                parameters.Children.Add(new DictionaryEntry("total_chips_spent", string.Empty));
             }
 
             if (mEnumSetRewardsType == EnumSetRewardsType.ChipEarned)
             {
-                ee.Children.Add(new DictionaryEntry("total_chips_earned", DashboardScript.instance.CurrentChipWonVal.ToString()));
+                parameters.Children.Add(new DictionaryEntry("total_chips_earned", DashboardScript.instance.CurrentChipWonVal.ToString()));
             }
             else
             {
-                ee.Children.Add(new DictionaryEntry("total_chips_earned", string.Empty));
+                parameters.Children.Add(new DictionaryEntry("total_chips_earned", string.Empty));
             }
 
             if (mEnumSetRewardsType == EnumSetRewardsType.CreditEarned)
             {
-                ee.Children.Add(new DictionaryEntry("total_lrp_gained", DashboardScript.instance.CurrentCreditWonVal));
+                parameters.Children.Add(new DictionaryEntry("total_lrp_gained", DashboardScript.instance.CurrentCreditWonVal));
             }
             else
             {
-                ee.Children.Add(new DictionaryEntry("total_lrp_gained", string.Empty));
+                parameters.Children.Add(new DictionaryEntry("total_lrp_gained", string.Empty));
             }
             mEnumSetRewardsType = EnumSetRewardsType.None;
 
@@ -520,7 +520,7 @@ public class APIManager : MonoBehaviour
             DashboardScript.instance.CurrentChipWonVal = 0;
             DashboardScript.instance.CurrentCreditWonVal = 0;
 
-            soap.RequestAsync(ee, ref results,25);
+            soap.RequestAsync(parameters, ref results,25);
         }
 
         if (mEnumAPICall == EnumAPICall.GetRewardPoints)
@@ -530,11 +530,11 @@ public class APIManager : MonoBehaviour
             soap.Service = "getcustomerbalance";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> ff = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            ff.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            soap.RequestAsync(ff, ref results,25);
+            soap.RequestAsync(parameters, ref results,25);
         }
 
         if (mEnumAPICall == EnumAPICall.AddToCart)
@@ -575,42 +575,42 @@ public class APIManager : MonoBehaviour
             }
 
 
-            SimpleTree<DictionaryEntry> ff = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            ff.Children.Add(new DictionaryEntry("product_id",string.Empty + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id));
+            parameters.Children.Add(new DictionaryEntry("product_id",string.Empty + DynamicScrollableGridFromWeb.instance.mDynamicGridData.entity_id));
 
-            ff.Children.Add(new DictionaryEntry("email", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.UserEmail)));
+            parameters.Children.Add(new DictionaryEntry("email", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.UserEmail)));
 
-            ff.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
+            parameters.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
             if (instance.mEnumProduct != EnumProduct.Exclusives)
             {
                 if (MerchStoreHeaderUIHandler.instace.ProductDetailsUSD.activeInHierarchy)
                 {
-                    ff.Children.Add(new DictionaryEntry("qty", string.Empty + MerchStoreHeaderUIHandler.instace.USD_QTYDropDown.GetComponentInChildren<Text>().text));
+                    parameters.Children.Add(new DictionaryEntry("qty", string.Empty + MerchStoreHeaderUIHandler.instace.USD_QTYDropDown.GetComponentInChildren<Text>().text));
                 }
                 else
                 {
-                    ff.Children.Add(new DictionaryEntry("qty", string.Empty + MerchStoreHeaderUIHandler.instace.QTYDropDown.GetComponentInChildren<Text>().text));
+                    parameters.Children.Add(new DictionaryEntry("qty", string.Empty + MerchStoreHeaderUIHandler.instace.QTYDropDown.GetComponentInChildren<Text>().text));
                 }
 
             }
             else
             {
-                ff.Children.Add(new DictionaryEntry("qty", "1"));
+                parameters.Children.Add(new DictionaryEntry("qty", "1"));
 
             }
-            ff.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId))); // we are sending the customer id
+            parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId))); // we are sending the customer id
 
-            ff.Children.Add(new DictionaryEntry("item_id", string.Empty));
+            parameters.Children.Add(new DictionaryEntry("item_id", string.Empty));
 
-            ff.Children.Add(new DictionaryEntry("item_qty", string.Empty));
+            parameters.Children.Add(new DictionaryEntry("item_qty", string.Empty));
 
-            ff.Children.Add(new DictionaryEntry("shipping_zip", string.Empty));
+            parameters.Children.Add(new DictionaryEntry("shipping_zip", string.Empty));
 
-            ff.Children.Add(new DictionaryEntry("option_ids", string.Empty + optionIds));
+            parameters.Children.Add(new DictionaryEntry("option_ids", string.Empty + optionIds));
 
 
-            soap.RequestAsync(ff, ref results,50);
+            soap.RequestAsync(parameters, ref results,50);
 
         }
 
@@ -621,70 +621,70 @@ public class APIManager : MonoBehaviour
             soap.Service = "EditorAddAddr";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> hh = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             if(MerchStoreHeaderUIHandler.instace.ShippingAddressPanel.activeInHierarchy)
             {
-                hh.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+                parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-                hh.Children.Add(new DictionaryEntry("address_id", string.Empty)); // it is null because create a new adress
+                parameters.Children.Add(new DictionaryEntry("address_id", string.Empty)); // it is null because create a new adress
 
-                hh.Children.Add(new DictionaryEntry("nickname", string.Empty));
+                parameters.Children.Add(new DictionaryEntry("nickname", string.Empty));
 
-                hh.Children.Add(new DictionaryEntry("first_name", string.Empty + MerchStoreHeaderUIHandler.instace.FirstNameInputField.text));
+                parameters.Children.Add(new DictionaryEntry("first_name", string.Empty + MerchStoreHeaderUIHandler.instace.FirstNameInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("last_name", string.Empty + MerchStoreHeaderUIHandler.instace.LastNameInputField.text));
+                parameters.Children.Add(new DictionaryEntry("last_name", string.Empty + MerchStoreHeaderUIHandler.instace.LastNameInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("phone_no", string.Empty + MerchStoreHeaderUIHandler.instace.MobileInputField.text));
+                parameters.Children.Add(new DictionaryEntry("phone_no", string.Empty + MerchStoreHeaderUIHandler.instace.MobileInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("address_one", string.Empty + MerchStoreHeaderUIHandler.instace.MailingAddress1InputField.text));
+                parameters.Children.Add(new DictionaryEntry("address_one", string.Empty + MerchStoreHeaderUIHandler.instace.MailingAddress1InputField.text));
 
-                hh.Children.Add(new DictionaryEntry("address_two", string.Empty + MerchStoreHeaderUIHandler.instace.MailingAddress2InputField.text));
+                parameters.Children.Add(new DictionaryEntry("address_two", string.Empty + MerchStoreHeaderUIHandler.instace.MailingAddress2InputField.text));
 
-                hh.Children.Add(new DictionaryEntry("zip_code", string.Empty + MerchStoreHeaderUIHandler.instace.ZipcodeInputField.text));
+                parameters.Children.Add(new DictionaryEntry("zip_code", string.Empty + MerchStoreHeaderUIHandler.instace.ZipcodeInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("default", "both"));
+                parameters.Children.Add(new DictionaryEntry("default", "both"));
 
-                hh.Children.Add(new DictionaryEntry("city", string.Empty + MerchStoreHeaderUIHandler.instace.CityInputField.text));
+                parameters.Children.Add(new DictionaryEntry("city", string.Empty + MerchStoreHeaderUIHandler.instace.CityInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("state", string.Empty));
+                parameters.Children.Add(new DictionaryEntry("state", string.Empty));
 
-                hh.Children.Add(new DictionaryEntry("state_id", string.Empty + MerchStoreHeaderUIHandler.instace._StateIdSelected));
+                parameters.Children.Add(new DictionaryEntry("state_id", string.Empty + MerchStoreHeaderUIHandler.instace._StateIdSelected));
 
-                hh.Children.Add(new DictionaryEntry("country_code", "US"));
+                parameters.Children.Add(new DictionaryEntry("country_code", "US"));
             }
             else if (MerchStoreHeaderUIHandler.instace.USD_ShippingAddressPanel.activeInHierarchy)
             {
-                hh.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+                parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-                hh.Children.Add(new DictionaryEntry("address_id", string.Empty)); // it is null because create a new adress
+                parameters.Children.Add(new DictionaryEntry("address_id", string.Empty)); // it is null because create a new adress
 
-                hh.Children.Add(new DictionaryEntry("nickname", string.Empty));
+                parameters.Children.Add(new DictionaryEntry("nickname", string.Empty));
 
-                hh.Children.Add(new DictionaryEntry("first_name", string.Empty + MerchStoreHeaderUIHandler.instace.USD_FirstNameInputField.text));
+                parameters.Children.Add(new DictionaryEntry("first_name", string.Empty + MerchStoreHeaderUIHandler.instace.USD_FirstNameInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("last_name", string.Empty + MerchStoreHeaderUIHandler.instace.USD_LastNameInputField.text));
+                parameters.Children.Add(new DictionaryEntry("last_name", string.Empty + MerchStoreHeaderUIHandler.instace.USD_LastNameInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("phone_no", string.Empty + MerchStoreHeaderUIHandler.instace.USD_MobileInputField.text));
+                parameters.Children.Add(new DictionaryEntry("phone_no", string.Empty + MerchStoreHeaderUIHandler.instace.USD_MobileInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("address_one", string.Empty + MerchStoreHeaderUIHandler.instace.USD_MailingAddress1InputField.text));
+                parameters.Children.Add(new DictionaryEntry("address_one", string.Empty + MerchStoreHeaderUIHandler.instace.USD_MailingAddress1InputField.text));
 
-                hh.Children.Add(new DictionaryEntry("address_two", string.Empty + MerchStoreHeaderUIHandler.instace.USD_MailingAddress2InputField.text));
+                parameters.Children.Add(new DictionaryEntry("address_two", string.Empty + MerchStoreHeaderUIHandler.instace.USD_MailingAddress2InputField.text));
 
-                hh.Children.Add(new DictionaryEntry("zip_code", string.Empty + MerchStoreHeaderUIHandler.instace.USD_ZipcodeInputField.text));
+                parameters.Children.Add(new DictionaryEntry("zip_code", string.Empty + MerchStoreHeaderUIHandler.instace.USD_ZipcodeInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("default", "both"));
+                parameters.Children.Add(new DictionaryEntry("default", "both"));
 
-                hh.Children.Add(new DictionaryEntry("city", string.Empty + MerchStoreHeaderUIHandler.instace.USD_CityInputField.text));
+                parameters.Children.Add(new DictionaryEntry("city", string.Empty + MerchStoreHeaderUIHandler.instace.USD_CityInputField.text));
 
-                hh.Children.Add(new DictionaryEntry("state", string.Empty));
+                parameters.Children.Add(new DictionaryEntry("state", string.Empty));
 
-                hh.Children.Add(new DictionaryEntry("state_id", string.Empty + MerchStoreHeaderUIHandler.instace.USD_StateIdSelected));
+                parameters.Children.Add(new DictionaryEntry("state_id", string.Empty + MerchStoreHeaderUIHandler.instace.USD_StateIdSelected));
 
-                hh.Children.Add(new DictionaryEntry("country_code", "US"));
+                parameters.Children.Add(new DictionaryEntry("country_code", "US"));
             }
 
-            soap.RequestAsync(hh, ref results,50);
+            soap.RequestAsync(parameters, ref results,50);
         }
 
         if (mEnumAPICall == EnumAPICall.PlaceOrder)
@@ -694,19 +694,19 @@ public class APIManager : MonoBehaviour
             soap.Service = "placeOrder";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> jj = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            jj.Children.Add(new DictionaryEntry("website_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "1"));
 
-            jj.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
+            parameters.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
 
-            jj.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            jj.Children.Add(new DictionaryEntry("billing_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
+            parameters.Children.Add(new DictionaryEntry("billing_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
 
-            jj.Children.Add(new DictionaryEntry("shipping_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
+            parameters.Children.Add(new DictionaryEntry("shipping_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
 
-            soap.RequestAsync(jj, ref results,50);
+            soap.RequestAsync(parameters, ref results,50);
 
         }
 
@@ -717,7 +717,7 @@ public class APIManager : MonoBehaviour
             soap.Service = "placeOrderEcommerce";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> kk = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             string superAttribute = string.Empty;
             string products = string.Empty;
@@ -754,19 +754,19 @@ public class APIManager : MonoBehaviour
 
             Debug.Log("products: "+ products);
             
-            kk.Children.Add(new DictionaryEntry("website_id", "2"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "2"));
 
-            kk.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            kk.Children.Add(new DictionaryEntry("store_id", "2"));
+            parameters.Children.Add(new DictionaryEntry("store_id", "2"));
 
-            kk.Children.Add(new DictionaryEntry("billing_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
+            parameters.Children.Add(new DictionaryEntry("billing_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
 
-            kk.Children.Add(new DictionaryEntry("shipping_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
+            parameters.Children.Add(new DictionaryEntry("shipping_address_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentAddresId)));
 
-            kk.Children.Add(new DictionaryEntry("products", string.Empty + products));
+            parameters.Children.Add(new DictionaryEntry("products", string.Empty + products));
 
-            soap.RequestAsync(kk, ref results,50);
+            soap.RequestAsync(parameters, ref results,50);
 
         }
 
@@ -777,11 +777,11 @@ public class APIManager : MonoBehaviour
             soap.Service = "spotifydetails";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> ll = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            ll.Children.Add(new DictionaryEntry("website_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "1"));
 
-            soap.RequestAsync(ll, ref results,40);
+            soap.RequestAsync(parameters, ref results,40);
         }
 
         if (mEnumAPICall == EnumAPICall.SweepStakesReg)
@@ -791,7 +791,7 @@ public class APIManager : MonoBehaviour
             soap.Service = "getSweepstakes";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> mm = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             string fullName = string.Empty;
             if (PopUpManagerScript.instance._LastNameSweepStakesInput.text.Length > 0 && PopUpManagerScript.instance._LastNameSweepStakesInput.text != string.Empty)
@@ -806,13 +806,13 @@ public class APIManager : MonoBehaviour
             }
 
 
-            mm.Children.Add(new DictionaryEntry("website_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "1"));
 
-            mm.Children.Add(new DictionaryEntry("name", string.Empty + fullName));
+            parameters.Children.Add(new DictionaryEntry("name", string.Empty + fullName));
 
-            mm.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance._EmailSweepStakesInput.text));
+            parameters.Children.Add(new DictionaryEntry("email", string.Empty + PopUpManagerScript.instance._EmailSweepStakesInput.text));
 
-            soap.RequestAsync(mm, ref results,40);
+            soap.RequestAsync(parameters, ref results,40);
         }
 
         if (mEnumAPICall == EnumAPICall.RemoveFromCart)
@@ -845,13 +845,13 @@ public class APIManager : MonoBehaviour
 
             Debug.Log("item_Ids: " + itemIds);
 
-            SimpleTree<DictionaryEntry> nn = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            nn.Children.Add(new DictionaryEntry("item_ids", string.Empty + itemIds));
+            parameters.Children.Add(new DictionaryEntry("item_ids", string.Empty + itemIds));
 
-            nn.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
+            parameters.Children.Add(new DictionaryEntry("quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
 
-            soap.RequestAsync(nn, ref results,40);
+            soap.RequestAsync(parameters, ref results,40);
         }
 
         if (mEnumAPICall == EnumAPICall.ProductCartList)
@@ -861,12 +861,12 @@ public class APIManager : MonoBehaviour
             soap.Service = "cartProdlist";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> oo = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            oo.Children.Add(new DictionaryEntry("customer_quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
-            oo.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_quote_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.QuoteId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            soap.RequestAsync(oo, ref results,40);
+            soap.RequestAsync(parameters, ref results,40);
         }
 
         if (mEnumAPICall == EnumAPICall.GetStateList)
@@ -876,11 +876,11 @@ public class APIManager : MonoBehaviour
             soap.Service = "getStateList";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> pp = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            pp.Children.Add(new DictionaryEntry("country_code", "US"));
+            parameters.Children.Add(new DictionaryEntry("country_code", "US"));
 
-            soap.RequestAsync(pp, ref results,40);
+            soap.RequestAsync(parameters, ref results,40);
         }
 
         if (mEnumAPICall == EnumAPICall.ForgotPassword)
@@ -892,13 +892,13 @@ public class APIManager : MonoBehaviour
 
 
 
-            SimpleTree<DictionaryEntry> qq = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            qq.Children.Add(new DictionaryEntry("website_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("website_id", "1"));
 
-            qq.Children.Add(new DictionaryEntry("email", PopUpManagerScript.instance._ForgotPassword_Email));
+            parameters.Children.Add(new DictionaryEntry("email", PopUpManagerScript.instance._ForgotPassword_Email));
 
-            soap.RequestAsync(qq, ref results,40);
+            soap.RequestAsync(parameters, ref results,40);
         }
 
         if (mEnumAPICall == EnumAPICall.GetChipPurchase)
@@ -908,9 +908,9 @@ public class APIManager : MonoBehaviour
             soap.Service = "getChipPurchase";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> rr = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            soap.RequestAsync(rr, ref results,40);
+            soap.RequestAsync(parameters, ref results,40);
         }
 
         if (mEnumAPICall == EnumAPICall.AddBonusReward)
@@ -920,7 +920,7 @@ public class APIManager : MonoBehaviour
             soap.Service = "addBonusReward";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> ss = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             Debug.Log("EnumAPICall.AddBonusReward");
 
@@ -928,17 +928,17 @@ public class APIManager : MonoBehaviour
 
             Debug.Log("LastPlayedBonusDate " + date);
             Debug.Log("last save chips after bonus game " + PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips));
-            ss.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            ss.Children.Add(new DictionaryEntry("website_id", 1));
+            parameters.Children.Add(new DictionaryEntry("website_id", 1));
 
-            ss.Children.Add(new DictionaryEntry("last_bonus_time", date));
+            parameters.Children.Add(new DictionaryEntry("last_bonus_time", date));
 
-            ss.Children.Add(new DictionaryEntry("last_bonus_reward", DashboardScript.instance.BonusReward));
+            parameters.Children.Add(new DictionaryEntry("last_bonus_reward", DashboardScript.instance.BonusReward));
 
-            ss.Children.Add(new DictionaryEntry("game_chip", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips)));
+            parameters.Children.Add(new DictionaryEntry("game_chip", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips)));
 
-            soap.RequestAsync(ss, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.AddFBShareBonus)
@@ -948,7 +948,7 @@ public class APIManager : MonoBehaviour
             soap.Service = "addFBShareBonus";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> tt = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             Debug.Log("EnumAPICall.AddBonusReward");
 
@@ -956,17 +956,17 @@ public class APIManager : MonoBehaviour
 
             Debug.Log("LastPlayedBonusDate " + date);
 
-            tt.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            tt.Children.Add(new DictionaryEntry("website_id", 1));
+            parameters.Children.Add(new DictionaryEntry("website_id", 1));
 
-            tt.Children.Add(new DictionaryEntry("last_fbshare_bonus_time", date));
+            parameters.Children.Add(new DictionaryEntry("last_fbshare_bonus_time", date));
 
-            tt.Children.Add(new DictionaryEntry("last_fbshare_bonus_reward", "10000"));
+            parameters.Children.Add(new DictionaryEntry("last_fbshare_bonus_reward", "10000"));
 
-            tt.Children.Add(new DictionaryEntry("game_chip", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips)));
+            parameters.Children.Add(new DictionaryEntry("game_chip", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameChips)));
 
-            soap.RequestAsync(tt, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.GetLastBonusDetails)
@@ -976,16 +976,16 @@ public class APIManager : MonoBehaviour
             soap.Service = "getLastBonusDetails";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> aaa = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             Debug.Log("EnumAPICall.GetLastBonusDetails");
 
 
-            aaa.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            aaa.Children.Add(new DictionaryEntry("website_id", 1));
+            parameters.Children.Add(new DictionaryEntry("website_id", 1));
 
-            soap.RequestAsync(aaa, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.GetLastFbshareBonusDetails)
@@ -995,13 +995,13 @@ public class APIManager : MonoBehaviour
             soap.Service = "getLastFbshareBonusDetails";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> bbb = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
-            bbb.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            bbb.Children.Add(new DictionaryEntry("website_id", 1));
+            parameters.Children.Add(new DictionaryEntry("website_id", 1));
 
-            soap.RequestAsync(bbb, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.CurrentGameVersion)
@@ -1011,13 +1011,13 @@ public class APIManager : MonoBehaviour
             soap.Service = "getCurrentAppVersion";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> ccc = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             Debug.Log("mEnumAPICall == EnumAPICall.CurrentGameVersion ");
 
-            ccc.Children.Add(new DictionaryEntry("type_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("type_id", "1"));
 
-            soap.RequestAsync(ccc, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.UpgradeAppVersion)
@@ -1029,22 +1029,22 @@ public class APIManager : MonoBehaviour
             soap.Service = "upgradeAppVersion";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> ddd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             Debug.Log("mEnumAPICall == EnumAPICall.CurrentGameVersion " + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken));
 
 
-            ddd.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            ddd.Children.Add(new DictionaryEntry("version_number", string.Empty + LoadingScreen.instance.ModifiedCurrentInGameVersion));
+            parameters.Children.Add(new DictionaryEntry("version_number", string.Empty + LoadingScreen.instance.ModifiedCurrentInGameVersion));
 
-            ddd.Children.Add(new DictionaryEntry("device_id", PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceUDID)));
+            parameters.Children.Add(new DictionaryEntry("device_id", PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceUDID)));
 
-            ddd.Children.Add(new DictionaryEntry("device_token", PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
+            parameters.Children.Add(new DictionaryEntry("device_token", PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken)));
 
-            ddd.Children.Add(new DictionaryEntry("type_id", "1"));
+            parameters.Children.Add(new DictionaryEntry("type_id", "1"));
 
-            soap.RequestAsync(ddd, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.CheckIsBlock)
@@ -1054,14 +1054,14 @@ public class APIManager : MonoBehaviour
             soap.Service = "checkIsBlock";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> eee = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
             Debug.Log("mEnumAPICall == EnumAPICall.CurrentGameVersion " + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceToken));
 
 
-            eee.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            soap.RequestAsync(eee, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.AddFbInviteBonus)
@@ -1071,15 +1071,15 @@ public class APIManager : MonoBehaviour
             soap.Service = "addFbInviteBonus";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> fff = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
 
-            fff.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            fff.Children.Add(new DictionaryEntry("website_id", 1));
+            parameters.Children.Add(new DictionaryEntry("website_id", 1));
 
            
-            soap.RequestAsync(fff, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
         if (mEnumAPICall == EnumAPICall.SaveGameDetails)
@@ -1089,18 +1089,18 @@ public class APIManager : MonoBehaviour
             soap.Service = "saveGameDetails";
             soap.ServiceNS = string.Empty;
 
-            SimpleTree<DictionaryEntry> ggg = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+            SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
 
-            ggg.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+            parameters.Children.Add(new DictionaryEntry("customer_id", PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-            ggg.Children.Add(new DictionaryEntry("game_name", DashboardScript.instance.CurrentPlayGameName));
+            parameters.Children.Add(new DictionaryEntry("game_name", DashboardScript.instance.CurrentPlayGameName));
 
-            ggg.Children.Add(new DictionaryEntry("game_count", DashboardScript.instance.CurrentGameCount));
+            parameters.Children.Add(new DictionaryEntry("game_count", DashboardScript.instance.CurrentGameCount));
 
-            ggg.Children.Add(new DictionaryEntry("website_id", 1));
+            parameters.Children.Add(new DictionaryEntry("website_id", 1));
 
-            soap.RequestAsync(ggg, ref results, 40);
+            soap.RequestAsync(parameters, ref results, 40);
         }
 
 
@@ -1149,9 +1149,9 @@ public class APIManager : MonoBehaviour
         soap.Service = "getSpingames";
         soap.ServiceNS = string.Empty;
 
-        SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
-        dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
-        results = soap.RequestSync(dd, 10);
+        SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+        parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+        results = soap.RequestSync(parameters, 10);
 
     }
 
@@ -1166,7 +1166,7 @@ public class APIManager : MonoBehaviour
         soap.Service = "addChipPurchase";
         soap.ServiceNS = string.Empty;
 
-        SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+        SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
         int chipAmount = 0;
         float amount = 0.0f;
@@ -1185,13 +1185,13 @@ public class APIManager : MonoBehaviour
         }
        
 
-        dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
-        dd.Children.Add(new DictionaryEntry("chip_amount", chipAmount));
-        dd.Children.Add(new DictionaryEntry("amount", amount));
+        parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+        parameters.Children.Add(new DictionaryEntry("chip_amount", chipAmount));
+        parameters.Children.Add(new DictionaryEntry("amount", amount));
 
         
         
-        soap.RequestAsync(dd, ref results,40);
+        soap.RequestAsync(parameters, ref results,40);
 
 
     }
@@ -1209,10 +1209,10 @@ public class APIManager : MonoBehaviour
         Debug.Log("FunctinForCallingInAppOfferDetailsAPI Called");
 
 
-        SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
-        dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+        SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+        parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-        soap.RequestAsync(dd, ref results,40);
+        soap.RequestAsync(parameters, ref results,40);
     }
     //FUNCTION TO CALL IN APP OFFER API
 
@@ -1223,8 +1223,8 @@ public class APIManager : MonoBehaviour
         soap.Service = "getCurrentAssetBundle";
         soap.ServiceNS = string.Empty;
 
-        SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
-        results = soap.RequestSync(dd, 10);
+        SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+        results = soap.RequestSync(parameters, 10);
 
     }
 
@@ -1236,13 +1236,13 @@ public class APIManager : MonoBehaviour
         soap.Service = "customerCurrentDeviceIdChecking";
         soap.ServiceNS = string.Empty;
 
-        SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+        SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
 
         Debug.Log("DeviceUDID " + PlayerPrefs.GetString(PlayerPrefsNameClass.DeviceUDID));
-        dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
-        dd.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
+        parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+        parameters.Children.Add(new DictionaryEntry("device_id", string.Empty + SystemInfo.deviceUniqueIdentifier));
 
-        soap.RequestAsync(dd, ref results,40);
+        soap.RequestAsync(parameters, ref results,40);
 
         mEnumAPICall = EnumAPICall.None;
 
@@ -1258,19 +1258,19 @@ public class APIManager : MonoBehaviour
         soap.Service = "setRtpDetails";
         soap.ServiceNS = string.Empty;
 
-        SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
-        dd.Children.Add(new DictionaryEntry("total_chip_spent", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalChipSpentInMS)));
-        dd.Children.Add(new DictionaryEntry("total_chip_won", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalChipWonInMS)));
-        dd.Children.Add(new DictionaryEntry("min_target_rtp_no", PlayerPrefs.GetInt(PlayerPrefsNameClass.MinTargetRTP)));
-        dd.Children.Add(new DictionaryEntry("max_turn_limit_no", PlayerPrefs.GetInt(PlayerPrefsNameClass.MaxTurnLimit)));
-        dd.Children.Add(new DictionaryEntry("current_turn_limit_no", PlayerPrefs.GetInt(PlayerPrefsNameClass.CurrentTurnLimit)));
+        SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+        parameters.Children.Add(new DictionaryEntry("total_chip_spent", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalChipSpentInMS)));
+        parameters.Children.Add(new DictionaryEntry("total_chip_won", PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalChipWonInMS)));
+        parameters.Children.Add(new DictionaryEntry("min_target_rtp_no", PlayerPrefs.GetInt(PlayerPrefsNameClass.MinTargetRTP)));
+        parameters.Children.Add(new DictionaryEntry("max_turn_limit_no", PlayerPrefs.GetInt(PlayerPrefsNameClass.MaxTurnLimit)));
+        parameters.Children.Add(new DictionaryEntry("current_turn_limit_no", PlayerPrefs.GetInt(PlayerPrefsNameClass.CurrentTurnLimit)));
 
-        dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+        parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
        
 
         // Nothing reads this reply: kept out of results, it is not taken for the reply to the pending call.
-        soap.RequestSync(dd,10);
+        soap.RequestSync(parameters,10);
     }
 
     public void FunctionToSetUserLastOfferSeen()
@@ -1280,10 +1280,10 @@ public class APIManager : MonoBehaviour
         soap.Service = "setUserLastOfferSeen";
         soap.ServiceNS = string.Empty;
 
-        SimpleTree<DictionaryEntry> dd = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
-        dd.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
+        SimpleTree<DictionaryEntry> parameters = new SimpleTree<DictionaryEntry>(new DictionaryEntry("parameters", null));
+        parameters.Children.Add(new DictionaryEntry("customer_id", string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CustomerId)));
 
-        results = soap.RequestSync(dd,10);
+        results = soap.RequestSync(parameters,10);
     }
 
 
