@@ -353,38 +353,38 @@ public class FetchingDataClass : MonoBehaviour
 				}
 				if (_jsonObject.ContainsKey("last_bonus_reward") && _jsonObject.ContainsKey("last_bonus_time"))
 				{
-					string returnedTime2 = _jsonObject["last_bonus_time"].Str;
-					returnedTime2 = returnedTime2.Replace("\\", string.Empty);
-					returnedTime2 = returnedTime2.Replace(" ", string.Empty);
-					string returnedBonusDate2 = returnedTime2.Remove(10, 8);
-					Debug.Log("Last Bonus Date: " + returnedBonusDate2);
-					string returnedBonusTimeReceived2 = returnedTime2.Remove(0, 10);
-					Debug.Log("LastBonusTime " + returnedBonusTimeReceived2);
-					string returnedLastHour2 = returnedBonusTimeReceived2.Substring(0, 2);
-					Debug.Log("LastHour " + returnedLastHour2);
-					string returnedLastMinutes2 = returnedBonusTimeReceived2.Substring(3, 2);
-					Debug.Log("LastMinutes " + returnedLastMinutes2);
-					string returnedLastSeconds2 = returnedBonusTimeReceived2.Substring(6, 2);
-					Debug.Log("LastSeconds " + returnedLastSeconds2);
+					string returnedTime = _jsonObject["last_bonus_time"].Str;
+					returnedTime = returnedTime.Replace("\\", string.Empty);
+					returnedTime = returnedTime.Replace(" ", string.Empty);
+					string returnedBonusDate = returnedTime.Remove(10, 8);
+					Debug.Log("Last Bonus Date: " + returnedBonusDate);
+					string returnedBonusTimeReceived = returnedTime.Remove(0, 10);
+					Debug.Log("LastBonusTime " + returnedBonusTimeReceived);
+					string returnedLastHour = returnedBonusTimeReceived.Substring(0, 2);
+					Debug.Log("LastHour " + returnedLastHour);
+					string returnedLastMinutes = returnedBonusTimeReceived.Substring(3, 2);
+					Debug.Log("LastMinutes " + returnedLastMinutes);
+					string returnedLastSeconds = returnedBonusTimeReceived.Substring(6, 2);
+					Debug.Log("LastSeconds " + returnedLastSeconds);
 				}
 				if (_jsonObject.ContainsKey("last_fbshare_bonus_time") && _jsonObject.ContainsKey("last_fbshare_bonus_reward"))
 				{
-					string returnedTime3 = _jsonObject["last_fbshare_bonus_time"].Str;
-					returnedTime3 = returnedTime3.Replace("\\", string.Empty);
-					returnedTime3 = returnedTime3.Replace(" ", string.Empty);
-					string returnedBonusDate3 = returnedTime3.Remove(10, 8);
-					Debug.Log("Last Bonus Date: " + returnedBonusDate3);
-					string returnedBonusTimeReceived3 = returnedTime3.Remove(0, 10);
-					Debug.Log("LastBonusTime " + returnedBonusTimeReceived3);
-					string returnedLastHour3 = returnedBonusTimeReceived3.Substring(0, 2);
-					Debug.Log("LastHour " + returnedLastHour3);
-					string returnedLastMinutes3 = returnedBonusTimeReceived3.Substring(3, 2);
-					Debug.Log("LastMinutes " + returnedLastMinutes3);
-					string returnedLastSeconds3 = returnedBonusTimeReceived3.Substring(6, 2);
-					Debug.Log("LastSeconds " + returnedLastSeconds3);
+					string returnedTime = _jsonObject["last_fbshare_bonus_time"].Str;
+					returnedTime = returnedTime.Replace("\\", string.Empty);
+					returnedTime = returnedTime.Replace(" ", string.Empty);
+					string returnedBonusDate = returnedTime.Remove(10, 8);
+					Debug.Log("Last Bonus Date: " + returnedBonusDate);
+					string returnedBonusTimeReceived = returnedTime.Remove(0, 10);
+					Debug.Log("LastBonusTime " + returnedBonusTimeReceived);
+					string returnedLastHour = returnedBonusTimeReceived.Substring(0, 2);
+					Debug.Log("LastHour " + returnedLastHour);
+					string returnedLastMinutes = returnedBonusTimeReceived.Substring(3, 2);
+					Debug.Log("LastMinutes " + returnedLastMinutes);
+					string returnedLastSeconds = returnedBonusTimeReceived.Substring(6, 2);
+					Debug.Log("LastSeconds " + returnedLastSeconds);
 				}
-				Scene _mActiveGameScene2 = SceneManager.GetActiveScene();
-				if (_mActiveGameScene2.name == "MerchStoreDesign")
+				Scene _mActiveGameScene = SceneManager.GetActiveScene();
+				if (_mActiveGameScene.name == "MerchStoreDesign")
 				{
 					MerchStoreHeaderUIHandler.instace.FunctionToShowGameCredits();
 				}
@@ -392,19 +392,19 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					DashboardScript.instance.FunctionToCheckDashboardChipCredit();
 				}
-				if (_mActiveGameScene2.name == "t1classic")
+				if (_mActiveGameScene.name == "t1classic")
 				{
 					MainGame.the.PlayerChips = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				else if (_mActiveGameScene2.name == "02_Slots_Game_Scene")
+				else if (_mActiveGameScene.name == "02_Slots_Game_Scene")
 				{
 					Slot_Machine_System.Instace.def_balance_value = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				else if (_mActiveGameScene2.name == "Game Play")
+				else if (_mActiveGameScene.name == "Game Play")
 				{
 					SlotManager.instance.Total_Game_Chip = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				else if (_mActiveGameScene2.name == "NewblackJackScene")
+				else if (_mActiveGameScene.name == "NewblackJackScene")
 				{
 					CardManagement.Instance.TotalBJChipsAvailable = ChipsManagerScript.mChipManagerScript.Load();
 				}
@@ -412,7 +412,7 @@ public class FetchingDataClass : MonoBehaviour
 				PlayerPrefs.SetInt(PlayerPrefsNameClass.IsSocialLogIn, 1);
 				PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.None;
 				PopUpManagerScript.instance.FunctionToManagePopUps();
-				if (_mActiveGameScene2.name == "SpinGames_Scene")
+				if (_mActiveGameScene.name == "SpinGames_Scene")
 				{
 					Invoke("DelayBeforeCallingSpinGamesAPI", 2.5f);
 				}
@@ -432,7 +432,7 @@ public class FetchingDataClass : MonoBehaviour
 					PopUpManagerScript.instance.mPopUpEnum = PopUpManagerScript.PopUpEnum.FreshRegistrationCongratsPanel;
 					PopUpManagerScript.instance.FunctionToManagePopUps();
 				}
-				if (_mActiveGameScene2.name == "SpinGames_Scene")
+				if (_mActiveGameScene.name == "SpinGames_Scene")
 				{
 					PopUpManagerScript.instance.Loading_Panel.SetActive(true);
 					APIManager.instance.FunctionToCallSpinGamesApi();
@@ -525,7 +525,7 @@ public class FetchingDataClass : MonoBehaviour
 			}
 			else if (mEnumProductPurchased == EnumProductPurchased.None)
 			{
-				Scene _mActiveGameScene3 = SceneManager.GetActiveScene();
+				Scene _mActiveGameScene = SceneManager.GetActiveScene();
 				if (_jsonObject.ContainsKey("amount") && (int)_jsonObject["amount"].Number >= PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit))
 				{
 					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameCredit, (int)_jsonObject["amount"].Number);
@@ -533,7 +533,7 @@ public class FetchingDataClass : MonoBehaviour
 				string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
 				int result;
 				int.TryParse(tempGameChip, out result);
-				if (_mActiveGameScene3.name == "MerchStoreDesign" || _mActiveGameScene3.name == "DashBoard_Scene")
+				if (_mActiveGameScene.name == "MerchStoreDesign" || _mActiveGameScene.name == "DashBoard_Scene")
 				{
 					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
 				}
@@ -541,7 +541,7 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					if (float.Parse(_jsonObject["temporary_global_credit"].Str) < PlayerPrefs.GetInt(PlayerPrefsNameClass.LRP_Meter_SpeedController) && _jsonObject["temporary_global_credit"].Str != string.Empty)
 					{
-						if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit) != 0f && float.Parse(_jsonObject["temporary_global_credit"].Str) > PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit) && (_mActiveGameScene3.name == "MerchStoreDesign" || _mActiveGameScene3.name == "DashBoard_Scene"))
+						if (PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit) != 0f && float.Parse(_jsonObject["temporary_global_credit"].Str) > PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit) && (_mActiveGameScene.name == "MerchStoreDesign" || _mActiveGameScene.name == "DashBoard_Scene"))
 						{
 							PlayerPrefs.SetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit, float.Parse(_jsonObject["temporary_global_credit"].Str));
 							Debug.Log("temporary_global_credit " + PlayerPrefs.GetFloat(PlayerPrefsNameClass.TemporaryGlobalCredit));
@@ -558,11 +558,11 @@ public class FetchingDataClass : MonoBehaviour
 					TotalGameCreditManagerScript.mGameCreditManagerScript.CreditAppendLimit = PlayerPrefs.GetInt(PlayerPrefsNameClass.LRP_Meter_SpeedController);
 					Debug.Log("lrp meter value: " + PlayerPrefs.GetInt(PlayerPrefsNameClass.LRP_Meter_SpeedController));
 				}
-				if (_mActiveGameScene3.name == "MerchStoreDesign")
+				if (_mActiveGameScene.name == "MerchStoreDesign")
 				{
 					MerchStoreHeaderUIHandler.instace.FunctionToShowGameCredits();
 				}
-				else if (_mActiveGameScene3.name == "SpinGames_Scene")
+				else if (_mActiveGameScene.name == "SpinGames_Scene")
 				{
 					SpinGameManagerScript.instance.FunctionToShowSpinGameCredits();
 				}
@@ -570,19 +570,19 @@ public class FetchingDataClass : MonoBehaviour
 				{
 					DashboardScript.instance.FunctionToCheckDashboardChipCredit();
 				}
-				if (_mActiveGameScene3.name == "t1classic")
+				if (_mActiveGameScene.name == "t1classic")
 				{
 					MainGame.the.PlayerChips = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				else if (_mActiveGameScene3.name == "02_Slots_Game_Scene")
+				else if (_mActiveGameScene.name == "02_Slots_Game_Scene")
 				{
 					Slot_Machine_System.Instace.def_balance_value = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				else if (_mActiveGameScene3.name == "Game Play")
+				else if (_mActiveGameScene.name == "Game Play")
 				{
 					SlotManager.instance.Total_Game_Chip = ChipsManagerScript.mChipManagerScript.Load();
 				}
-				else if (_mActiveGameScene3.name == "NewblackJackScene")
+				else if (_mActiveGameScene.name == "NewblackJackScene")
 				{
 					CardManagement.Instance.TotalBJChipsAvailable = ChipsManagerScript.mChipManagerScript.Load();
 				}
@@ -679,20 +679,20 @@ public class FetchingDataClass : MonoBehaviour
 					Debug.Log("gameChipValue: " + result);
 					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
 					DashboardScript.instance.FunctionToCheckDashboardChipCredit();
-					Scene _mActiveGameScene4 = SceneManager.GetActiveScene();
-					if (_mActiveGameScene4.name == "t1classic")
+					Scene _mActiveGameScene = SceneManager.GetActiveScene();
+					if (_mActiveGameScene.name == "t1classic")
 					{
 						MainGame.the.PlayerChips = ChipsManagerScript.mChipManagerScript.Load();
 					}
-					else if (_mActiveGameScene4.name == "02_Slots_Game_Scene")
+					else if (_mActiveGameScene.name == "02_Slots_Game_Scene")
 					{
 						Slot_Machine_System.Instace.def_balance_value = ChipsManagerScript.mChipManagerScript.Load();
 					}
-					else if (_mActiveGameScene4.name == "Game Play")
+					else if (_mActiveGameScene.name == "Game Play")
 					{
 						SlotManager.instance.Total_Game_Chip = ChipsManagerScript.mChipManagerScript.Load();
 					}
-					else if (_mActiveGameScene4.name == "NewblackJackScene")
+					else if (_mActiveGameScene.name == "NewblackJackScene")
 					{
 						CardManagement.Instance.PlaceUrBettext.gameObject.SetActive(value: true);
 						CardManagement.Instance.TotalBJChipsAvailable = ChipsManagerScript.mChipManagerScript.Load();
@@ -722,15 +722,15 @@ public class FetchingDataClass : MonoBehaviour
 					int.TryParse(tempGameChip, out result);
 					Debug.Log("gameChipValue: " + result);
 					PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameChips, result);
-					Scene _mActiveGameScene5 = SceneManager.GetActiveScene();
-					if (_mActiveGameScene5.name == "MerchStoreDesign")
+					Scene _mActiveGameScene = SceneManager.GetActiveScene();
+					if (_mActiveGameScene.name == "MerchStoreDesign")
 					{
 						Debug.Log("gameChipValue: " + result);
 						MerchStoreHeaderUIHandler.instace.FunctionToShowGameCredits();
 						APIManager.instance.mEnumProduct = APIManager.EnumProduct.Accessories;
 						APIManager.instance.SetEnumForAPICalling(APIManager.EnumAPICall.GetCategoryProducts);
 					}
-					else if (_mActiveGameScene5.name == "DashBoard_Scene" || _mActiveGameScene5.name == "t1classic" || _mActiveGameScene5.name == "02_Slots_Game_Scene" || _mActiveGameScene5.name == "Game Play" || _mActiveGameScene5.name == "SpinGames_Scene" || _mActiveGameScene5.name == "NewblackJackScene")
+					else if (_mActiveGameScene.name == "DashBoard_Scene" || _mActiveGameScene.name == "t1classic" || _mActiveGameScene.name == "02_Slots_Game_Scene" || _mActiveGameScene.name == "Game Play" || _mActiveGameScene.name == "SpinGames_Scene" || _mActiveGameScene.name == "NewblackJackScene")
 					{
 						DashboardScript.instance.FunctionToCheckDashboardChipCredit();
 					}
@@ -739,19 +739,19 @@ public class FetchingDataClass : MonoBehaviour
 						Debug.Log("gameChipValue: " + result);
 						DashboardScript.instance.FunctionToCheckDashboardChipCredit();
 					}
-					if (_mActiveGameScene5.name == "t1classic")
+					if (_mActiveGameScene.name == "t1classic")
 					{
 						MainGame.the.PlayerChips = ChipsManagerScript.mChipManagerScript.Load();
 					}
-					else if (_mActiveGameScene5.name == "02_Slots_Game_Scene")
+					else if (_mActiveGameScene.name == "02_Slots_Game_Scene")
 					{
 						Slot_Machine_System.Instace.def_balance_value = ChipsManagerScript.mChipManagerScript.Load();
 					}
-					else if (_mActiveGameScene5.name == "Game Play")
+					else if (_mActiveGameScene.name == "Game Play")
 					{
 						SlotManager.instance.Total_Game_Chip = ChipsManagerScript.mChipManagerScript.Load();
 					}
-					else if (_mActiveGameScene5.name == "NewblackJackScene")
+					else if (_mActiveGameScene.name == "NewblackJackScene")
 					{
 						CardManagement.Instance.PlaceUrBettext.gameObject.SetActive(value: true);
 						CardManagement.Instance.TotalBJChipsAvailable = ChipsManagerScript.mChipManagerScript.Load();
@@ -759,8 +759,8 @@ public class FetchingDataClass : MonoBehaviour
 				}
 				DashboardScript.instance.mChipStoreButtonEventEnum = DashboardScript.ChipStoreButtonEventEnum.none;
 				APIManager.instance.FunctinForCallingInAppOfferDetailsAPI();
-				Scene _mActiveGameScene6 = SceneManager.GetActiveScene();
-				if (_mActiveGameScene6.name == "DashBoard_Scene")
+				Scene _mCurrentScene = SceneManager.GetActiveScene();
+				if (_mCurrentScene.name == "DashBoard_Scene")
 				{
 					if (DashBoardManagerSc.instance.GetFreeChipsButton != null)
 					{
@@ -771,9 +771,9 @@ public class FetchingDataClass : MonoBehaviour
 					StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
 					Debug.Log("******************************LoaderCheck Tested ************************************");
 				}
-				else if (_mActiveGameScene6.name == "t1classic" || _mActiveGameScene6.name == "02_Slots_Game_Scene" || _mActiveGameScene6.name == "Game Play" || _mActiveGameScene6.name == "NewblackJackScene" || _mActiveGameScene6.name == "SpinGames_Scene")
+				else if (_mCurrentScene.name == "t1classic" || _mCurrentScene.name == "02_Slots_Game_Scene" || _mCurrentScene.name == "Game Play" || _mCurrentScene.name == "NewblackJackScene" || _mCurrentScene.name == "SpinGames_Scene")
 				{
-					if (_mActiveGameScene6.name != "SpinGames_Scene")
+					if (_mCurrentScene.name != "SpinGames_Scene")
 					{
 						Invoke("FunctionToOffGameColliders", 2f);
 					}
@@ -781,7 +781,7 @@ public class FetchingDataClass : MonoBehaviour
 					{
 						Invoke("DelayBeforeCallingSpinGamesAPI", 2.5f);
 					}
-					if (_mActiveGameScene6.name == "Game Play")
+					if (_mCurrentScene.name == "Game Play")
 					{
 						if (PopUpManagerScript.instance.mEnumAssetLoaded == PopUpManagerScript.EnumAssetLoaded.None)
 						{
@@ -792,41 +792,41 @@ public class FetchingDataClass : MonoBehaviour
 							StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
 						}
 					}
-					if (_mActiveGameScene6.name == "t1classic")
+					if (_mCurrentScene.name == "t1classic")
 					{
 						StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
 					}
-					if (_mActiveGameScene6.name == "02_Slots_Game_Scene")
+					if (_mCurrentScene.name == "02_Slots_Game_Scene")
 					{
 						StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
 					}
-					if (_mActiveGameScene6.name == "NewblackJackScene")
+					if (_mCurrentScene.name == "NewblackJackScene")
 					{
 						StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
 					}
 				}
-				else if (_mActiveGameScene6.name == "MerchStoreDesign")
+				else if (_mCurrentScene.name == "MerchStoreDesign")
 				{
 					StartCoroutine(PopUpManagerScript.instance.FunctionToStopNormalLoading());
 				}
-				if (_mActiveGameScene6.name == "DashBoard_Scene" && _jsonObject.ContainsKey("daily_chippackage_offer_is_active") && _jsonObject["daily_chippackage_offer_is_active"].Str == "1" && _jsonObject.ContainsKey("last_offer_seen") && _jsonObject.ContainsKey("current_time") && _jsonObject.ContainsKey("daily_chip_package_offer_duration"))
+				if (_mCurrentScene.name == "DashBoard_Scene" && _jsonObject.ContainsKey("daily_chippackage_offer_is_active") && _jsonObject["daily_chippackage_offer_is_active"].Str == "1" && _jsonObject.ContainsKey("last_offer_seen") && _jsonObject.ContainsKey("current_time") && _jsonObject.ContainsKey("daily_chip_package_offer_duration"))
 				{
 					if (_jsonObject["last_offer_seen"].Str != null)
 					{
-						string returnedTime4 = _jsonObject["last_offer_seen"].Str;
-						returnedTime4 = returnedTime4.Replace("\\", string.Empty);
-						returnedTime4 = returnedTime4.Replace(" ", string.Empty);
-						string returnedBonusDate4 = returnedTime4.Remove(10, 8);
-						Debug.Log("Last Bonus Date: " + returnedBonusDate4);
-						string returnedBonusTimeReceived4 = returnedTime4.Remove(0, 10);
-						Debug.Log("LastBonusTime " + returnedBonusTimeReceived4);
-						string returnedLastHour4 = returnedBonusTimeReceived4.Substring(0, 2);
-						string returnedLastMinutes4 = returnedBonusTimeReceived4.Substring(3, 2);
-						string returnedLastSeconds4 = returnedBonusTimeReceived4.Substring(6, 2);
-						DailyChipsOfferScript.instance.LastDailyOfferSeenHours = Convert.ToInt32(returnedLastHour4);
-						DailyChipsOfferScript.instance.LastDailyOfferSeenMinutes = Convert.ToInt32(returnedLastMinutes4);
-						DailyChipsOfferScript.instance.LastDailyOfferSeenSeconds = Convert.ToInt32(returnedLastSeconds4);
-						DailyChipsOfferScript.instance.LastDailyOfferSeenDate = returnedBonusDate4;
+						string returnedTime = _jsonObject["last_offer_seen"].Str;
+						returnedTime = returnedTime.Replace("\\", string.Empty);
+						returnedTime = returnedTime.Replace(" ", string.Empty);
+						string returnedBonusDate = returnedTime.Remove(10, 8);
+						Debug.Log("Last Bonus Date: " + returnedBonusDate);
+						string returnedBonusTimeReceived = returnedTime.Remove(0, 10);
+						Debug.Log("LastBonusTime " + returnedBonusTimeReceived);
+						string returnedLastHour = returnedBonusTimeReceived.Substring(0, 2);
+						string returnedLastMinutes = returnedBonusTimeReceived.Substring(3, 2);
+						string returnedLastSeconds = returnedBonusTimeReceived.Substring(6, 2);
+						DailyChipsOfferScript.instance.LastDailyOfferSeenHours = Convert.ToInt32(returnedLastHour);
+						DailyChipsOfferScript.instance.LastDailyOfferSeenMinutes = Convert.ToInt32(returnedLastMinutes);
+						DailyChipsOfferScript.instance.LastDailyOfferSeenSeconds = Convert.ToInt32(returnedLastSeconds);
+						DailyChipsOfferScript.instance.LastDailyOfferSeenDate = returnedBonusDate;
 						string returnedCurrentTime = _jsonObject["current_time"].Str;
 						returnedCurrentTime = returnedCurrentTime.Replace("\\", string.Empty);
 						returnedCurrentTime = returnedCurrentTime.Replace(" ", string.Empty);
@@ -979,9 +979,9 @@ public class FetchingDataClass : MonoBehaviour
 			{
 				PlayerPrefs.SetString(PlayerPrefsNameClass.CurrentOrderNumber, _jsonObject["order_increment_id"].Str);
 				PlayerPrefs.SetString(PlayerPrefsNameClass.QuoteId, string.Empty + (int)_jsonObject["quote_id"].Number);
-				string tempTotalPrice2 = string.Empty + MerchStoreHeaderUIHandler.instace.TotalProductPrice;
-				tempTotalPrice2 = tempTotalPrice2.Substring(0, tempTotalPrice2.Length - 5);
-				int tempPriceVal = (int)float.Parse(tempTotalPrice2);
+				string tempTotalPrice = string.Empty + MerchStoreHeaderUIHandler.instace.TotalProductPrice;
+				tempTotalPrice = tempTotalPrice.Substring(0, tempTotalPrice.Length - 5);
+				int tempPriceVal = (int)float.Parse(tempTotalPrice);
 				PlayerPrefs.SetInt(PlayerPrefsNameClass.TotalGameCredit, PlayerPrefs.GetInt(PlayerPrefsNameClass.TotalGameCredit) - tempPriceVal);
 				MerchStoreHeaderUIHandler.instace.FunctionToShowGameCredits();
 				MerchStoreHeaderUIHandler.instace.OrderIdValueText.text = string.Empty + PlayerPrefs.GetString(PlayerPrefsNameClass.CurrentOrderNumber) + string.Empty;
@@ -1309,38 +1309,38 @@ public class FetchingDataClass : MonoBehaviour
 			string timeString = _jsonObject["last_bonus_time"].Str;
 			timeString = timeString.Replace("\\", string.Empty);
 			timeString = timeString.Replace(" ", string.Empty);
-			string returnedBonusDate5 = timeString.Remove(10, 8);
-			Debug.Log("Last Bonus Date: " + returnedBonusDate5);
-			string returnedBonusTimeReceived5 = timeString.Remove(0, 10);
-			Debug.Log("LastBonusTime " + returnedBonusTimeReceived5);
-			string returnedLastHour5 = returnedBonusTimeReceived5.Substring(0, 2);
-			Debug.Log("LastHour " + returnedLastHour5);
-			string returnedLastMinutes5 = returnedBonusTimeReceived5.Substring(3, 2);
-			Debug.Log("LastMinutes " + returnedLastMinutes5);
-			string returnedLastSeconds5 = returnedBonusTimeReceived5.Substring(6, 2);
-			Debug.Log("LastSeconds " + returnedLastSeconds5);
-			DashboardScript.instance.LastPlayedHours = Convert.ToInt32(returnedLastHour5);
-			DashboardScript.instance.LastPlayedMinutes = Convert.ToInt32(returnedLastMinutes5);
-			DashboardScript.instance.LastPlayedSeconds = Convert.ToInt32(returnedLastSeconds5);
-			DashboardScript.instance.LastPlayedDate = returnedBonusDate5;
+			string returnedBonusDate = timeString.Remove(10, 8);
+			Debug.Log("Last Bonus Date: " + returnedBonusDate);
+			string returnedBonusTimeReceived = timeString.Remove(0, 10);
+			Debug.Log("LastBonusTime " + returnedBonusTimeReceived);
+			string returnedLastHour = returnedBonusTimeReceived.Substring(0, 2);
+			Debug.Log("LastHour " + returnedLastHour);
+			string returnedLastMinutes = returnedBonusTimeReceived.Substring(3, 2);
+			Debug.Log("LastMinutes " + returnedLastMinutes);
+			string returnedLastSeconds = returnedBonusTimeReceived.Substring(6, 2);
+			Debug.Log("LastSeconds " + returnedLastSeconds);
+			DashboardScript.instance.LastPlayedHours = Convert.ToInt32(returnedLastHour);
+			DashboardScript.instance.LastPlayedMinutes = Convert.ToInt32(returnedLastMinutes);
+			DashboardScript.instance.LastPlayedSeconds = Convert.ToInt32(returnedLastSeconds);
+			DashboardScript.instance.LastPlayedDate = returnedBonusDate;
 			string timeCurrentStr = _jsonObject["last_bonus_time"].Str;
 			Debug.Log("CurrentBonusGamePST_DateTime " + timeCurrentStr);
 			timeCurrentStr = timeCurrentStr.Replace("\\", string.Empty);
 			timeCurrentStr = timeCurrentStr.Replace(" ", string.Empty);
-			string returnedCurrentBonusDate2 = timeCurrentStr.Remove(10, 8);
-			Debug.Log("current Bonus Date: " + returnedCurrentBonusDate2);
-			string returnedCurrentBonusTime2 = timeCurrentStr.Remove(0, 10);
-			Debug.Log("current BonusTime " + returnedCurrentBonusTime2);
-			string returnedCurrentBonusHours2 = returnedCurrentBonusTime2.Substring(0, 2);
-			Debug.Log("current Hour " + returnedCurrentBonusHours2);
-			string returnedCurrentBonusMinutes2 = returnedCurrentBonusTime2.Substring(3, 2);
-			Debug.Log("current Minutes " + returnedCurrentBonusMinutes2);
-			string returnedCurrentBonusSeconds2 = returnedCurrentBonusTime2.Substring(6, 2);
-			Debug.Log("current Seconds " + returnedCurrentBonusSeconds2);
-			DashboardScript.instance.CurrentBonusHours = Convert.ToInt32(returnedCurrentBonusHours2);
-			DashboardScript.instance.CurrentBonusMinutes = Convert.ToInt32(returnedCurrentBonusMinutes2);
-			DashboardScript.instance.CurrentBonusSeconds = Convert.ToInt32(returnedCurrentBonusSeconds2);
-			DashboardScript.instance.CurrentBonusDate = returnedCurrentBonusDate2;
+			string returnedCurrentBonusDate = timeCurrentStr.Remove(10, 8);
+			Debug.Log("current Bonus Date: " + returnedCurrentBonusDate);
+			string returnedCurrentBonusTime = timeCurrentStr.Remove(0, 10);
+			Debug.Log("current BonusTime " + returnedCurrentBonusTime);
+			string returnedCurrentBonusHours = returnedCurrentBonusTime.Substring(0, 2);
+			Debug.Log("current Hour " + returnedCurrentBonusHours);
+			string returnedCurrentBonusMinutes = returnedCurrentBonusTime.Substring(3, 2);
+			Debug.Log("current Minutes " + returnedCurrentBonusMinutes);
+			string returnedCurrentBonusSeconds = returnedCurrentBonusTime.Substring(6, 2);
+			Debug.Log("current Seconds " + returnedCurrentBonusSeconds);
+			DashboardScript.instance.CurrentBonusHours = Convert.ToInt32(returnedCurrentBonusHours);
+			DashboardScript.instance.CurrentBonusMinutes = Convert.ToInt32(returnedCurrentBonusMinutes);
+			DashboardScript.instance.CurrentBonusSeconds = Convert.ToInt32(returnedCurrentBonusSeconds);
+			DashboardScript.instance.CurrentBonusDate = returnedCurrentBonusDate;
 			DashboardScript.instance.BonusReward = _jsonObject["last_bonus_reward"].Str;
 			string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
 			int result;
@@ -1352,23 +1352,23 @@ public class FetchingDataClass : MonoBehaviour
 		}
 		if (APIManager.instance.mEnumAPICall == APIManager.EnumAPICall.AddFBShareBonus && _jsonObject.ContainsKey("last_fbshare_bonus_time") && _jsonObject.ContainsKey("last_fbshare_bonus_reward"))
 		{
-			string timeString2 = _jsonObject["last_fbshare_bonus_time"].Str;
-			timeString2 = timeString2.Replace("\\", string.Empty);
-			timeString2 = timeString2.Replace(" ", string.Empty);
-			string returnedBonusDate6 = timeString2.Remove(10, 8);
-			Debug.Log("FB Last Bonus Date: " + returnedBonusDate6);
-			string returnedBonusTimeReceived6 = timeString2.Remove(0, 10);
-			Debug.Log("FB LastBonusTime " + returnedBonusTimeReceived6);
-			string returnedLastHour6 = returnedBonusTimeReceived6.Substring(0, 2);
-			Debug.Log("FB LastHour " + returnedLastHour6);
-			string returnedLastMinutes6 = returnedBonusTimeReceived6.Substring(3, 2);
-			Debug.Log("FB LastMinutes " + returnedLastMinutes6);
-			string returnedLastSeconds6 = returnedBonusTimeReceived6.Substring(6, 2);
-			Debug.Log("FB LastSeconds " + returnedLastSeconds6);
-			DashboardScript.instance.LastFBShareBonusHours = Convert.ToInt32(returnedLastHour6);
-			DashboardScript.instance.LastFBShareBonusMinutes = Convert.ToInt32(returnedLastMinutes6);
-			DashboardScript.instance.LastFBShareBonusSeconds = Convert.ToInt32(returnedLastSeconds6);
-			DashboardScript.instance.LastFBShareBonusDate = returnedBonusDate6;
+			string timeString = _jsonObject["last_fbshare_bonus_time"].Str;
+			timeString = timeString.Replace("\\", string.Empty);
+			timeString = timeString.Replace(" ", string.Empty);
+			string returnedBonusDate = timeString.Remove(10, 8);
+			Debug.Log("FB Last Bonus Date: " + returnedBonusDate);
+			string returnedBonusTimeReceived = timeString.Remove(0, 10);
+			Debug.Log("FB LastBonusTime " + returnedBonusTimeReceived);
+			string returnedLastHour = returnedBonusTimeReceived.Substring(0, 2);
+			Debug.Log("FB LastHour " + returnedLastHour);
+			string returnedLastMinutes = returnedBonusTimeReceived.Substring(3, 2);
+			Debug.Log("FB LastMinutes " + returnedLastMinutes);
+			string returnedLastSeconds = returnedBonusTimeReceived.Substring(6, 2);
+			Debug.Log("FB LastSeconds " + returnedLastSeconds);
+			DashboardScript.instance.LastFBShareBonusHours = Convert.ToInt32(returnedLastHour);
+			DashboardScript.instance.LastFBShareBonusMinutes = Convert.ToInt32(returnedLastMinutes);
+			DashboardScript.instance.LastFBShareBonusSeconds = Convert.ToInt32(returnedLastSeconds);
+			DashboardScript.instance.LastFBShareBonusDate = returnedBonusDate;
 			string tempGameChip = string.Empty + _jsonObject["game_chip"].Str;
 			int result;
 			int.TryParse(tempGameChip, out result);
@@ -1386,30 +1386,30 @@ public class FetchingDataClass : MonoBehaviour
 					string _mRewardWon = _jsonObject["last_bonus_reward"].Str;
 					DashboardScript.instance.BonusReward = _mRewardWon;
 					Debug.Log("LastWonBonusReward " + _mRewardWon);
-					string timeString3 = _jsonObject["last_bonus_time"].Str;
-					timeString3 = timeString3.Replace("\\", string.Empty);
-					timeString3 = timeString3.Replace(" ", string.Empty);
-					string returnedBonusDate7 = timeString3.Remove(10, 8);
-					string returnedBonusTimeReceived7 = timeString3.Remove(0, 10);
-					string returnedLastHour7 = returnedBonusTimeReceived7.Substring(0, 2);
-					string returnedLastMinutes7 = returnedBonusTimeReceived7.Substring(3, 2);
-					string returnedLastSeconds7 = returnedBonusTimeReceived7.Substring(6, 2);
-					DashboardScript.instance.LastPlayedHours = Convert.ToInt32(returnedLastHour7);
-					DashboardScript.instance.LastPlayedMinutes = Convert.ToInt32(returnedLastMinutes7);
-					DashboardScript.instance.LastPlayedSeconds = Convert.ToInt32(returnedLastSeconds7);
-					DashboardScript.instance.LastPlayedDate = returnedBonusDate7;
-					string timeCurrentStr2 = _jsonObject["current_pst_time"].Str;
-					timeCurrentStr2 = timeCurrentStr2.Replace("\\", string.Empty);
-					timeCurrentStr2 = timeCurrentStr2.Replace(" ", string.Empty);
-					string returnedCurrentBonusDate3 = timeCurrentStr2.Remove(10, 8);
-					string returnedCurrentBonusTime3 = timeCurrentStr2.Remove(0, 10);
-					string returnedCurrentBonusHours3 = returnedCurrentBonusTime3.Substring(0, 2);
-					string returnedCurrentBonusMinutes3 = returnedCurrentBonusTime3.Substring(3, 2);
-					string returnedCurrentBonusSeconds3 = returnedCurrentBonusTime3.Substring(6, 2);
-					DashboardScript.instance.CurrentBonusHours = Convert.ToInt32(returnedCurrentBonusHours3);
-					DashboardScript.instance.CurrentBonusMinutes = Convert.ToInt32(returnedCurrentBonusMinutes3);
-					DashboardScript.instance.CurrentBonusSeconds = Convert.ToInt32(returnedCurrentBonusSeconds3);
-					DashboardScript.instance.CurrentBonusDate = returnedCurrentBonusDate3;
+					string timeString = _jsonObject["last_bonus_time"].Str;
+					timeString = timeString.Replace("\\", string.Empty);
+					timeString = timeString.Replace(" ", string.Empty);
+					string returnedBonusDate = timeString.Remove(10, 8);
+					string returnedBonusTimeReceived = timeString.Remove(0, 10);
+					string returnedLastHour = returnedBonusTimeReceived.Substring(0, 2);
+					string returnedLastMinutes = returnedBonusTimeReceived.Substring(3, 2);
+					string returnedLastSeconds = returnedBonusTimeReceived.Substring(6, 2);
+					DashboardScript.instance.LastPlayedHours = Convert.ToInt32(returnedLastHour);
+					DashboardScript.instance.LastPlayedMinutes = Convert.ToInt32(returnedLastMinutes);
+					DashboardScript.instance.LastPlayedSeconds = Convert.ToInt32(returnedLastSeconds);
+					DashboardScript.instance.LastPlayedDate = returnedBonusDate;
+					string timeCurrentStr = _jsonObject["current_pst_time"].Str;
+					timeCurrentStr = timeCurrentStr.Replace("\\", string.Empty);
+					timeCurrentStr = timeCurrentStr.Replace(" ", string.Empty);
+					string returnedCurrentBonusDate = timeCurrentStr.Remove(10, 8);
+					string returnedCurrentBonusTime = timeCurrentStr.Remove(0, 10);
+					string returnedCurrentBonusHours = returnedCurrentBonusTime.Substring(0, 2);
+					string returnedCurrentBonusMinutes = returnedCurrentBonusTime.Substring(3, 2);
+					string returnedCurrentBonusSeconds = returnedCurrentBonusTime.Substring(6, 2);
+					DashboardScript.instance.CurrentBonusHours = Convert.ToInt32(returnedCurrentBonusHours);
+					DashboardScript.instance.CurrentBonusMinutes = Convert.ToInt32(returnedCurrentBonusMinutes);
+					DashboardScript.instance.CurrentBonusSeconds = Convert.ToInt32(returnedCurrentBonusSeconds);
+					DashboardScript.instance.CurrentBonusDate = returnedCurrentBonusDate;
 					BonusGameCheckScript.instance.FunctionToCallBonusPanelCheck();
 				}
 				else
@@ -1429,41 +1429,41 @@ public class FetchingDataClass : MonoBehaviour
 			{
 				if (_jsonObject["last_fbshare_bonus_time"].Str != null)
 				{
-					string timeString4 = _jsonObject["last_fbshare_bonus_time"].Str;
-					timeString4 = timeString4.Replace("\\", string.Empty);
-					timeString4 = timeString4.Replace(" ", string.Empty);
-					string returnedBonusDate8 = timeString4.Remove(10, 8);
-					Debug.Log("Last FB Bonus Date: " + returnedBonusDate8);
-					string returnedBonusTimeReceived8 = timeString4.Remove(0, 10);
-					Debug.Log("Last FB BonusTime " + returnedBonusTimeReceived8);
-					string returnedLastHour8 = returnedBonusTimeReceived8.Substring(0, 2);
-					Debug.Log("Last FB Hour " + returnedLastHour8);
-					string returnedLastMinutes8 = returnedBonusTimeReceived8.Substring(3, 2);
-					Debug.Log("Last FB Minutes " + returnedLastMinutes8);
-					string returnedLastSeconds8 = returnedBonusTimeReceived8.Substring(6, 2);
-					Debug.Log("Last FB Seconds " + returnedLastSeconds8);
-					DashboardScript.instance.LastFBShareBonusHours = Convert.ToInt32(returnedLastHour8);
-					DashboardScript.instance.LastFBShareBonusMinutes = Convert.ToInt32(returnedLastMinutes8);
-					DashboardScript.instance.LastFBShareBonusSeconds = Convert.ToInt32(returnedLastSeconds8);
-					DashboardScript.instance.LastFBShareBonusDate = returnedBonusDate8;
-					string timeCurrentStr3 = _jsonObject["current_pst_time"].Str;
-					Debug.Log("Current FB BonusGamePST_DateTime " + timeCurrentStr3);
-					timeCurrentStr3 = timeCurrentStr3.Replace("\\", string.Empty);
-					timeCurrentStr3 = timeCurrentStr3.Replace(" ", string.Empty);
-					string returnedCurrentBonusDate4 = timeCurrentStr3.Remove(10, 8);
-					Debug.Log("current FB Bonus Date: " + returnedCurrentBonusDate4);
-					string returnedCurrentBonusTime4 = timeCurrentStr3.Remove(0, 10);
-					Debug.Log("current FB BonusTime " + returnedCurrentBonusTime4);
-					string returnedCurrentBonusHours4 = returnedCurrentBonusTime4.Substring(0, 2);
-					Debug.Log("current FB Hour " + returnedCurrentBonusHours4);
-					string returnedCurrentBonusMinutes4 = returnedCurrentBonusTime4.Substring(3, 2);
-					Debug.Log("current FB Minutes " + returnedCurrentBonusMinutes4);
-					string returnedCurrentBonusSeconds4 = returnedCurrentBonusTime4.Substring(6, 2);
-					Debug.Log("current FB Seconds " + returnedCurrentBonusSeconds4);
-					DashboardScript.instance.CurrentFBShareBonusHours = Convert.ToInt32(returnedCurrentBonusHours4);
-					DashboardScript.instance.CurrentFBShareBonusMinutes = Convert.ToInt32(returnedCurrentBonusMinutes4);
-					DashboardScript.instance.CurrentFBShareBonusSeconds = Convert.ToInt32(returnedCurrentBonusSeconds4);
-					DashboardScript.instance.CurrentFBShareBonusDate = returnedCurrentBonusDate4;
+					string timeString = _jsonObject["last_fbshare_bonus_time"].Str;
+					timeString = timeString.Replace("\\", string.Empty);
+					timeString = timeString.Replace(" ", string.Empty);
+					string returnedBonusDate = timeString.Remove(10, 8);
+					Debug.Log("Last FB Bonus Date: " + returnedBonusDate);
+					string returnedBonusTimeReceived = timeString.Remove(0, 10);
+					Debug.Log("Last FB BonusTime " + returnedBonusTimeReceived);
+					string returnedLastHour = returnedBonusTimeReceived.Substring(0, 2);
+					Debug.Log("Last FB Hour " + returnedLastHour);
+					string returnedLastMinutes = returnedBonusTimeReceived.Substring(3, 2);
+					Debug.Log("Last FB Minutes " + returnedLastMinutes);
+					string returnedLastSeconds = returnedBonusTimeReceived.Substring(6, 2);
+					Debug.Log("Last FB Seconds " + returnedLastSeconds);
+					DashboardScript.instance.LastFBShareBonusHours = Convert.ToInt32(returnedLastHour);
+					DashboardScript.instance.LastFBShareBonusMinutes = Convert.ToInt32(returnedLastMinutes);
+					DashboardScript.instance.LastFBShareBonusSeconds = Convert.ToInt32(returnedLastSeconds);
+					DashboardScript.instance.LastFBShareBonusDate = returnedBonusDate;
+					string timeCurrentStr = _jsonObject["current_pst_time"].Str;
+					Debug.Log("Current FB BonusGamePST_DateTime " + timeCurrentStr);
+					timeCurrentStr = timeCurrentStr.Replace("\\", string.Empty);
+					timeCurrentStr = timeCurrentStr.Replace(" ", string.Empty);
+					string returnedCurrentBonusDate = timeCurrentStr.Remove(10, 8);
+					Debug.Log("current FB Bonus Date: " + returnedCurrentBonusDate);
+					string returnedCurrentBonusTime = timeCurrentStr.Remove(0, 10);
+					Debug.Log("current FB BonusTime " + returnedCurrentBonusTime);
+					string returnedCurrentBonusHours = returnedCurrentBonusTime.Substring(0, 2);
+					Debug.Log("current FB Hour " + returnedCurrentBonusHours);
+					string returnedCurrentBonusMinutes = returnedCurrentBonusTime.Substring(3, 2);
+					Debug.Log("current FB Minutes " + returnedCurrentBonusMinutes);
+					string returnedCurrentBonusSeconds = returnedCurrentBonusTime.Substring(6, 2);
+					Debug.Log("current FB Seconds " + returnedCurrentBonusSeconds);
+					DashboardScript.instance.CurrentFBShareBonusHours = Convert.ToInt32(returnedCurrentBonusHours);
+					DashboardScript.instance.CurrentFBShareBonusMinutes = Convert.ToInt32(returnedCurrentBonusMinutes);
+					DashboardScript.instance.CurrentFBShareBonusSeconds = Convert.ToInt32(returnedCurrentBonusSeconds);
+					DashboardScript.instance.CurrentFBShareBonusDate = returnedCurrentBonusDate;
 					LastGrabedFB_ShareBonusScript.instance.FunctionToCheckFB_ShareBonusGiveTime();
 				}
 				else
